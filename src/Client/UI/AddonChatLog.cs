@@ -1,0 +1,160 @@
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Text;
+using BRAVOMEXClientStructs.Attributes;
+using BRAVOMEXClientStructs.BRAVOMEX.Client.System.String;
+using BRAVOMEXClientStructs.BRAVOMEX.Component.GUI;
+using InteropGenerator.Runtime;
+using InteropGenerator.Runtime.Attributes;
+
+namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
+
+[Addon("ChatLog")]
+[GenerateInterop(false)]
+[StructLayout(LayoutKind.Explicit, Size = 0xb38)]
+public unsafe partial struct AddonChatLog
+{
+    /// <summary>
+    /// The span aliases the tab name strings stored inline in this window, not copies. Edits change
+    /// the live window, and the span must not outlive it. UnscopedRef permits returning a span over
+    /// this struct's own field.
+    /// </summary>
+    [UnscopedRef]
+    public Span<Utf8String> TabNames => this._tabNames;
+
+    /// <summary>
+    /// Every member below forwards to the embedded AtkUnitBase. Results, null handling and failures
+    /// are those of the base window, and inlining removes the extra call.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public void Destructor() => this.AtkUnitBase.Destructor();
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public float GetScale() => this.AtkUnitBase.GetScale();
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public void SetSize(ushort width, ushort height) => this.AtkUnitBase.SetSize(width, height);
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public float GetScaledWidth(bool getScaledWidth) => this.AtkUnitBase.GetScaledWidth(getScaledWidth);
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public float GetScaledHeight(bool getScaledHeight) => this.AtkUnitBase.GetScaledHeight(getScaledHeight);
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public float GetGlobalUIScale() => this.AtkUnitBase.GetGlobalUIScale();
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public AtkResNode* GetNodeById(uint nodeId) => this.AtkUnitBase.GetNodeById(nodeId);
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public AtkTextNode* GetTextNodeById(uint nodeId) => this.AtkUnitBase.GetTextNodeById(nodeId);
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public AtkImageNode* GetImageNodeById(uint nodeId) => this.AtkUnitBase.GetImageNodeById(nodeId);
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public AtkComponentButton* GetButtonNodeById(uint nodeId) => this.AtkUnitBase.GetButtonNodeById(nodeId);
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public AtkComponentList* GetComponentListById(uint nodeId) => this.AtkUnitBase.GetComponentListById(nodeId);
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public AtkComponentBase* GetComponentByNodeId(uint nodeId) => this.AtkUnitBase.GetComponentByNodeId(nodeId);
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public byte FireCallbackInt(int callbackValue) => this.AtkUnitBase.FireCallbackInt(callbackValue);
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public void FireCallback(uint valueCount, AtkValue* values, bool close = false) => this.AtkUnitBase.FireCallback(valueCount, values, close);
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public void UpdateCollisionNodeList(bool clearFocus) => this.AtkUnitBase.UpdateCollisionNodeList(clearFocus);
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public bool SetFocusNode(AtkResNode* node, bool a3 = false, uint a4 = 0) => this.AtkUnitBase.SetFocusNode(node, a3, a4);
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public void SubscribeAtkArrayData(byte arrayType, byte arrayIndex) => this.AtkUnitBase.SubscribeAtkArrayData(arrayType, arrayIndex);
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public void UnsubscribeAtkArrayData(byte arrayType, byte arrayIndex, bool clean = false) => this.AtkUnitBase.UnsubscribeAtkArrayData(arrayType, arrayIndex, clean);
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6) => this.AtkUnitBase.LoadUldByName(name, a3, a4);
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public void SetOpenTransition(float duration, short offsetX, short offsetY, float scale) => this.AtkUnitBase.SetOpenTransition(duration, offsetX, offsetY, scale);
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public void SetCloseTransition(float duration, short offsetX, short offsetY, float scale) => this.AtkUnitBase.SetCloseTransition(duration, offsetX, offsetY, scale);
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public bool SetAtkValues(uint valueCount, AtkValue* values) => this.AtkUnitBase.SetAtkValues(valueCount, values);
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public bool MoveDelta(short* xDelta, short* yDelta) => this.AtkUnitBase.MoveDelta(xDelta, yDelta);
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public bool ContainsNode(AtkResNode* node) => this.AtkUnitBase.ContainsNode(node);
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public AtkComponentNode* GetComponentNodeById(uint nodeId) => this.AtkUnitBase.GetComponentNodeById(nodeId);
+
+    public uint DepthLayer => this.AtkUnitBase.DepthLayer;
+
+    public bool IsVisible
+    {
+        get => this.AtkUnitBase.IsVisible;
+        set => this.AtkUnitBase.IsVisible = value;
+    }
+
+    public bool IsReady => this.AtkUnitBase.IsReady;
+
+    public Span<AtkValue> AtkValuesSpan => this.AtkUnitBase.AtkValuesSpan;
+
+    /// <summary>
+    /// The span is pinned only while the call runs, so the pointer must not be kept afterwards. An
+    /// empty span pins to a null pointer. No terminator is added, so include one in the bytes if
+    /// the callee needs it.
+    /// </summary>
+    public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6)
+    {
+        fixed (byte* n = name)
+        {
+            return this.LoadUldByName(n, a3, a4);
+        }
+    }
+
+    // Gets all bytes of the name.
+    [UnscopedRef]
+    public Span<byte> Name => this.AtkUnitBase.Name;
+
+    // Gets or sets the name as a C# string. The value is UTF8 encoded.
+    // When setting this value, if the string does not fit the 32 byte buffer with its null terminator, an exception is thrown.
+    public string NameString
+    {
+        // Since we know that _name is always 32 chars, don't bounds check.
+        // Skip an unnecessary bounds check by using _name as a pointer.
+        get => Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref this.AtkUnitBase._name[0])));
+        // The check counts UTF-8 bytes, not chars. 31 bytes is the most that fits beside the
+        // terminator in the 32-byte buffer, so "abc" (3 bytes) passes and a 32-byte value throws
+        // before the buffer changes. Passing null throws from GetByteCount.
+        set
+        {
+            if (Encoding.UTF8.GetByteCount(value) > 31) ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
+            Encoding.UTF8.GetBytes(value.AsSpan(), this.Name);
+            // Keeps the getter's null-terminated scan bounded to the 32-byte buffer, whatever the
+            // written bytes contain.
+            this.AtkUnitBase._name[31] = 0; // Ensure that the last byte is null
+        }
+    }
+
+    /// <summary>
+    /// Like TabNames, this aliases the base window's memory and is valid only while the window
+    /// exists.
+    /// </summary>
+    [UnscopedRef]
+    public Span<OperationGuide> OperationGuides => this.AtkUnitBase.OperationGuides;
+}

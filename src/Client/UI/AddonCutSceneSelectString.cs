@@ -1,0 +1,13 @@
+using System.Runtime.InteropServices;
+using BRAVOMEXClientStructs.BRAVOMEX.Component.GUI;
+using BRAVOMEXClientStructs.Attributes;
+using InteropGenerator.Runtime.Attributes;
+
+namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
+
+[GenerateInterop]
+[Inherits<AtkUnitBase>]
+[StructLayout(LayoutKind.Explicit, Size = 0x260)]
+[Addon("CutSceneSelectString")]
+public unsafe partial struct AddonCutSceneSelectString {
+}

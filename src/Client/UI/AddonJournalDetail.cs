@@ -1,0 +1,184 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Text;
+using BRAVOMEXClientStructs.Attributes;
+using BRAVOMEXClientStructs.BRAVOMEX.Component.GUI;
+using BRAVOMEXClientStructs.Interop;
+using InteropGenerator.Runtime;
+using InteropGenerator.Runtime.Attributes;
+namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
+[Addon("JournalDetail")]
+[StructLayout(LayoutKind.Explicit, Size = 888)]
+[GenerateInterop(isInheritance: false)]
+public unsafe partial struct AddonJournalDetail {
+    /// <summary>
+    /// Every member forwards to the AtkUnitBase field, so this window's actions and state flags are
+    /// those of the shared base window. The 888-byte explicit size has to match the client's
+    /// object.
+    /// </summary>
+    public void Destructor() => AtkUnitBase.Destructor();
+    public float GetScale() => AtkUnitBase.GetScale();
+    public void SetSize(ushort width, ushort height) => AtkUnitBase.SetSize(width, height);
+    public float GetScaledWidth(bool getScaledWidth) => AtkUnitBase.GetScaledWidth(getScaledWidth);
+    public float GetScaledHeight(bool getScaledHeight) => AtkUnitBase.GetScaledHeight(getScaledHeight);
+    public AtkResNode* GetNodeById(uint nodeId) => AtkUnitBase.GetNodeById(nodeId);
+    public AtkTextNode* GetTextNodeById(uint nodeId) => AtkUnitBase.GetTextNodeById(nodeId);
+    public AtkImageNode* GetImageNodeById(uint nodeId) => AtkUnitBase.GetImageNodeById(nodeId);
+    public AtkComponentButton* GetComponentButtonById(uint nodeId) => AtkUnitBase.GetComponentButtonById(nodeId);
+    public AtkComponentList* GetComponentListById(uint nodeId) => AtkUnitBase.GetComponentListById(nodeId);
+    public AtkComponentBase* GetComponentByNodeId(uint nodeId) => AtkUnitBase.GetComponentByNodeId(nodeId);
+    public bool FireCallbackInt(int callbackValue) => AtkUnitBase.FireCallbackInt(callbackValue);
+    public bool FireCallback(uint valueCount, AtkValue* values, bool close = false) => AtkUnitBase.FireCallback(valueCount, values, close);
+    public AtkValue* FireCallbackWithResult(AtkValue* returnValue, uint valueCount, AtkValue* values)
+        => AtkUnitBase.FireCallbackWithResult(returnValue, valueCount, values);
+    public void UpdateCollisionNodeList(bool clearFocus) => AtkUnitBase.UpdateCollisionNodeList(clearFocus);
+    public bool SetFocusNode(AtkResNode* node, bool setCursorFocusNode = false, uint focusParam = 0) => AtkUnitBase.SetFocusNode(node, setCursorFocusNode, focusParam);
+    public void SetComponentFocusNode(AtkComponentBase* component) => AtkUnitBase.SetComponentFocusNode(component);
+    public void SubscribeAtkArrayData(byte arrayType, byte arrayIndex) => AtkUnitBase.SubscribeAtkArrayData(arrayType, arrayIndex);
+    public void UnsubscribeAtkArrayData(byte arrayType, byte arrayIndex, bool clean = false) => AtkUnitBase.UnsubscribeAtkArrayData(arrayType, arrayIndex, clean);
+    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
+    public void SetOpenTransition(float duration, short offsetX, short offsetY, float scale) => AtkUnitBase.SetOpenTransition(duration, offsetX, offsetY, scale);
+    public void SetCloseTransition(float duration, short offsetX, short offsetY, float scale) => AtkUnitBase.SetCloseTransition(duration, offsetX, offsetY, scale);
+    public bool SetAtkValues(uint valueCount, AtkValue* values) => AtkUnitBase.SetAtkValues(valueCount, values);
+    public bool MoveDelta(short* xDelta, short* yDelta) => AtkUnitBase.MoveDelta(xDelta, yDelta);
+    public bool ContainsNode(AtkResNode* node) => AtkUnitBase.ContainsNode(node);
+    public bool SetOperationGuide(OperationGuide* operationGuide) => AtkUnitBase.SetOperationGuide(operationGuide);
+    public bool SetOperationGuideEx(uint addonTransientId, OperationGuidePoint relativePoint, int index, OperationGuidePoint point, short offsetX, short offsetY)
+        => AtkUnitBase.SetOperationGuideEx(addonTransientId, relativePoint, index, point, offsetX, offsetY);
+    public bool ClearOperationGuide(int index) => AtkUnitBase.ClearOperationGuide(index);
+    public bool LoadAddonConfig(short* outWidth, short* outHeight, CStringPointer name, bool isInitialLoad) => AtkUnitBase.LoadAddonConfig(outWidth, outHeight, name, isInitialLoad);
+    public void SaveAddonConfig(CStringPointer name, bool a2, bool a3) => AtkUnitBase.SaveAddonConfig(name, a2, a3);
+    /// <summary>
+    /// Encodes the name as UTF-8 and appends a zero terminator. Names up to 511 bytes use the
+    /// 512-byte stack buffer, so a 511-byte name gets its terminator at index 511. A 512-byte name
+    /// gets a 513-byte heap array instead.
+    /// </summary>
+    public bool LoadUldByName(string name, byte a3 = 0, uint a4 = 6) {
+        var byteLength = Encoding.UTF8.GetByteCount(name);
+        Span<byte> span = byteLength <= 511 ? stackalloc byte[512] : new byte[byteLength + 1];
+        Encoding.UTF8.GetBytes(name, span);
+        span[byteLength] = 0;
+
+        // The pointer is valid only inside this block, because the buffer is pinned for the call
+        // alone.
+        fixed (byte* pName = &MemoryMarshal.GetReference(span)) {
+            return LoadUldByName((CStringPointer)pName, a3, a4);
+        }
+    }
+
+    /// <summary>
+    /// No terminator is added here. The span is pinned and passed as it is, so it must already end
+    /// with a zero byte.
+    /// </summary>
+    public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6) {
+        fixed (byte* pName = name) {
+            return LoadUldByName((CStringPointer)pName, a3, a4);
+        }
+    }
+
+    /// <summary>
+    /// Uses the same buffer rule as the string overload of LoadUldByName: the stack buffer holds up
+    /// to 511 bytes plus the terminator, and longer names go to a heap array.
+    /// </summary>
+    public bool LoadAddonConfig(short* outWidth, short* outHeight, string name, bool isInitialLoad) {
+        var byteLength = Encoding.UTF8.GetByteCount(name);
+        Span<byte> span = byteLength <= 511 ? stackalloc byte[512] : new byte[byteLength + 1];
+        Encoding.UTF8.GetBytes(name, span);
+        span[byteLength] = 0;
+
+        fixed (byte* pName = &MemoryMarshal.GetReference(span)) {
+            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)pName, isInitialLoad);
+        }
+    }
+
+    /// <summary>
+    /// The span is passed unchanged, so it must carry its own zero terminator.
+    /// </summary>
+    public bool LoadAddonConfig(short* outWidth, short* outHeight, ReadOnlySpan<byte> name, bool isInitialLoad) {
+        fixed (byte* pName = name) {
+            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)pName, isInitialLoad);
+        }
+    }
+
+    /// <summary>
+    /// Uses the same stack-or-heap buffer rule and added terminator as the other string overloads.
+    /// </summary>
+    public void SaveAddonConfig(string name, bool a2, bool a3) {
+        var byteLength = Encoding.UTF8.GetByteCount(name);
+        Span<byte> span = byteLength <= 511 ? stackalloc byte[512] : new byte[byteLength + 1];
+        Encoding.UTF8.GetBytes(name, span);
+        span[byteLength] = 0;
+
+        fixed (byte* pName = &MemoryMarshal.GetReference(span)) {
+            SaveAddonConfig((CStringPointer)pName, a2, a3);
+        }
+    }
+
+    /// <summary>
+    /// The span is passed unchanged, so it must carry its own zero terminator.
+    /// </summary>
+    public void SaveAddonConfig(ReadOnlySpan<byte> name, bool a2, bool a3) {
+        fixed (byte* pName = name) {
+            SaveAddonConfig((CStringPointer)pName, a2, a3);
+        }
+    }
+
+    /// <summary>
+    /// This is static, so it reads the global scale without a window instance.
+    /// </summary>
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
+    public static float GetGlobalUIScale() => BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkUnitBase.GetGlobalUIScale();
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
+    public AtkComponentNode* GetComponentNodeById(uint nodeId) => AtkUnitBase.GetComponentNodeById(nodeId);
+    public bool IsReady => AtkUnitBase.IsReady;
+    public bool DisableUserClose { get => AtkUnitBase.DisableUserClose; set => AtkUnitBase.DisableUserClose = value; }
+    public bool DisableAddonConfig { get => AtkUnitBase.DisableAddonConfig; set => AtkUnitBase.DisableAddonConfig = value; }
+    public bool EnableTextNodePopulation { get => AtkUnitBase.EnableTextNodePopulation; set => AtkUnitBase.EnableTextNodePopulation = value; }
+    public bool EnableFilter { get => AtkUnitBase.EnableFilter; set => AtkUnitBase.EnableFilter = value; }
+    public bool DisableUserScaling { get => AtkUnitBase.DisableUserScaling; set => AtkUnitBase.DisableUserScaling = value; }
+    public uint DepthLayer { get => AtkUnitBase.DepthLayer; set => AtkUnitBase.DepthLayer = value; }
+    public bool IsVisible { get => AtkUnitBase.IsVisible; set => AtkUnitBase.IsVisible = value; }
+    public Span<AtkValue> AtkValuesSpan => AtkUnitBase.AtkValuesSpan;
+    public AtkUnitBaseVisibilityState VisibilityState { get => AtkUnitBase.VisibilityState; set => AtkUnitBase.VisibilityState = value; }
+    public AtkUnitBaseVisibilityState AppliedVisibilityState { get => AtkUnitBase.AppliedVisibilityState; set => AtkUnitBase.AppliedVisibilityState = value; }
+    public AtkUnitBaseLoadState LoadState { get => AtkUnitBase.LoadState; set => AtkUnitBase.LoadState = value; }
+    public bool DisableFocusability { get => AtkUnitBase.DisableFocusability; set => AtkUnitBase.DisableFocusability = value; }
+    public bool DisableFocusOnShow { get => AtkUnitBase.DisableFocusOnShow; set => AtkUnitBase.DisableFocusOnShow = value; }
+    public bool WasLoadUldByNameCalled { get => AtkUnitBase.WasLoadUldByNameCalled; set => AtkUnitBase.WasLoadUldByNameCalled = value; }
+    public bool DisableHideTransition { get => AtkUnitBase.DisableHideTransition; set => AtkUnitBase.DisableHideTransition = value; }
+    public bool DisableShowHideSoundEffects { get => AtkUnitBase.DisableShowHideSoundEffects; set => AtkUnitBase.DisableShowHideSoundEffects = value; }
+    public bool EnableTitleBarContextMenu { get => AtkUnitBase.EnableTitleBarContextMenu; set => AtkUnitBase.EnableTitleBarContextMenu = value; }
+    public bool DisableShowOnOpen { get => AtkUnitBase.DisableShowOnOpen; set => AtkUnitBase.DisableShowOnOpen = value; }
+
+    /// <summary>
+    /// These spans alias the window's own memory. Writes change the live window, and the span
+    /// cannot outlive the struct reference it came from.
+    /// </summary>
+    [UnscopedRef] public Span<byte> Name => AtkUnitBase._name;
+
+    /// <summary>
+    /// Reads the name buffer only up to its first zero byte.
+    /// </summary>
+    public string NameString {
+        get => Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0])));
+        set {
+            // At most 31 bytes are accepted, which leaves room for the terminator in the 32-byte
+            // buffer.
+            if (Encoding.UTF8.GetByteCount(value) > 31)
+                ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
+
+            Encoding.UTF8.GetBytes(value, AtkUnitBase._name);
+            // Byte 31 is always zeroed, so the getter's null-terminated read stops inside the
+            // buffer. A 31-byte name fills indices 0 to 30.
+            AtkUnitBase._name[31] = 0;
+        }
+    }
+
+    [UnscopedRef] public Span<Pointer<AtkResNode>> AdditionalMoveableNodes => AtkUnitBase._additionalMoveableNodes;
+
+    [UnscopedRef] public Span<Pointer<AtkResNode>> AdditionalFocusableNodes => AtkUnitBase._additionalFocusableNodes;
+
+    [UnscopedRef] public Span<OperationGuide> OperationGuides => AtkUnitBase._operationGuides;
+}
