@@ -7,7 +7,7 @@ using BRAVOMEXClientStructs.BRAVOMEX.Common.Math;
 namespace BRAVOMEXClientStructs.BRAVOMEX.Client.Game;
 
 [StructLayout(LayoutKind.Explicit, Size = 0x380)]
-[GenerateInterop(isGenerateInvoke: false)]
+[GenerateInterop(false)]
 public unsafe partial struct AimingCamera
 {
     /// <summary>

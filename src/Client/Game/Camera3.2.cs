@@ -6,7 +6,7 @@ using BRAVOMEXClientStructs.BRAVOMEX.Common.Math;
 namespace BRAVOMEXClientStructs.BRAVOMEX.Client.Game;
 
 [StructLayout(LayoutKind.Explicit, Size = 0x300)]
-[GenerateInterop(isPublic: false)]
+[GenerateInterop(false)]
 [Inherits<Camera>]
 public unsafe partial struct Camera3
 {

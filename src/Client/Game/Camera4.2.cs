@@ -6,7 +6,7 @@ using BRAVOMEXClientStructs.BRAVOMEX.Common.Math;
 namespace BRAVOMEXClientStructs.BRAVOMEX.Client.Game;
 
 [StructLayout(LayoutKind.Explicit, Size = 0x350)]
-[GenerateInterop(isPublic: false)]
+[GenerateInterop(false)]
 [Inherits<CameraBase>]
 public unsafe partial struct Camera4
 {

@@ -6,7 +6,7 @@ using BRAVOMEXClientStructs.BRAVOMEX.Common.Math;
 namespace BRAVOMEXClientStructs.BRAVOMEX.Client.Game;
 
 [StructLayout(LayoutKind.Explicit, Size = 0x2E0)]
-[GenerateInterop(isPublic: false)]
+[GenerateInterop(false)]
 [Inherits<CameraBase>]
 public unsafe partial struct LowCutCamera
 {

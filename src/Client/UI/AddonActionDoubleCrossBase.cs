@@ -3,7 +3,7 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 using Interop = InteropGenerator.Runtime;
 
 // Client::UI::AddonActionDoubleCross
-[GenerateInterop(isAddress: false)]
+[GenerateInterop(false)]
 [StructLayout(LayoutKind.Explicit, Size = 0x310)]
 [Addon("_ActionDoubleCrossL", "_ActionDoubleCrossR")]
 public partial struct AddonActionDoubleCrossBase // not to be confused with AddonActionDoubleCross :)

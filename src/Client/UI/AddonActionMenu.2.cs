@@ -1,6 +1,6 @@
 namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 
-[GenerateInterop(isAddress: false)]
+[GenerateInterop(false)]
 [StructLayout(LayoutKind.Explicit, Size = 0x1878)]
 [Addon("ActionMenu")]
 public partial struct AddonActionMenu {

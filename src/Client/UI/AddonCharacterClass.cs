@@ -27,10 +27,10 @@ public unsafe partial struct AddonCharacterClass
     /// UnscopedRef lets this span refer to storage inside this struct itself. The span stays valid
     /// only while that struct stays where it is.
     /// </summary>
-    [System.Diagnostics.CodeAnalysis.UnscopedRef]
+    [global::System.Diagnostics.CodeAnalysis.UnscopedRef]
     public Span<Pointer<AtkComponentButton>> ButtonNodes => _buttonNodes;
 
-    [System.Diagnostics.CodeAnalysis.UnscopedRef]
+    [global::System.Diagnostics.CodeAnalysis.UnscopedRef]
     public Span<ClassEntry> ClassEntries => _classEntries;
 
     /// <summary>
@@ -134,7 +134,7 @@ public unsafe partial struct AddonCharacterClass
             return LoadUldByName(n, a3, a4);
     }
 
-    [System.Diagnostics.CodeAnalysis.UnscopedRef]
+    [global::System.Diagnostics.CodeAnalysis.UnscopedRef]
     public Span<byte> Name => AtkUnitBase._name;
 
     public string NameString
@@ -156,7 +156,7 @@ public unsafe partial struct AddonCharacterClass
         }
     }
 
-    [System.Diagnostics.CodeAnalysis.UnscopedRef]
+    [global::System.Diagnostics.CodeAnalysis.UnscopedRef]
     public Span<OperationGuide> OperationGuides => AtkUnitBase._operationGuides;
 
     public static partial class Addresses

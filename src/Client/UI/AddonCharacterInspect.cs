@@ -120,7 +120,7 @@ public unsafe partial struct AddonCharacterInspect {
     /// UnscopedRef lets this span refer to storage inside this struct. The span stays valid only
     /// while the struct stays in place.
     /// </summary>
-    [System.Diagnostics.CodeAnalysis.UnscopedRef]
+    [global::System.Diagnostics.CodeAnalysis.UnscopedRef]
     public Span<byte> Name => AtkUnitBase._name;
 
     public string NameString
@@ -144,6 +144,6 @@ public unsafe partial struct AddonCharacterInspect {
     /// <summary>
     /// UnscopedRef is needed here because the span points into this struct's own storage.
     /// </summary>
-    [System.Diagnostics.CodeAnalysis.UnscopedRef]
+    [global::System.Diagnostics.CodeAnalysis.UnscopedRef]
     public Span<OperationGuide> OperationGuides => AtkUnitBase._operationGuides;
 }

@@ -15,7 +15,7 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 /// </summary>
 [Addon("FishGuide2")]
 [StructLayout(LayoutKind.Explicit, Size = 0xAB8)]
-public unsafe struct AddonFishGuide2 {
+public unsafe partial struct AddonFishGuide2 {
     #region AtkUnitBase (0x0 - 0x33F)
     /// <summary>
     /// Each forwarder relies on the base sitting at offset zero, so the base receives this window's

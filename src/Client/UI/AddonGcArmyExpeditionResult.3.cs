@@ -10,7 +10,7 @@ using InteropGenerator.Runtime.Attributes;
 namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 
 [Addon("GcArmyExpeditionReport")]
-[GenerateInterop(isGenerateConstructor: false)]
+[GenerateInterop(false)]
 [StructLayout(LayoutKind.Explicit, Size = 0x240)]
 public partial struct AddonGcArmyExpeditionResult {
 

@@ -10,7 +10,7 @@ using InteropGenerator.Runtime.Attributes;
 namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 
 [Addon("GearSetList")]
-[GenerateInterop(isGenerateConstructor: false)]
+[GenerateInterop(false)]
 [StructLayout(LayoutKind.Explicit, Size = 0x3AA8)]
 public partial struct AddonGearSetList {
 

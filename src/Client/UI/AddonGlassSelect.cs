@@ -466,9 +466,9 @@ public unsafe partial struct AddonGlassSelect
     /// </summary>
     public bool LoadUldByName(string name, byte a3 = 0, uint a4 = 6)
     {
-        var charCount = System.Text.Encoding.UTF8.GetByteCount(name);
+        var charCount = global::System.Text.Encoding.UTF8.GetByteCount(name);
         Span<byte> buffer = charCount > 511 ? new byte[charCount + 1] : stackalloc byte[512];
-        System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
+        global::System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
         // The terminator goes right after the encoded bytes. The stack buffer is not cleared, so
         // without this line the native reader would run into leftover stack contents.
         buffer[charCount] = 0;
@@ -498,9 +498,9 @@ public unsafe partial struct AddonGlassSelect
     /// </summary>
     public bool LoadAddonConfig(short* outWidth, short* outHeight, string name, bool isInitialLoad)
     {
-        var charCount = System.Text.Encoding.UTF8.GetByteCount(name);
+        var charCount = global::System.Text.Encoding.UTF8.GetByteCount(name);
         Span<byte> buffer = charCount > 511 ? new byte[charCount + 1] : stackalloc byte[512];
-        System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
+        global::System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
         buffer[charCount] = 0;
         fixed (byte* val = &buffer.GetPinnableReference())
         {
@@ -524,9 +524,9 @@ public unsafe partial struct AddonGlassSelect
     /// </summary>
     public void SaveAddonConfig(string name, bool a2, bool a3)
     {
-        var charCount = System.Text.Encoding.UTF8.GetByteCount(name);
+        var charCount = global::System.Text.Encoding.UTF8.GetByteCount(name);
         Span<byte> buffer = charCount > 511 ? new byte[charCount + 1] : stackalloc byte[512];
-        System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
+        global::System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
         buffer[charCount] = 0;
         fixed (byte* val = &buffer.GetPinnableReference())
         {
@@ -557,17 +557,17 @@ public unsafe partial struct AddonGlassSelect
     {
         // The getter reads up to the first zero byte and decodes it as UTF-8. It relies on the
         // terminator that the setter always writes.
-        get => System.Text.Encoding.UTF8.GetString(
+        get => global::System.Text.Encoding.UTF8.GetString(
             MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0])));
         set
         {
             // The limit is 31 bytes, not characters, so one byte of the 32-byte buffer stays free
             // for the terminator. Multi-byte characters count fully; for example, ten 3-byte
             // characters need 30 bytes and are accepted.
-            if (System.Text.Encoding.UTF8.GetByteCount(value) > 31)
+            if (global::System.Text.Encoding.UTF8.GetByteCount(value) > 31)
                 ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
 
-            var byteCount = System.Text.Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
+            var byteCount = global::System.Text.Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
             // This ends the new name right after its bytes, so no tail of a longer previous name
             // is left visible.
             AtkUnitBase._name[byteCount] = 0;

@@ -234,7 +234,7 @@ public unsafe partial struct AddonGrandCompanySupplyReward
     // LoadUldByName(CStringPointer name, ...) helper wrappers
     public bool LoadUldByName(string name, byte a3 = 0, uint a4 = 6)
     {
-        var utf8ByteCount = System.Text.Encoding.UTF8.GetByteCount(name);
+        var utf8ByteCount = global::System.Text.Encoding.UTF8.GetByteCount(name);
 
         // Use stackalloc for shorter strings to reduce GC pressure
         scoped Span<byte> buffer = utf8ByteCount <= 511
@@ -243,7 +243,7 @@ public unsafe partial struct AddonGrandCompanySupplyReward
 
         // Up to 511 encoded bytes fit the 512-byte stack buffer with one byte left for the
         // terminator. A 600-byte name gets a 601-byte heap array instead.
-        System.Text.Encoding.UTF8.GetBytes(name, buffer);
+        global::System.Text.Encoding.UTF8.GetBytes(name, buffer);
         // The native side reads until a zero byte, so the terminator goes right after the encoded
         // text. Bytes past it in the 512-byte buffer are never read.
         buffer[utf8ByteCount] = 0;
@@ -273,14 +273,14 @@ public unsafe partial struct AddonGrandCompanySupplyReward
     {
         // This follows the same buffer choice and terminator rule as the string overload of
         // LoadUldByName.
-        var utf8ByteCount = System.Text.Encoding.UTF8.GetByteCount(name);
+        var utf8ByteCount = global::System.Text.Encoding.UTF8.GetByteCount(name);
 
         // Use stackalloc for shorter strings to reduce GC pressure
         scoped Span<byte> buffer = utf8ByteCount <= 511
             ? stackalloc byte[512]
             : new byte[utf8ByteCount + 1];
 
-        System.Text.Encoding.UTF8.GetBytes(name, buffer);
+        global::System.Text.Encoding.UTF8.GetBytes(name, buffer);
         buffer[utf8ByteCount] = 0;
 
         fixed (byte* native = buffer)
@@ -305,14 +305,14 @@ public unsafe partial struct AddonGrandCompanySupplyReward
     {
         // This follows the same buffer choice and terminator rule as the string overload of
         // LoadUldByName.
-        var utf8ByteCount = System.Text.Encoding.UTF8.GetByteCount(name);
+        var utf8ByteCount = global::System.Text.Encoding.UTF8.GetByteCount(name);
 
         // Use stackalloc for shorter strings to reduce GC pressure
         scoped Span<byte> buffer = utf8ByteCount <= 511
             ? stackalloc byte[512]
             : new byte[utf8ByteCount + 1];
 
-        System.Text.Encoding.UTF8.GetBytes(name, buffer);
+        global::System.Text.Encoding.UTF8.GetBytes(name, buffer);
         buffer[utf8ByteCount] = 0;
 
         fixed (byte* native = buffer)
@@ -347,16 +347,16 @@ public unsafe partial struct AddonGrandCompanySupplyReward
         {
             // This decodes the bytes up to the first zero. It relies on the field holding one,
             // which the setter ensures at index 31.
-            return System.Text.Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0])));
+            return global::System.Text.Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0])));
         }
         set
         {
             // The limit counts encoded bytes, not characters, so multi-byte text reaches it
             // sooner. Sixteen two-byte characters already make 32 and throw. At most 31 bytes are
             // accepted, which leaves the last byte for the terminator.
-            if (System.Text.Encoding.UTF8.GetByteCount(value) >= 32)
+            if (global::System.Text.Encoding.UTF8.GetByteCount(value) >= 32)
                 ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
-            System.Text.Encoding.UTF8.GetBytes(value, AtkUnitBase._name);
+            global::System.Text.Encoding.UTF8.GetBytes(value, AtkUnitBase._name);
             // Index 31 is forced to zero so the getter's null-terminated read always stops inside
             // the name field.
             AtkUnitBase._name[31] = 0;

@@ -169,7 +169,7 @@ public unsafe partial struct AddonItemInspectionList
     /// </summary>
     public bool LoadUldByName(string name, byte a3 = 0, uint a4 = 6)
     {
-        var byteCount = System.Text.Encoding.UTF8.GetByteCount(name);
+        var byteCount = global::System.Text.Encoding.UTF8.GetByteCount(name);
         // Names up to 511 UTF-8 bytes go in a 512-byte stack buffer, and longer ones go in a heap
         // array of byteCount + 1, so there is always one byte left for the terminator. For
         // example, "Inventory" is 9 bytes, so it uses the stack buffer with the zero at index 9,
@@ -178,7 +178,7 @@ public unsafe partial struct AddonItemInspectionList
             ? stackalloc byte[512]
             : new byte[byteCount + 1];
 
-        System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), span);
+        global::System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), span);
         // The terminator is written explicitly so the result does not depend on what the buffer
         // held before. The callee receives only a pointer and reads until the first zero byte.
         span[byteCount] = 0;
@@ -198,14 +198,14 @@ public unsafe partial struct AddonItemInspectionList
 
     public bool LoadAddonConfig(short* outWidth, short* outHeight, string name, bool isInitialLoad)
     {
-        var byteCount = System.Text.Encoding.UTF8.GetByteCount(name);
+        var byteCount = global::System.Text.Encoding.UTF8.GetByteCount(name);
         // This uses the same 512-byte stack or byteCount + 1 heap rule as the string overload of
         // LoadUldByName, so the terminator always fits.
         Span<byte> span = byteCount <= 511
             ? stackalloc byte[512]
             : new byte[byteCount + 1];
 
-        System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), span);
+        global::System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), span);
         span[byteCount] = 0;
         fixed (byte* ptr = &span.GetPinnableReference())
             return LoadAddonConfig(outWidth, outHeight, (CStringPointer)ptr, isInitialLoad);
@@ -221,14 +221,14 @@ public unsafe partial struct AddonItemInspectionList
 
     public void SaveAddonConfig(string name, bool a2, bool a3)
     {
-        var byteCount = System.Text.Encoding.UTF8.GetByteCount(name);
+        var byteCount = global::System.Text.Encoding.UTF8.GetByteCount(name);
         // This uses the same buffer rule as the other string overloads: 511 bytes or fewer go on
         // the stack, and anything longer gets a heap array one byte larger than the name.
         Span<byte> span = byteCount <= 511
             ? stackalloc byte[512]
             : new byte[byteCount + 1];
 
-        System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), span);
+        global::System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), span);
         span[byteCount] = 0;
         fixed (byte* ptr = &span.GetPinnableReference())
             SaveAddonConfig((CStringPointer)ptr, a2, a3);
@@ -252,15 +252,15 @@ public unsafe partial struct AddonItemInspectionList
     public string NameString
     {
         // This decodes from the start of the 32-byte name field up to the first zero byte.
-        get => System.Text.Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(in AtkUnitBase._name[0])));
+        get => global::System.Text.Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(in AtkUnitBase._name[0])));
         set
         {
             // At most 31 bytes are accepted so that byte 31 can always hold the terminator. The
             // limit counts UTF-8 bytes, not characters, so a 16-character name made of 2-byte
             // characters (32 bytes) is rejected.
-            if (System.Text.Encoding.UTF8.GetByteCount(value) > 31)
+            if (global::System.Text.Encoding.UTF8.GetByteCount(value) > 31)
                 ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
-            System.Text.Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
+            global::System.Text.Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
             // Byte 31 is forced to zero so the field stays terminated even when a full 31-byte
             // name fills indexes 0 to 30.
             AtkUnitBase._name[31] = 0;

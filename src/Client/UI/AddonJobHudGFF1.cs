@@ -12,7 +12,7 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 
 [StructLayout(LayoutKind.Explicit, Size = 0x388)]
 [Addon("JobHudGFF1")]
-[GenerateInterop(isFullyWrapped: false)]
+[GenerateInterop(false)]
 public unsafe partial struct AddonJobHudGFF1
 {
     /// <summary>
@@ -161,14 +161,14 @@ public unsafe partial struct AddonJobHudGFF1
 
     public unsafe bool LoadUldByName(string name, byte a3 = 0, uint a4 = 6)
     {
-        var byteCount = System.Text.Encoding.UTF8.GetByteCount(name);
+        var byteCount = global::System.Text.Encoding.UTF8.GetByteCount(name);
 
         // Names up to 511 UTF-8 bytes fit the 512-byte stack buffer with one byte left for the
         // terminator. Longer names get a heap array of byteCount + 1 bytes. For "Abc", byteCount
         // is 3, so bytes 0 to 2 hold the text and byte 3 holds the zero.
         Span<byte> sBuffer = byteCount <= 511 ? stackalloc byte[512] : new byte[byteCount + 1];
 
-        System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), sBuffer);
+        global::System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), sBuffer);
         // The native side reads the name as a C string up to its first zero byte. Without this
         // terminator it would run on into whatever follows in the buffer.
         sBuffer[byteCount] = 0;
@@ -193,13 +193,13 @@ public unsafe partial struct AddonJobHudGFF1
 
     public unsafe bool LoadAddonConfig(short* outWidth, short* outHeight, string name, bool isInitialLoad)
     {
-        var byteCount = System.Text.Encoding.UTF8.GetByteCount(name);
+        var byteCount = global::System.Text.Encoding.UTF8.GetByteCount(name);
 
         // Same buffering as the string overload of LoadUldByName: stack space for up to 511 bytes,
         // then a zero written after the encoded name.
         Span<byte> sBuffer = byteCount <= 511 ? stackalloc byte[512] : new byte[byteCount + 1];
 
-        System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), sBuffer);
+        global::System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), sBuffer);
         sBuffer[byteCount] = 0;
 
         fixed (byte* nameBytes = &sBuffer.GetPinnableReference())
@@ -219,12 +219,12 @@ public unsafe partial struct AddonJobHudGFF1
 
     public unsafe void SaveAddonConfig(string name, bool a2, bool a3)
     {
-        var byteCount = System.Text.Encoding.UTF8.GetByteCount(name);
+        var byteCount = global::System.Text.Encoding.UTF8.GetByteCount(name);
 
         // Same stack-or-heap buffering and terminator as the string overload of LoadUldByName.
         Span<byte> sBuffer = byteCount <= 511 ? stackalloc byte[512] : new byte[byteCount + 1];
 
-        System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), sBuffer);
+        global::System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), sBuffer);
         sBuffer[byteCount] = 0;
 
         fixed (byte* nameBytes = &sBuffer.GetPinnableReference())
@@ -253,14 +253,14 @@ public unsafe partial struct AddonJobHudGFF1
     {
         // Decodes _name only up to its first zero byte, so the result depends on the buffer
         // holding a terminator.
-        get => System.Text.Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AddonJobHud.AtkUnitBase._name[0])));
+        get => global::System.Text.Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AddonJobHud.AtkUnitBase._name[0])));
         set
         {
             // The 31-byte limit keeps the last of the 32 bytes of _name for the terminator. A
             // longer value throws before anything is written, so the old name stays intact.
-            if (System.Text.Encoding.UTF8.GetByteCount(value) > 31)
+            if (global::System.Text.Encoding.UTF8.GetByteCount(value) > 31)
                 ThrowHelper.ThrowStringSizeTooLarge("NameString", 32);
-            var written = System.Text.Encoding.UTF8.GetBytes(value.AsSpan(), AddonJobHud.AtkUnitBase._name);
+            var written = global::System.Text.Encoding.UTF8.GetBytes(value.AsSpan(), AddonJobHud.AtkUnitBase._name);
             // Zeroes the byte after the encoded text so leftovers of a longer previous name are
             // cut off. For "Abc" this sets _name[3] to 0.
             if (written < 32)
@@ -283,7 +283,7 @@ public unsafe partial struct AddonJobHudGFF1
     public Span<OperationGuide> OperationGuides => AddonJobHud.AtkUnitBase._operationGuides;
 
     [StructLayout(LayoutKind.Explicit, Size = 0x70)]
-    [GenerateInterop(isFullyWrapped: false)]
+    [GenerateInterop(false)]
     public partial struct AddersgallGauge
     {
         /// <summary>
@@ -305,7 +305,7 @@ public unsafe partial struct AddonJobHudGFF1
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 0x60)]
-    [GenerateInterop(isFullyWrapped: false)]
+    [GenerateInterop(false)]
     public partial struct AddersgallGaugeSimple
     {
         /// <summary>

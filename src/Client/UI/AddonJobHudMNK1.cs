@@ -10,7 +10,7 @@ using InteropGenerator.Runtime.Attributes;
 namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 
 [Addon("JobHudMNK1")]
-[GenerateInterop(isAggressive: false)]
+[GenerateInterop(false)]
 [StructLayout(LayoutKind.Explicit, Size = 0x418)]
 public unsafe partial struct AddonJobHudMNK1
 {
@@ -149,7 +149,7 @@ public unsafe partial struct AddonJobHudMNK1
     [UnscopedRef]
     public Span<OperationGuide> OperationGuides => AddonJobHud.AtkUnitBase._operationGuides;
 
-    [GenerateInterop(isAggressive: false)]
+    [GenerateInterop(false)]
     [StructLayout(LayoutKind.Explicit, Size = 0xA0)]
     public partial struct ChakraGauge
     {
@@ -160,7 +160,7 @@ public unsafe partial struct AddonJobHudMNK1
         public Span<Chakra> Chakras => _chakras;
     }
 
-    [GenerateInterop(isAggressive: false)]
+    [GenerateInterop(false)]
     [StructLayout(LayoutKind.Explicit, Size = 0xD0)]
     public partial struct ChakraGaugeSimple
     {

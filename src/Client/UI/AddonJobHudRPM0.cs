@@ -12,7 +12,7 @@ using InteropGenerator.Runtime.Attributes;
 namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 
 [Addon("JobHudRPM0")]
-[GenerateInterop(isPublic: false)]
+[GenerateInterop(false)]
 [StructLayout(LayoutKind.Explicit, Size = 0x3C8)]
 public partial struct AddonJobHudRPM0
 {

@@ -15,7 +15,7 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [Addon("JobHudSMN1")]
 [GenerateInterop(false)]
 [StructLayout(LayoutKind.Explicit, Size = 0x510)]
-public unsafe struct AddonJobHudSMN1 {
+public unsafe partial struct AddonJobHudSMN1 {
     /// <summary>
     /// The shared AddonJobHud must stay at offset 0 so that a pointer to this struct can be read as
     /// a pointer to AddonJobHud and to its AtkUnitBase. Moving it would break every forwarding

@@ -11,7 +11,7 @@ using InteropGenerator.Runtime.Attributes;
 namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [Addon("JournalDetail")]
 [StructLayout(LayoutKind.Explicit, Size = 888)]
-[GenerateInterop(isInheritance: false)]
+[GenerateInterop(false)]
 public unsafe partial struct AddonJournalDetail {
     /// <summary>
     /// Every member forwards to the AtkUnitBase field, so this window's actions and state flags are
@@ -128,9 +128,9 @@ public unsafe partial struct AddonJournalDetail {
     /// <summary>
     /// This is static, so it reads the global scale without a window instance.
     /// </summary>
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     public static float GetGlobalUIScale() => BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkUnitBase.GetGlobalUIScale();
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
+    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
     public AtkComponentNode* GetComponentNodeById(uint nodeId) => AtkUnitBase.GetComponentNodeById(nodeId);
     public bool IsReady => AtkUnitBase.IsReady;
     public bool DisableUserClose { get => AtkUnitBase.DisableUserClose; set => AtkUnitBase.DisableUserClose = value; }

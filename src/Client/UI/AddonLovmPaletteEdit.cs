@@ -14,7 +14,7 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 
 [StructLayout(LayoutKind.Explicit, Size = 0xA30)]
 [Addon("LovmPaletteEdit")]
-[GenerateInterop(isPublicWhenGeneratingCs: false)]
+[GenerateInterop(false)]
 public unsafe partial struct AddonLovmPaletteEdit {
     /// <summary>
     /// Every member of this struct forwards to its AtkUnitBase field, so reads and setters act on

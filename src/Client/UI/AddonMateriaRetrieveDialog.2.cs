@@ -10,7 +10,7 @@ using InteropGenerator.Runtime.Attributes;
 namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 
 [StructLayout(LayoutKind.Explicit, Size = 0x238)]
-[GenerateInterop(isFinal: false)]
+[GenerateInterop(false)]
 [Addon("MateriaRetrieveDialog")]
 public partial struct AddonMateriaRetrieveDialog {
     /// <summary>

@@ -5,7 +5,7 @@ using BRAVOMEXClientStructs.BRAVOMEX.Component.GUI;
 namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 
 [Addon("MateriaRetrieveDialog")]
-[InteropGenerator.Runtime.Attributes.GenerateInterop(generateToString: false), StructLayout(LayoutKind.Explicit, Size = 0x238)]
+[InteropGenerator.Runtime.Attributes.GenerateInterop(false), StructLayout(LayoutKind.Explicit, Size = 0x238)]
 public partial struct AddonMateriaRetrieveDialog
 {
     #region AtkUnitBase
@@ -182,7 +182,7 @@ public partial struct AddonMateriaRetrieveDialog
     {
         get
         {
-            fixed (byte* pName = AtkUnitBase._name)
+            fixed (byte* pName = &AtkUnitBase._name[0])
             {
                 // Decoding stops at the first zero byte rather than at the field's end.
                 return Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated(pName));

@@ -9,7 +9,7 @@ using InteropGenerator.Runtime.Attributes;
 namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 
 [StructLayout(LayoutKind.Explicit, Size = 0x260)]
-[GenerateInterop(isFinal: false)]
+[GenerateInterop(false)]
 public partial struct AddonMaterializeDialog {
     /// <summary>
     /// Every member below forwards to the AtkUnitBase held in this struct and adds no state or

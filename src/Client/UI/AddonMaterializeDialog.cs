@@ -9,7 +9,7 @@ using InteropGenerator.Runtime.Attributes;
 namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 
 [StructLayout(LayoutKind.Explicit, Size = 0x260)]
-[GenerateInterop(isAddress: false)]
+[GenerateInterop(false)]
 public unsafe partial struct AddonMaterializeDialog
 {
     /// <summary>

@@ -235,12 +235,12 @@ public unsafe partial struct AddonOperationGuide
     {
         // Counts UTF-8 bytes, not characters, because the buffer holds encoded bytes plus a
         // terminator.
-        var count = System.Text.Encoding.UTF8.GetByteCount(name);
+        var count = global::System.Text.Encoding.UTF8.GetByteCount(name);
         // Up to 511 bytes plus the zero fits the 512-byte stack buffer, e.g. a 14-byte name uses
         // the stack with its zero at index 14. Longer names get a heap array of exactly count + 1
         // bytes.
         Span<byte> span = count <= 511 ? stackalloc byte[512] : new byte[count + 1];
-        System.Text.Encoding.UTF8.GetBytes(name, span);
+        global::System.Text.Encoding.UTF8.GetBytes(name, span);
         // Writes the zero right after the encoded bytes, since the stack buffer is not cleared and
         // may hold leftover bytes past count.
         span[count] = 0;
@@ -268,9 +268,9 @@ public unsafe partial struct AddonOperationGuide
         // Same encoding as the string overload of LoadUldByName: a 512-byte stack buffer for up to
         // 511 bytes, a heap array of count + 1 bytes beyond that, and a zero written at index
         // count.
-        var count = System.Text.Encoding.UTF8.GetByteCount(name);
+        var count = global::System.Text.Encoding.UTF8.GetByteCount(name);
         Span<byte> span = count <= 511 ? stackalloc byte[512] : new byte[count + 1];
-        System.Text.Encoding.UTF8.GetBytes(name, span);
+        global::System.Text.Encoding.UTF8.GetBytes(name, span);
         span[count] = 0;
         fixed (byte* ptr = &span.GetPinnableReference())
             return LoadAddonConfig(outWidth, outHeight, (CStringPointer)ptr, isInitialLoad);
@@ -291,9 +291,9 @@ public unsafe partial struct AddonOperationGuide
     {
         // Same buffer rule as the other string overloads, so the name always reaches the game
         // zero-terminated.
-        var count = System.Text.Encoding.UTF8.GetByteCount(name);
+        var count = global::System.Text.Encoding.UTF8.GetByteCount(name);
         Span<byte> span = count <= 511 ? stackalloc byte[512] : new byte[count + 1];
-        System.Text.Encoding.UTF8.GetBytes(name, span);
+        global::System.Text.Encoding.UTF8.GetBytes(name, span);
         span[count] = 0;
         fixed (byte* ptr = &span.GetPinnableReference())
             SaveAddonConfig((CStringPointer)ptr, a2, a3);
@@ -321,18 +321,18 @@ public unsafe partial struct AddonOperationGuide
     {
         // Reads only up to the first zero byte, so the result depends on the name buffer holding a
         // terminator.
-        get => System.Text.Encoding.UTF8.GetString(System.Runtime.InteropServices.MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0])));
+        get => global::System.Text.Encoding.UTF8.GetString(global::System.Runtime.InteropServices.MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0])));
         set
         {
             // The limit is in UTF-8 bytes, so a name of 16 two-byte characters (32 bytes) is
             // rejected even though it has only 16 characters.
-            var size = System.Text.Encoding.UTF8.GetByteCount(value);
+            var size = global::System.Text.Encoding.UTF8.GetByteCount(value);
             // Allows at most 31 bytes so that index 31 of the 32-byte buffer can hold the
             // terminator.
             if (size > 31)
                 ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
 
-            System.Text.Encoding.UTF8.GetBytes(value, Name);
+            global::System.Text.Encoding.UTF8.GetBytes(value, Name);
             // Forces the final byte to zero so the getter's scan for a terminator always stops
             // inside the buffer.
             AtkUnitBase._name[31] = 0;

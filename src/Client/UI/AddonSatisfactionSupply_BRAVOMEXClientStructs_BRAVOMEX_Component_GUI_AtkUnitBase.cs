@@ -16,9 +16,9 @@ public unsafe partial struct AddonSatisfactionSupply {
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public bool LoadUldByName(string name, byte a3 = 0, uint a4 = 6)
     {
-        var length = System.Text.Encoding.UTF8.GetByteCount(name);
+        var length = global::System.Text.Encoding.UTF8.GetByteCount(name);
         Span<byte> buffer = length > 511 ? new byte[length + 1] : stackalloc byte[512];
-        System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
+        global::System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
         // The callee gets only a pointer and no length, so the terminating zero marks where the
         // name ends.
         buffer[length] = 0;
@@ -43,9 +43,9 @@ public unsafe partial struct AddonSatisfactionSupply {
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public bool LoadAddonConfig(short* outWidth, short* outHeight, string name, bool isInitialLoad)
     {
-        var length = System.Text.Encoding.UTF8.GetByteCount(name);
+        var length = global::System.Text.Encoding.UTF8.GetByteCount(name);
         Span<byte> buffer = length > 511 ? new byte[length + 1] : stackalloc byte[512];
-        System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
+        global::System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
         buffer[length] = 0;
         fixed (byte* pStr = buffer) return LoadAddonConfig(outWidth, outHeight, (CStringPointer)pStr, isInitialLoad);
     }
@@ -63,9 +63,9 @@ public unsafe partial struct AddonSatisfactionSupply {
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SaveAddonConfig(string name, bool a2, bool a3)
     {
-        var length = System.Text.Encoding.UTF8.GetByteCount(name);
+        var length = global::System.Text.Encoding.UTF8.GetByteCount(name);
         Span<byte> buffer = length > 511 ? new byte[length + 1] : stackalloc byte[512];
-        System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
+        global::System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
         buffer[length] = 0;
         fixed (byte* pStr = buffer) SaveAddonConfig((CStringPointer)pStr, a2, a3);
     }
@@ -86,16 +86,16 @@ public unsafe partial struct AddonSatisfactionSupply {
     {
         // Decoding stops at the first zero byte, so any bytes after it are ignored.
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        get => System.Text.Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0])));
+        get => global::System.Text.Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0])));
 
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         set
         {
             // At most 31 bytes are accepted, which keeps byte 31 free for the terminator. A
             // 31-byte name fits, while a 32-byte name throws before anything is written.
-            if (System.Text.Encoding.UTF8.GetByteCount(value) > (32 - 1))
+            if (global::System.Text.Encoding.UTF8.GetByteCount(value) > (32 - 1))
                 InteropGenerator.Runtime.ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
-            System.Text.Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
+            global::System.Text.Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
             // Byte 31 is forced to zero, so reads always stop within the field.
             AtkUnitBase._name[31] = 0;
         }

@@ -173,7 +173,7 @@ public unsafe partial struct AddonShopCardDialog
     /// The span points into the base window's own storage, so it is valid only as long as this
     /// instance is.
     /// </summary>
-    [System.Diagnostics.CodeAnalysis.UnscopedRef] public Span<AtkValue> AtkValuesSpan => AtkUnitBase.AtkValuesSpan;
+    [global::System.Diagnostics.CodeAnalysis.UnscopedRef] public Span<AtkValue> AtkValuesSpan => AtkUnitBase.AtkValuesSpan;
 
     public AtkUnitBaseVisibilityState VisibilityState
     {
@@ -350,7 +350,7 @@ public unsafe partial struct AddonShopCardDialog
     /// place with no length check and no terminator handling. UnscopedRef ties the span's lifetime
     /// to this struct instance.
     /// </summary>
-    [System.Diagnostics.CodeAnalysis.UnscopedRef] public Span<byte> Name => AtkUnitBase._name;
+    [global::System.Diagnostics.CodeAnalysis.UnscopedRef] public Span<byte> Name => AtkUnitBase._name;
 
     public string NameString
     {
@@ -372,9 +372,9 @@ public unsafe partial struct AddonShopCardDialog
     /// <summary>
     /// Spans over the base window's pointer arrays. Entries are raw pointers and may be null.
     /// </summary>
-    [System.Diagnostics.CodeAnalysis.UnscopedRef] public Span<Pointer<AtkResNode>> AdditionalMoveableNodes => AtkUnitBase._additionalMoveableNodes;
+    [global::System.Diagnostics.CodeAnalysis.UnscopedRef] public Span<Pointer<AtkResNode>> AdditionalMoveableNodes => AtkUnitBase._additionalMoveableNodes;
 
-    [System.Diagnostics.CodeAnalysis.UnscopedRef] public Span<Pointer<AtkResNode>> AdditionalFocusableNodes => AtkUnitBase._additionalFocusableNodes;
+    [global::System.Diagnostics.CodeAnalysis.UnscopedRef] public Span<Pointer<AtkResNode>> AdditionalFocusableNodes => AtkUnitBase._additionalFocusableNodes;
 
-    [System.Diagnostics.CodeAnalysis.UnscopedRef] public Span<OperationGuide> OperationGuides => AtkUnitBase._operationGuides;
+    [global::System.Diagnostics.CodeAnalysis.UnscopedRef] public Span<OperationGuide> OperationGuides => AtkUnitBase._operationGuides;
 }

@@ -18,8 +18,7 @@ public unsafe partial struct AddonSpearFishing
     /// This view has exactly three entries over inline storage in this struct. It points into the
     /// window's own memory, so it is only valid while the window exists.
     /// </summary>
-    [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public Span<FishInfo> Fish => new(Unsafe.AsPointer(ref _fish), 3);
+    public Span<FishInfo> Fish { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => new(Unsafe.AsPointer(ref _fish), 3); }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static float GetGlobalUIScale() => AtkUnitBase.GetGlobalUIScale();

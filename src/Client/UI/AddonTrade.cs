@@ -3,7 +3,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using BRAVOMEXClientStructs.Attributes;
-using BRAVOMEXClientStructs.Interop.Pointer;
+using BRAVOMEXClientStructs.Interop;
 using BRAVOMEXClientStructs.BRAVOMEX.Component.GUI;
 using InteropGenerator.Runtime;
 using InteropGenerator.Runtime.Attributes;
@@ -99,12 +99,12 @@ public unsafe partial struct AddonTrade
     /// <inheritdoc cref="LoadUldByName(CStringPointer, byte, uint)"/>
     public bool LoadUldByName(string name, byte a3 = 0, uint a4 = 6)
     {
-        var utf8Length = System.Text.Encoding.UTF8.GetByteCount(name);
+        var utf8Length = global::System.Text.Encoding.UTF8.GetByteCount(name);
         // Names up to 512 UTF-8 bytes are encoded on the stack with room for a trailing zero;
         // longer names fall back to a heap array of exactly length plus one, e.g. a 600-byte name
         // allocates 601 bytes.
         Span<byte> buffer = utf8Length > 512 ? new byte[utf8Length + 1] : stackalloc byte[512 + 1];
-        System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
+        global::System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
         // The native side reads a zero-terminated string, so the terminator must follow the
         // encoded bytes; the stack buffer is not cleared, so relying on leftover zeros would be
         // unsound.
@@ -154,11 +154,11 @@ public unsafe partial struct AddonTrade
     /// <inheritdoc cref="LoadAddonConfig(short*, short*, CStringPointer, bool)"/>
     public bool LoadAddonConfig(short* outWidth, short* outHeight, string name, bool isInitialLoad)
     {
-        var utf8Length = System.Text.Encoding.UTF8.GetByteCount(name);
+        var utf8Length = global::System.Text.Encoding.UTF8.GetByteCount(name);
         // Same stack-or-heap split as the name loader: up to 512 encoded bytes stay on the stack,
         // anything longer gets an exact-size heap array with one extra byte for the terminator.
         Span<byte> buffer = utf8Length > 512 ? new byte[utf8Length + 1] : stackalloc byte[512 + 1];
-        System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
+        global::System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
         // Writes the terminator the native loader expects, since the stack buffer may hold
         // leftover bytes.
         buffer[utf8Length] = 0;
@@ -180,11 +180,11 @@ public unsafe partial struct AddonTrade
     /// <inheritdoc cref="SaveAddonConfig(CStringPointer, bool, bool)"/>
     public void SaveAddonConfig(string name, bool a2, bool a3)
     {
-        var utf8Length = System.Text.Encoding.UTF8.GetByteCount(name);
+        var utf8Length = global::System.Text.Encoding.UTF8.GetByteCount(name);
         // Same buffer rule as the other string overloads: 512 encoded bytes or fewer use the
         // stack, longer names use the heap.
         Span<byte> buffer = utf8Length > 512 ? new byte[utf8Length + 1] : stackalloc byte[512 + 1];
-        System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
+        global::System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
         // Terminates the encoded name; without it the native save would read past the end of the
         // name.
         buffer[utf8Length] = 0;
@@ -282,11 +282,11 @@ public unsafe partial struct AddonTrade
             // The name buffer holds 32 bytes, so at most 31 UTF-8 bytes fit ahead of the
             // terminator; a 31-byte name writes its zero at index 31, and a 32-byte one throws
             // before anything is written.
-            if (System.Text.Encoding.UTF8.GetByteCount(value) > 31)
+            if (global::System.Text.Encoding.UTF8.GetByteCount(value) > 31)
                 ThrowHelper.ThrowStringSizeTooLarge("NameString", 32);
             // Encoding goes straight into the window's own name storage, so the new name replaces
             // the old one in place; bytes past the terminator keep their previous contents.
-            var written = System.Text.Encoding.UTF8.GetBytes(value.AsSpan(), Name);
+            var written = global::System.Text.Encoding.UTF8.GetBytes(value.AsSpan(), Name);
             Name[written] = 0;
             // Forces a terminator in the last byte even when the written length is shorter, so the
             // buffer always ends in zero.

@@ -142,3 +142,120 @@ internal struct FixedSizeArray5564<T> where T : unmanaged
 {
     private T _element0;
 }
+/// <summary>
+/// The lengths below are held by public fields and spans, so these types are public.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+[InlineArray(2)]
+public struct FixedSizeArray2<T> where T : unmanaged
+{
+    private T _element0;
+}
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+[InlineArray(3)]
+public struct FixedSizeArray3<T> where T : unmanaged
+{
+    private T _element0;
+}
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+[InlineArray(4)]
+public struct FixedSizeArray4<T> where T : unmanaged
+{
+    private T _element0;
+}
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+[InlineArray(5)]
+public struct FixedSizeArray5<T> where T : unmanaged
+{
+    private T _element0;
+}
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+[InlineArray(8)]
+public struct FixedSizeArray8<T> where T : unmanaged
+{
+    private T _element0;
+}
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+[InlineArray(10)]
+public struct FixedSizeArray10<T> where T : unmanaged
+{
+    private T _element0;
+}
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+[InlineArray(12)]
+public struct FixedSizeArray12<T> where T : unmanaged
+{
+    private T _element0;
+}
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+[InlineArray(14)]
+public struct FixedSizeArray14<T> where T : unmanaged
+{
+    private T _element0;
+}
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+[InlineArray(20)]
+public struct FixedSizeArray20<T> where T : unmanaged
+{
+    private T _element0;
+}
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+[InlineArray(30)]
+public struct FixedSizeArray30<T> where T : unmanaged
+{
+    private T _element0;
+}
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+[InlineArray(31)]
+public struct FixedSizeArray31<T> where T : unmanaged
+{
+    private T _element0;
+}
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+[InlineArray(32)]
+public struct FixedSizeArray32<T> where T : unmanaged
+{
+    private T _element0;
+}
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+[InlineArray(50)]
+public struct FixedSizeArray50<T> where T : unmanaged
+{
+    private T _element0;
+}
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+[InlineArray(64)]
+public struct FixedSizeArray64<T> where T : unmanaged
+{
+    private T _element0;
+}
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+[InlineArray(80)]
+public struct FixedSizeArray80<T> where T : unmanaged
+{
+    private T _element0;
+}
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+[InlineArray(91)]
+public struct FixedSizeArray91<T> where T : unmanaged
+{
+    private T _element0;
+}
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+[InlineArray(100)]
+public struct FixedSizeArray100<T> where T : unmanaged
+{
+    private T _element0;
+}
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+[InlineArray(120)]
+public struct FixedSizeArray120<T> where T : unmanaged
+{
+    private T _element0;
+}
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+[InlineArray(140)]
+public struct FixedSizeArray140<T> where T : unmanaged
+{
+    private T _element0;
+}

@@ -18,7 +18,7 @@ public unsafe partial struct ExtraCommandHelper
         /// <summary>
         /// Resolved by a byte-pattern scan, where "??" bytes match any value.
         /// </summary>
-        public static Address CanExecuteExtraCommand => new("BRAVOMEXClientStructs.BRAVOMEX.Client.UI.Misc.ExtraCommandHelper.CanExecuteExtraCommand", "E8 ?? ?? ?? ?? 49 8B 4C 24 ?? 0F B6 E8 ?? ?? ??", [1], [5515582432994132200, 999486849060], [18446742974197924095, 1099511562495], 0);
-        public static Address ExecuteExtraCommand => new("BRAVOMEXClientStructs.BRAVOMEX.Client.UI.Misc.ExtraCommandHelper.ExecuteExtraCommand", "E8 ?? ?? ?? ?? E9 ?? ?? ?? ?? 8B 8A ?? ?? ?? ?? E8 ?? ?? ?? ?? ?? ?? ??", [1], [256186209272040, 2324365312, 232], [280375465083135, 4294901760, 255], 0);
+        public static readonly Address CanExecuteExtraCommand = new("BRAVOMEXClientStructs.BRAVOMEX.Client.UI.Misc.ExtraCommandHelper.CanExecuteExtraCommand", "E8 ?? ?? ?? ?? 49 8B 4C 24 ?? 0F B6 E8 ?? ?? ??", [1], [5515582432994132200, 999486849060], [18446742974197924095, 1099511562495], 0);
+        public static readonly Address ExecuteExtraCommand = new("BRAVOMEXClientStructs.BRAVOMEX.Client.UI.Misc.ExtraCommandHelper.ExecuteExtraCommand", "E8 ?? ?? ?? ?? E9 ?? ?? ?? ?? 8B 8A ?? ?? ?? ?? E8 ?? ?? ?? ?? ?? ?? ??", [1], [256186209272040, 2324365312, 232], [280375465083135, 4294901760, 255], 0);
     }
 }
