@@ -43,7 +43,7 @@ public unsafe partial struct AddonChatLog
     public float GetScaledHeight(bool getScaledHeight) => this.AtkUnitBase.GetScaledHeight(getScaledHeight);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public float GetGlobalUIScale() => this.AtkUnitBase.GetGlobalUIScale();
+    public static float GetGlobalUIScale() => AtkUnitBase.GetGlobalUIScale();
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkResNode* GetNodeById(uint nodeId) => this.AtkUnitBase.GetNodeById(nodeId);
@@ -55,7 +55,7 @@ public unsafe partial struct AddonChatLog
     public AtkImageNode* GetImageNodeById(uint nodeId) => this.AtkUnitBase.GetImageNodeById(nodeId);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public AtkComponentButton* GetButtonNodeById(uint nodeId) => this.AtkUnitBase.GetButtonNodeById(nodeId);
+    public AtkComponentButton* GetComponentButtonById(uint nodeId) => this.AtkUnitBase.GetComponentButtonById(nodeId);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkComponentList* GetComponentListById(uint nodeId) => this.AtkUnitBase.GetComponentListById(nodeId);
@@ -64,16 +64,16 @@ public unsafe partial struct AddonChatLog
     public AtkComponentBase* GetComponentByNodeId(uint nodeId) => this.AtkUnitBase.GetComponentByNodeId(nodeId);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public byte FireCallbackInt(int callbackValue) => this.AtkUnitBase.FireCallbackInt(callbackValue);
+    public bool FireCallbackInt(int callbackValue) => this.AtkUnitBase.FireCallbackInt(callbackValue);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public void FireCallback(uint valueCount, AtkValue* values, bool close = false) => this.AtkUnitBase.FireCallback(valueCount, values, close);
+    public bool FireCallback(uint valueCount, AtkValue* values, bool close = false) => this.AtkUnitBase.FireCallback(valueCount, values, close);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void UpdateCollisionNodeList(bool clearFocus) => this.AtkUnitBase.UpdateCollisionNodeList(clearFocus);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool SetFocusNode(AtkResNode* node, bool a3 = false, uint a4 = 0) => this.AtkUnitBase.SetFocusNode(node, a3, a4);
+    public bool SetFocusNode(AtkResNode* node, bool setCursorFocusNode = false, uint focusParam = 0) => this.AtkUnitBase.SetFocusNode(node, setCursorFocusNode, focusParam);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SubscribeAtkArrayData(byte arrayType, byte arrayIndex) => this.AtkUnitBase.SubscribeAtkArrayData(arrayType, arrayIndex);
@@ -102,7 +102,7 @@ public unsafe partial struct AddonChatLog
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkComponentNode* GetComponentNodeById(uint nodeId) => this.AtkUnitBase.GetComponentNodeById(nodeId);
 
-    public uint DepthLayer => this.AtkUnitBase.DepthLayer;
+    public uint DepthLayer { get => this.AtkUnitBase.DepthLayer; set => this.AtkUnitBase.DepthLayer = value; }
 
     public bool IsVisible
     {

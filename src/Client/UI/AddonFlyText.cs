@@ -93,9 +93,9 @@ public unsafe partial struct AddonFlyText
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
-	public AtkComponentButton* GetButtonNodeById(uint nodeId)
+	public AtkComponentButton* GetComponentButtonById(uint nodeId)
 	{
-		return AtkUnitBase.GetButtonNodeById(nodeId);
+		return AtkUnitBase.GetComponentButtonById(nodeId);
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -111,7 +111,7 @@ public unsafe partial struct AddonFlyText
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
-	public byte FireCallbackInt(int callbackValue)
+	public bool FireCallbackInt(int callbackValue)
 	{
 		return AtkUnitBase.FireCallbackInt(callbackValue);
 	}
@@ -188,7 +188,7 @@ public unsafe partial struct AddonFlyText
 		return AtkUnitBase.GetComponentNodeById(nodeId);
 	}
 
-	public uint DepthLayer => AtkUnitBase.DepthLayer;
+	public uint DepthLayer { get => AtkUnitBase.DepthLayer; set => AtkUnitBase.DepthLayer = value; }
 
 	public bool IsVisible
 	{

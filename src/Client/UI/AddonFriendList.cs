@@ -69,9 +69,9 @@ public unsafe partial struct AddonFriendList
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
-	public AtkComponentButton* GetButtonNodeById(uint nodeId)
+	public AtkComponentButton* GetComponentButtonById(uint nodeId)
 	{
-		return AtkUnitBase.GetButtonNodeById(nodeId);
+		return AtkUnitBase.GetComponentButtonById(nodeId);
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -87,7 +87,7 @@ public unsafe partial struct AddonFriendList
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
-	public byte FireCallbackInt(int callbackValue)
+	public bool FireCallbackInt(int callbackValue)
 	{
 		return AtkUnitBase.FireCallbackInt(callbackValue);
 	}
@@ -164,7 +164,7 @@ public unsafe partial struct AddonFriendList
 		return AtkUnitBase.GetComponentNodeById(nodeId);
 	}
 
-	public uint DepthLayer => AtkUnitBase.DepthLayer;
+	public uint DepthLayer { get => AtkUnitBase.DepthLayer; set => AtkUnitBase.DepthLayer = value; }
 
 	public bool IsVisible
 	{

@@ -86,9 +86,9 @@ public partial struct AddonGoldSaucerInfo
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public unsafe AtkComponentButton* GetButtonNodeById(uint nodeId)
+    public unsafe AtkComponentButton* GetComponentButtonById(uint nodeId)
     {
-        return AtkUnitBase.GetButtonNodeById(nodeId);
+        return AtkUnitBase.GetComponentButtonById(nodeId);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -104,7 +104,7 @@ public partial struct AddonGoldSaucerInfo
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public byte FireCallbackInt(int callbackValue)
+    public bool FireCallbackInt(int callbackValue)
     {
         return AtkUnitBase.FireCallbackInt(callbackValue);
     }
@@ -181,7 +181,7 @@ public partial struct AddonGoldSaucerInfo
         return AtkUnitBase.GetComponentNodeById(nodeId);
     }
 
-    public uint DepthLayer => AtkUnitBase.DepthLayer;
+    public uint DepthLayer { get => AtkUnitBase.DepthLayer; set => AtkUnitBase.DepthLayer = value; }
 
     public bool IsVisible
     {

@@ -75,9 +75,9 @@ public unsafe partial struct AddonGrandCompanySupplyList
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public unsafe AtkComponentButton* GetButtonNodeById(uint nodeId)
+    public unsafe AtkComponentButton* GetComponentButtonById(uint nodeId)
     {
-        return AtkUnitBase.GetButtonNodeById(nodeId);
+        return AtkUnitBase.GetComponentButtonById(nodeId);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -93,7 +93,7 @@ public unsafe partial struct AddonGrandCompanySupplyList
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public byte FireCallbackInt(int callbackValue)
+    public bool FireCallbackInt(int callbackValue)
     {
         return AtkUnitBase.FireCallbackInt(callbackValue);
     }
@@ -170,7 +170,7 @@ public unsafe partial struct AddonGrandCompanySupplyList
         return AtkUnitBase.GetComponentNodeById(nodeId);
     }
 
-    public uint DepthLayer => AtkUnitBase.DepthLayer;
+    public uint DepthLayer { get => AtkUnitBase.DepthLayer; set => AtkUnitBase.DepthLayer = value; }
 
     public bool IsVisible
     {

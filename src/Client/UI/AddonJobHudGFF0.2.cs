@@ -22,7 +22,7 @@ public unsafe partial struct AddonJobHudGFF0 {
     /// <inheritdoc cref="AtkUnitBase.GetScaledHeight"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)] public float GetScaledHeight(bool getScaledHeight) => AddonJobHud.AtkUnitBase.GetScaledHeight(getScaledHeight);
     /// <inheritdoc cref="AtkUnitBase.GetGlobalUIScale"/>
-    [MethodImpl(MethodImplOptions.AggressiveInlining)] public float GetGlobalUIScale() => AddonJobHud.AtkUnitBase.GetGlobalUIScale();
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static float GetGlobalUIScale() => AtkUnitBase.GetGlobalUIScale();
     /// <inheritdoc cref="AtkUnitBase.GetNodeById"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)] public AtkResNode* GetNodeById(uint nodeId) => AddonJobHud.AtkUnitBase.GetNodeById(nodeId);
     /// <inheritdoc cref="AtkUnitBase.GetTextNodeById"/>
@@ -30,19 +30,19 @@ public unsafe partial struct AddonJobHudGFF0 {
     /// <inheritdoc cref="AtkUnitBase.GetImageNodeById"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)] public AtkImageNode* GetImageNodeById(uint nodeId) => AddonJobHud.AtkUnitBase.GetImageNodeById(nodeId);
     /// <inheritdoc cref="AtkUnitBase.GetButtonNodeById"/>
-    [MethodImpl(MethodImplOptions.AggressiveInlining)] public AtkComponentButton* GetButtonNodeById(uint nodeId) => AddonJobHud.AtkUnitBase.GetButtonNodeById(nodeId);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public AtkComponentButton* GetComponentButtonById(uint nodeId) => AddonJobHud.AtkUnitBase.GetComponentButtonById(nodeId);
     /// <inheritdoc cref="AtkUnitBase.GetComponentListById"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)] public AtkComponentList* GetComponentListById(uint nodeId) => AddonJobHud.AtkUnitBase.GetComponentListById(nodeId);
     /// <inheritdoc cref="AtkUnitBase.GetComponentByNodeId"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)] public AtkComponentBase* GetComponentByNodeId(uint nodeId) => AddonJobHud.AtkUnitBase.GetComponentByNodeId(nodeId);
     /// <inheritdoc cref="AtkUnitBase.FireCallbackInt"/>
-    [MethodImpl(MethodImplOptions.AggressiveInlining)] public byte FireCallbackInt(int callbackValue) => AddonJobHud.AtkUnitBase.FireCallbackInt(callbackValue);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public bool FireCallbackInt(int callbackValue) => AddonJobHud.AtkUnitBase.FireCallbackInt(callbackValue);
     /// <inheritdoc cref="AtkUnitBase.FireCallback"/>
-    [MethodImpl(MethodImplOptions.AggressiveInlining)] public void FireCallback(uint valueCount, AtkValue* values, bool close = false) => AddonJobHud.AtkUnitBase.FireCallback(valueCount, values, close);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public bool FireCallback(uint valueCount, AtkValue* values, bool close = false) => AddonJobHud.AtkUnitBase.FireCallback(valueCount, values, close);
     /// <inheritdoc cref="AtkUnitBase.UpdateCollisionNodeList"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)] public void UpdateCollisionNodeList(bool clearFocus) => AddonJobHud.AtkUnitBase.UpdateCollisionNodeList(clearFocus);
     /// <inheritdoc cref="AtkUnitBase.SetFocusNode"/>
-    [MethodImpl(MethodImplOptions.AggressiveInlining)] public bool SetFocusNode(AtkResNode* node, bool a3 = false, uint a4 = 0) => AddonJobHud.AtkUnitBase.SetFocusNode(node, a3, a4);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public bool SetFocusNode(AtkResNode* node, bool setCursorFocusNode = false, uint focusParam = 0) => AddonJobHud.AtkUnitBase.SetFocusNode(node, setCursorFocusNode, focusParam);
     /// <inheritdoc cref="AtkUnitBase.SubscribeAtkArrayData"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)] public void SubscribeAtkArrayData(byte arrayType, byte arrayIndex) => AddonJobHud.AtkUnitBase.SubscribeAtkArrayData(arrayType, arrayIndex);
     /// <inheritdoc cref="AtkUnitBase.UnsubscribeAtkArrayData"/>
@@ -65,7 +65,7 @@ public unsafe partial struct AddonJobHudGFF0 {
     [MethodImpl(MethodImplOptions.AggressiveInlining)] public AtkComponentNode* GetComponentNodeById(uint nodeId) => AddonJobHud.AtkUnitBase.GetComponentNodeById(nodeId);
 
     /// <inheritdoc cref="AtkUnitBase.DepthLayer"/>
-    public uint DepthLayer => AddonJobHud.AtkUnitBase.DepthLayer;
+    public uint DepthLayer { get => AddonJobHud.AtkUnitBase.DepthLayer; set => AddonJobHud.AtkUnitBase.DepthLayer = value; }
 
     /// <inheritdoc cref="AtkUnitBase.IsVisible"/>
     public bool IsVisible { get => AddonJobHud.AtkUnitBase.IsVisible; set => AddonJobHud.AtkUnitBase.IsVisible = value; }

@@ -38,7 +38,7 @@ public unsafe partial struct AddonJobHudRDB0
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public float GetScaledHeight(bool getScaledHeight) => AddonJobHud.AtkUnitBase.GetScaledHeight(getScaledHeight);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public float GetGlobalUIScale() => AddonJobHud.AtkUnitBase.GetGlobalUIScale();
+    public static float GetGlobalUIScale() => AtkUnitBase.GetGlobalUIScale();
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkResNode* GetNodeById(uint nodeId) => AddonJobHud.AtkUnitBase.GetNodeById(nodeId);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -46,13 +46,13 @@ public unsafe partial struct AddonJobHudRDB0
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkImageNode* GetImageNodeById(uint nodeId) => AddonJobHud.AtkUnitBase.GetImageNodeById(nodeId);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public AtkComponentButton* GetButtonNodeById(uint nodeId) => AddonJobHud.AtkUnitBase.GetButtonNodeById(nodeId);
+    public AtkComponentButton* GetComponentButtonById(uint nodeId) => AddonJobHud.AtkUnitBase.GetComponentButtonById(nodeId);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkComponentList* GetComponentListById(uint nodeId) => AddonJobHud.AtkUnitBase.GetComponentListById(nodeId);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkComponentBase* GetComponentByNodeId(uint nodeId) => AddonJobHud.AtkUnitBase.GetComponentByNodeId(nodeId);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public byte FireCallbackInt(int callbackValue) => AddonJobHud.AtkUnitBase.FireCallbackInt(callbackValue);
+    public bool FireCallbackInt(int callbackValue) => AddonJobHud.AtkUnitBase.FireCallbackInt(callbackValue);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void FireCallback(uint valueCount, AtkValue* values, bool close = false)
     {
@@ -131,7 +131,7 @@ public unsafe partial struct AddonJobHudRDB0
     /// <summary>
     /// DepthLayer is read fresh on every access, and nothing is cached in this struct.
     /// </summary>
-    public uint DepthLayer => AddonJobHud.AtkUnitBase.DepthLayer;
+    public uint DepthLayer { get => AddonJobHud.AtkUnitBase.DepthLayer; set => AddonJobHud.AtkUnitBase.DepthLayer = value; }
 
     public bool IsVisible
     {

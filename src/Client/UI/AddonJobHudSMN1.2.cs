@@ -84,7 +84,7 @@ public unsafe partial struct AddonJobHudSMN1 {
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public float GetGlobalUIScale() =>
-        AddonJobHud.AtkUnitBase.GetGlobalUIScale();
+        AtkUnitBase.GetGlobalUIScale();
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkResNode* GetNodeById(uint nodeId) =>
@@ -99,8 +99,8 @@ public unsafe partial struct AddonJobHudSMN1 {
         AddonJobHud.AtkUnitBase.GetImageNodeById(nodeId);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public AtkComponentButton* GetButtonNodeById(uint nodeId) =>
-        AddonJobHud.AtkUnitBase.GetButtonNodeById(nodeId);
+    public AtkComponentButton* GetComponentButtonById(uint nodeId) =>
+        AddonJobHud.AtkUnitBase.GetComponentButtonById(nodeId);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkComponentList* GetComponentListById(uint nodeId) =>
@@ -111,7 +111,7 @@ public unsafe partial struct AddonJobHudSMN1 {
         AddonJobHud.AtkUnitBase.GetComponentByNodeId(nodeId);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public byte FireCallbackInt(int callbackValue) =>
+    public bool FireCallbackInt(int callbackValue) =>
         AddonJobHud.AtkUnitBase.FireCallbackInt(callbackValue);
 
     /// <summary>
@@ -119,7 +119,7 @@ public unsafe partial struct AddonJobHudSMN1 {
     /// because the base window reads that many entries.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public void FireCallback(uint valueCount, AtkValue* values, bool close = false) =>
+    public bool FireCallback(uint valueCount, AtkValue* values, bool close = false) =>
         AddonJobHud.AtkUnitBase.FireCallback(valueCount, values, close);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -131,8 +131,8 @@ public unsafe partial struct AddonJobHudSMN1 {
     /// and 0 to it.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool SetFocusNode(AtkResNode* node, bool a3 = false, uint a4 = 0U) => 
-        AddonJobHud.AtkUnitBase.SetFocusNode(node, a3, a4);
+    public bool SetFocusNode(AtkResNode* node, bool setCursorFocusNode = false, uint focusParam = 0) => 
+        AddonJobHud.AtkUnitBase.SetFocusNode(node, setCursorFocusNode, focusParam);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SubscribeAtkArrayData(byte arrayType, byte arrayIndex) =>

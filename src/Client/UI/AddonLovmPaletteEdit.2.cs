@@ -30,7 +30,7 @@ public unsafe partial struct AddonLovmPaletteEdit {
     /// <summary>
     /// Returns the current value of <see cref="DepthLayer"/>
     /// </summary>
-    public uint DepthLayer => AtkUnitBase.DepthLayer;
+    public uint DepthLayer { get => AtkUnitBase.DepthLayer; set => AtkUnitBase.DepthLayer = value; }
 
     /// <summary>
     /// Gets or sets if the addon should be marked as visible
@@ -121,7 +121,7 @@ public unsafe partial struct AddonLovmPaletteEdit {
     /// Gets the global UI scale.
     /// </summary>
     /// <returns>float</returns>
-    [MethodImpl(MethodImplOptions.AggressiveInlining)] public float GetGlobalUIScale() => AtkUnitBase.GetGlobalUIScale();
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static float GetGlobalUIScale() => AtkUnitBase.GetGlobalUIScale();
 
     /// <summary>
     /// Returns a Pointer to the node with a provided Id
@@ -156,7 +156,7 @@ public unsafe partial struct AddonLovmPaletteEdit {
     /// </summary>
     /// <param name="nodeId">The Id of the AtkResNode</param>
     /// <returns>A pointer to the AtkComponentButton that inherits the AtkResNode with a provided nodeId</returns>
-    [MethodImpl(MethodImplOptions.AggressiveInlining)] public AtkComponentButton* GetButtonNodeById(uint nodeId) => AtkUnitBase.GetButtonNodeById(nodeId);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public AtkComponentButton* GetComponentButtonById(uint nodeId) => AtkUnitBase.GetComponentButtonById(nodeId);
 
     /// <summary>
     /// Returns a Pointer to the AtkComponentList with a provided node id
@@ -177,7 +177,7 @@ public unsafe partial struct AddonLovmPaletteEdit {
     /// </summary>
     /// <param name="callbackValue">The value to format and pass</param>
     /// <returns>Whether firing the callback was successful</returns>
-    [MethodImpl(MethodImplOptions.AggressiveInlining)] public byte FireCallbackInt(int callbackValue) => AtkUnitBase.FireCallbackInt(callbackValue);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public bool FireCallbackInt(int callbackValue) => AtkUnitBase.FireCallbackInt(callbackValue);
 
     /// <summary>
     /// Fires a callback method. Unlike <see cref="FireCallbackInt"/>, this takes a list of atk values to pass.
@@ -185,7 +185,7 @@ public unsafe partial struct AddonLovmPaletteEdit {
     /// <param name="valueCount">The number of value</param>
     /// <param name="values">The values to pass</param>
     /// <param name="close">Whether to close the addon after sending the callback</param>
-    [MethodImpl(MethodImplOptions.AggressiveInlining)] public void FireCallback(uint valueCount, AtkValue* values, bool close = false) => AtkUnitBase.FireCallback(valueCount, values, close);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public bool FireCallback(uint valueCount, AtkValue* values, bool close = false) => AtkUnitBase.FireCallback(valueCount, values, close);
 
     /// <summary>
     /// Updates the collision node list.
@@ -200,7 +200,7 @@ public unsafe partial struct AddonLovmPaletteEdit {
     /// <param name="a3">???; <see cref="AtkUnitBase.SetFocusNode(Component.GUI.AtkResNode*, bool, uint)"/> passes true</param>
     /// <param name="a4">Set to -1 when <para>a3</para> is false and a4 is more than 1, falls back to 2000000 otherwise when a4 is 0; <see cref="AtkUnitBase.SetFocusNode(Component.GUI.AtkResNode*, bool, uint)"/> passes 0</param>
     /// <returns>True if node was added as first node</returns>
-    [MethodImpl(MethodImplOptions.AggressiveInlining)] public bool SetFocusNode(AtkResNode* node, bool a3 = false, uint a4 = 0) => AtkUnitBase.SetFocusNode(node, a3, a4);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public bool SetFocusNode(AtkResNode* node, bool setCursorFocusNode = false, uint focusParam = 0) => AtkUnitBase.SetFocusNode(node, setCursorFocusNode, focusParam);
 
     /// <summary>
     /// Subscribes to receive atk array data event

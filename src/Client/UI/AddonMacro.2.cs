@@ -77,7 +77,7 @@ public unsafe partial struct AddonMacro {
     /// Gets the global UI scale.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public float GetGlobalUIScale() => AtkUnitBase.GetGlobalUIScale();
+    public static float GetGlobalUIScale() => AtkUnitBase.GetGlobalUIScale();
 
     /// <summary>
     /// Returns a Pointer to the node with a provided Id
@@ -101,7 +101,7 @@ public unsafe partial struct AddonMacro {
     /// Returns a Pointer to the AtkComponentButton with a provided node id
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public AtkComponentButton* GetButtonNodeById(uint nodeId) => AtkUnitBase.GetButtonNodeById(nodeId);
+    public AtkComponentButton* GetComponentButtonById(uint nodeId) => AtkUnitBase.GetComponentButtonById(nodeId);
 
     /// <summary>
     /// Returns a Pointer to the AtkComponentList with a provided node id
@@ -119,13 +119,13 @@ public unsafe partial struct AddonMacro {
     /// Formats a given param into AtkValues and fires the callback method.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public byte FireCallbackInt(int callbackValue) => AtkUnitBase.FireCallbackInt(callbackValue);
+    public bool FireCallbackInt(int callbackValue) => AtkUnitBase.FireCallbackInt(callbackValue);
 
     /// <summary>
     /// Fires a callback method with a list of atk values.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public void FireCallback(uint valueCount, AtkValue* values, bool close = false) => AtkUnitBase.FireCallback(valueCount, values, close);
+    public bool FireCallback(uint valueCount, AtkValue* values, bool close = false) => AtkUnitBase.FireCallback(valueCount, values, close);
 
     /// <summary>
     /// Updates the collision node list.
@@ -137,7 +137,7 @@ public unsafe partial struct AddonMacro {
     /// Adds a node to the collision node list.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool SetFocusNode(AtkResNode* node, bool a3 = false, uint a4 = 0) => AtkUnitBase.SetFocusNode(node, a3, a4);
+    public bool SetFocusNode(AtkResNode* node, bool setCursorFocusNode = false, uint focusParam = 0) => AtkUnitBase.SetFocusNode(node, setCursorFocusNode, focusParam);
 
     /// <summary>
     /// Subscribes to receive atk array data event
@@ -196,7 +196,7 @@ public unsafe partial struct AddonMacro {
     /// <summary>
     /// Returns the current depth layer
     /// </summary>
-    public uint DepthLayer => AtkUnitBase.DepthLayer;
+    public uint DepthLayer { get => AtkUnitBase.DepthLayer; set => AtkUnitBase.DepthLayer = value; }
 
     /// <summary>
     /// Gets or sets if the addon should be marked as visible

@@ -19,7 +19,7 @@ public partial struct AddonMateriaRetrieveDialog {
     /// 0x238-byte layout is smaller than AddonMaterializeDialog's 0x260, so the two structs cannot
     /// stand in for each other even though their forwarding members match.
     /// </summary>
-    public uint DepthLayer => AtkUnitBase.DepthLayer;
+    public uint DepthLayer { get => AtkUnitBase.DepthLayer; set => AtkUnitBase.DepthLayer = value; }
 
     /// <summary>
     /// Each forwarding method is inlined, so going through this struct costs no more than a direct
@@ -80,9 +80,9 @@ public partial struct AddonMateriaRetrieveDialog {
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public unsafe AtkComponentButton* GetButtonNodeById(uint nodeId)
+    public unsafe AtkComponentButton* GetComponentButtonById(uint nodeId)
     {
-        return AtkUnitBase.GetButtonNodeById(nodeId);
+        return AtkUnitBase.GetComponentButtonById(nodeId);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -98,7 +98,7 @@ public partial struct AddonMateriaRetrieveDialog {
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public byte FireCallbackInt(int callbackValue)
+    public bool FireCallbackInt(int callbackValue)
     {
         return AtkUnitBase.FireCallbackInt(callbackValue);
     }

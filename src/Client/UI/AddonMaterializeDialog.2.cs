@@ -17,7 +17,7 @@ public partial struct AddonMaterializeDialog {
     /// exactly as they do on AtkUnitBase. The explicit 0x260-byte layout has to keep matching the
     /// native window, or every forwarded call reads the wrong memory.
     /// </summary>
-    public uint DepthLayer => AtkUnitBase.DepthLayer;
+    public uint DepthLayer { get => AtkUnitBase.DepthLayer; set => AtkUnitBase.DepthLayer = value; }
 
     /// <summary>
     /// These one-line wrappers are marked for aggressive inlining, so calling through this struct
@@ -78,9 +78,9 @@ public partial struct AddonMaterializeDialog {
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public unsafe AtkComponentButton* GetButtonNodeById(uint nodeId)
+    public unsafe AtkComponentButton* GetComponentButtonById(uint nodeId)
     {
-        return AtkUnitBase.GetButtonNodeById(nodeId);
+        return AtkUnitBase.GetComponentButtonById(nodeId);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -96,7 +96,7 @@ public partial struct AddonMaterializeDialog {
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public byte FireCallbackInt(int callbackValue)
+    public bool FireCallbackInt(int callbackValue)
     {
         return AtkUnitBase.FireCallbackInt(callbackValue);
     }

@@ -75,9 +75,9 @@ public unsafe partial struct AddonMobHunt
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public AtkComponentButton* GetButtonNodeById(uint nodeId)
+    public AtkComponentButton* GetComponentButtonById(uint nodeId)
     {
-        return AtkUnitBase.GetButtonNodeById(nodeId);
+        return AtkUnitBase.GetComponentButtonById(nodeId);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -97,7 +97,7 @@ public unsafe partial struct AddonMobHunt
     /// </summary>
     /// <param name="callbackValue">The number to pass to the callback.</param>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public byte FireCallbackInt(int callbackValue) => AtkUnitBase.FireCallbackInt(callbackValue);
+    public bool FireCallbackInt(int callbackValue) => AtkUnitBase.FireCallbackInt(callbackValue);
 
     /// <summary>
     /// Fire a callback using Atkvalues. To prevent UB, an array size must be specified.
@@ -195,7 +195,7 @@ public unsafe partial struct AddonMobHunt
         return AtkUnitBase.GetComponentNodeById(nodeId);
     }
 
-    public uint DepthLayer => AtkUnitBase.DepthLayer;
+    public uint DepthLayer { get => AtkUnitBase.DepthLayer; set => AtkUnitBase.DepthLayer = value; }
 
     /// <summary>
     /// Gets or sets whether the addon should draw.

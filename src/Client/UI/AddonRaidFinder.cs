@@ -50,7 +50,7 @@ public unsafe partial struct AddonRaidFinder {
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public float GetGlobalUIScale()
-        => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->GetGlobalUIScale();
+        => AtkUnitBase.GetGlobalUIScale();
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkResNode* GetNodeById(uint nodeId)
@@ -65,8 +65,8 @@ public unsafe partial struct AddonRaidFinder {
         => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->GetImageNodeById(nodeId);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public AtkComponentButton* GetButtonNodeById(uint nodeId)
-        => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->GetButtonNodeById(nodeId);
+    public AtkComponentButton* GetComponentButtonById(uint nodeId)
+        => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->GetComponentButtonById(nodeId);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkComponentList* GetComponentListById(uint nodeId)
@@ -77,7 +77,7 @@ public unsafe partial struct AddonRaidFinder {
         => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->GetComponentByNodeId(nodeId);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public byte FireCallbackInt(int callbackValue)
+    public bool FireCallbackInt(int callbackValue)
         => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->FireCallbackInt(callbackValue);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -137,7 +137,7 @@ public unsafe partial struct AddonRaidFinder {
     public AtkComponentNode* GetComponentNodeById(uint nodeId)
         => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->GetComponentNodeById(nodeId);
 
-    public uint DepthLayer => AtkUnitBase.DepthLayer;
+    public uint DepthLayer { get => AtkUnitBase.DepthLayer; set => AtkUnitBase.DepthLayer = value; }
     public bool IsVisible { get => AtkUnitBase.IsVisible; set => AtkUnitBase.IsVisible = value; }
     public bool IsReady => AtkUnitBase.IsReady;
     public Span<AtkValue> AtkValuesSpan => AtkUnitBase.AtkValuesSpan;

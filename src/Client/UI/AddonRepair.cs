@@ -64,8 +64,8 @@ public unsafe struct AddonRepair
         => AtkUnitBase.GetImageNodeById(nodeId);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public AtkComponentButton* GetButtonNodeById(uint nodeId)
-        => AtkUnitBase.GetButtonNodeById(nodeId);
+    public AtkComponentButton* GetComponentButtonById(uint nodeId)
+        => AtkUnitBase.GetComponentButtonById(nodeId);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkComponentList* GetComponentListById(uint nodeId)
@@ -76,7 +76,7 @@ public unsafe struct AddonRepair
         => AtkUnitBase.GetComponentByNodeId(nodeId);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public byte FireCallbackInt(int callbackValue)
+    public bool FireCallbackInt(int callbackValue)
         => AtkUnitBase.FireCallbackInt(callbackValue);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
