@@ -10,6 +10,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.Game;
 [GenerateInterop(false)]
 public unsafe partial struct AimingCamera
 {
+    [FieldOffset(0x0)] public CameraBase CameraBase;
+
     /// <summary>
     /// CameraBase is reached directly here, without the extra Camera member. Inlining keeps this
     /// forwarder free of any cost of its own, and no pointer is checked.

@@ -8,8 +8,11 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.Game;
 
 [StructLayout(LayoutKind.Explicit, Size = 0x310)]
 [GenerateInterop(false)]
+[Inherits<Camera>]
 public unsafe partial struct Camera3
 {
+    [FieldOffset(0x0)] public Camera Camera;
+
     /// <summary>
     /// The base camera sits inside the Camera member here, so the call goes through
     /// Camera.CameraBase. All three pointers are handed on as given, without checks.

@@ -8,8 +8,11 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.Game;
 
 [StructLayout(LayoutKind.Explicit, Size = 0x380)]
 [GenerateInterop(false)]
+[Inherits<CameraBase>]
 public unsafe partial struct Camera4
 {
+    [FieldOffset(0x0)] public CameraBase CameraBase;
+
     /// <summary>
     /// Same direct CameraBase path as AimingCamera, which shares its 0x380 size. The arguments are
     /// passed on untouched, so callers must supply valid pointers.

@@ -8,8 +8,11 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.Game;
 
 [StructLayout(LayoutKind.Explicit, Size = 0x360)]
 [GenerateInterop(false)]
+[Inherits<CameraBase>]
 public unsafe partial struct LowCutCamera
 {
+    [FieldOffset(0x0)] public CameraBase CameraBase;
+
     /// <summary>
     /// Hands the draw check straight to this struct's own CameraBase. Whatever that check does with
     /// null or stale pointers applies here too, because nothing is validated first.

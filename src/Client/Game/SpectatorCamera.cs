@@ -10,6 +10,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.Game;
 [GenerateInterop(false)]
 public unsafe partial struct SpectatorCamera
 {
+    [FieldOffset(0x0)] public Camera Camera;
+
     /// <summary>
     /// Forwards to the base camera through the Camera member's CameraBase, one level deeper than in
     /// the aiming cameras. The pointers pass through unchanged, with no null checks.

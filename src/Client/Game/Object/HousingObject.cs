@@ -79,6 +79,7 @@ public unsafe partial struct HousingObject
         }
     }
 
+    [FieldOffset(0x0)] public GameObject GameObject;
     [FieldOffset(0x70)] public int DataId;
     [FieldOffset(0x74)] public uint Flags;
     [FieldOffset(0x7C)] public int OwnerId;

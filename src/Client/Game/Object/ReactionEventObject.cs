@@ -71,6 +71,7 @@ public unsafe partial struct ReactionEventObject
         }
     }
 
+    [FieldOffset(0x0)] public GameObject GameObject;
     [FieldOffset(0x70)] public int DataId;
     [FieldOffset(0x74)] public uint Flags;
     /// <summary>

@@ -14,6 +14,13 @@ public unsafe partial struct StandObjectManager
     [StaticAddress("48 8D 0D ?? ?? ?? ?? E8 ?? ?? ?? ?? 48 8B F8 48 85 C0 74 11", 3)]
     public static partial StandObjectManager* Instance();
 
+    public static partial StandObjectManager* Instance() => (StandObjectManager*)Addresses.Instance.Value;
+
+    public static class Addresses
+    {
+        public static readonly Address Instance = new("BRAVOMEXClientStructs.BRAVOMEX.Client.Game.Object.StandObjectManager.Instance", "48 8D 0D ?? ?? ?? ?? E8 ?? ?? ?? ?? 48 8B F8 48 85 C0 74 11", [3], [16717361816800169288, 5258105706308960256, 292864133], [18374686479688400895, 18446744069414584320, 4294967295], 0);
+    }
+
     [StructLayout(LayoutKind.Explicit)]
     public struct CharacterEntry
     {

@@ -77,6 +77,7 @@ public unsafe partial struct Treasure
         }
     }
 
+    [FieldOffset(0x0)] public GameObject GameObject;
     [FieldOffset(0x70)] public int DataId;
     [FieldOffset(0x74)] public uint Flags;
     /// <summary>
@@ -94,6 +95,7 @@ public unsafe partial struct Treasure
     [FieldOffset(0x130)] public uint SomeId;
     [FieldOffset(0x140)] public uint ObjectId;
     [FieldOffset(0x1D0)] public uint GilAmount;
+    [FieldOffset(0x1D8), FixedSizeArray] internal FixedSizeArray8<uint> _lootableItemIds;
     [FieldOffset(0x1F8)] public ulong Some1F8;
     [FieldOffset(0x200)] public uint Unk200;
     [FieldOffset(0x208)] public ulong Some208;
