@@ -11,6 +11,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Common.Configuration;
 [GenerateInterop]
 [StructLayout(LayoutKind.Explicit, Size = 1104)]
 public unsafe partial struct SystemConfig {
+    [FieldOffset(0x0)] public ConfigBase ConfigBase;
+
     /// <summary>
     /// Gets the config option with the specified index.
     /// </summary>

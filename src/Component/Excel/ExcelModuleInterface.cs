@@ -9,6 +9,16 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Component.Excel;
 [StructLayout(LayoutKind.Explicit, Size = 0x10)]
 public unsafe partial struct ExcelModuleInterface
 {
+    [FieldOffset(0x0)] public ExcelModuleInterfaceVirtualTable* VirtualTable;
+
+    /// <summary>
+    /// Gets a sheet by name.
+    /// </summary>
+    /// <param name="sheetName">The name of the sheet, zero-terminated UTF-8.</param>
+    /// <returns>An <see cref="ExcelSheet"/>.</returns>
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public ExcelSheet* GetSheetByName(CStringPointer sheetName) => VirtualTable->GetSheetByName((ExcelModuleInterface*)Unsafe.AsPointer(ref this), sheetName);
+
     /// <summary>
     /// Gets a sheet by name.
     /// </summary>
@@ -21,4 +31,11 @@ public unsafe partial struct ExcelModuleInterface
         fixed (byte* ptr = sheetName)
             return GetSheetByName(ptr);
     }
+}
+
+/// <summary>The game's virtual table of ExcelModuleInterface; the game fills the slots.</summary>
+[StructLayout(LayoutKind.Explicit)]
+public unsafe struct ExcelModuleInterfaceVirtualTable
+{
+    [FieldOffset(0x0)] public delegate* unmanaged<ExcelModuleInterface*, CStringPointer, ExcelSheet*> GetSheetByName;
 }

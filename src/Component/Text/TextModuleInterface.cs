@@ -15,6 +15,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Component.Text;
 public unsafe partial struct TextModuleInterface {
     [MemberFunction("E8 ?? ?? ?? ?? 48 F7 7E")]
     public partial int EncodeMacro(CStringPointer input, Utf8String* output);
+    public partial int EncodeMacro(CStringPointer input, Utf8String* output)
+        => ((delegate* unmanaged<TextModuleInterface*, CStringPointer, Utf8String*, int>)Addresses.EncodeMacro.Value)((TextModuleInterface*)Unsafe.AsPointer(ref this), input, output);
 
     /// <summary>
     /// Call this with a .NET string to ensure proper encoding of special unicode chars.
@@ -48,6 +50,8 @@ public unsafe partial struct TextModuleInterface {
 
     [MemberFunction("E8 ?? ?? ?? ?? F6 87 ?? ?? ?? ?? ?? 0F 84 ?? ?? ?? ?? 48 8B 40 08")]
     public partial Utf8String* ProcessMacroCode(Utf8String* output, CStringPointer input);
+    public partial Utf8String* ProcessMacroCode(Utf8String* output, CStringPointer input)
+        => ((delegate* unmanaged<TextModuleInterface*, Utf8String*, CStringPointer, Utf8String*>)Addresses.ProcessMacroCode.Value)((TextModuleInterface*)Unsafe.AsPointer(ref this), output, input);
 
     /// <summary>
     /// Call this with a .NET string to ensure proper encoding of special unicode chars.
@@ -70,5 +74,10 @@ public unsafe partial struct TextModuleInterface {
         // null pointer.
         fixed (byte* serStringPtr = &input.GetPinnableReference())
             return ProcessMacroCode(output, serStringPtr);
+    }
+
+    public static class Addresses {
+        public static readonly Address EncodeMacro = new("BRAVOMEXClientStructs.BRAVOMEX.Component.Text.TextModuleInterface.EncodeMacro", "E8 ?? ?? ?? ?? 48 F7 7E", [1], [9148860332863652072], [18446742974197924095], 0);
+        public static readonly Address ProcessMacroCode = new("BRAVOMEXClientStructs.BRAVOMEX.Component.Text.TextModuleInterface.ProcessMacroCode", "E8 ?? ?? ?? ?? F6 87 ?? ?? ?? ?? ?? 0F 84 ?? ?? ?? ?? 48 8B 40 08 ?? ??", [1], [38269601716371688, 145199959375872, 9073307680768], [72056494526300415, 281470681743360, 281474976645120], 0);
     }
 }

@@ -10,4 +10,5 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI.Agent;
 [StructLayout(LayoutKind.Explicit, Size = 0x48)]
 public unsafe partial struct AgentExplorationInterface
 {
+    [FieldOffset(0x0)] public AgentInterface AgentInterface;
 }

@@ -13,6 +13,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI.Agent;
 [StructLayout(LayoutKind.Explicit, Size = 0x4F8)]
 public unsafe partial struct AgentSatisfactionSupply
 {
+    [FieldOffset(0x0)] public AgentInterface AgentInterface;
+
     // 3 items of size 0x3C:
     [FieldOffset(0x20), FixedSizeArray] internal FixedSizeArray3<ItemInfo> _items;
 
@@ -49,5 +51,13 @@ public unsafe partial struct AgentSatisfactionSupply
         /// 0x3C item size.
         /// </summary>
         [FieldOffset(0x18), FixedSizeArray] internal FixedSizeArray3<int> _expQuantity;
+    }
+
+    /// <summary>
+    /// What one delivery brings. No member of it is read here; three of them fill 0x134 to 0x140.
+    /// </summary>
+    [StructLayout(LayoutKind.Explicit, Size = 0x4)]
+    public struct DeliveryItemInfo
+    {
     }
 }

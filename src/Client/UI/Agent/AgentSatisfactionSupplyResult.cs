@@ -12,6 +12,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI.Agent;
 [StructLayout(LayoutKind.Explicit, Size = 0xA0)]
 public unsafe partial struct AgentSatisfactionSupplyResult
 {
+    [FieldOffset(0x0)] public AgentInterface AgentInterface;
+
     /// <summary>
     /// Three details must end by 0x4C, so each RewardDetail is at most 9 bytes (0x1C / 3, rounded
     /// down).
@@ -28,5 +30,13 @@ public unsafe partial struct AgentSatisfactionSupplyResult
     {
         var agentModule = AgentModule.Instance();
         return agentModule != null ? (AgentSatisfactionSupplyResult*)agentModule->GetAgentByInternalId(AgentId.SatisfactionSupplyResult) : null;
+    }
+
+    /// <summary>
+    /// One item reward. No member of it is read here; it has room for at most 9 bytes.
+    /// </summary>
+    [StructLayout(LayoutKind.Explicit, Size = 0x1)]
+    public struct RewardDetail
+    {
     }
 }

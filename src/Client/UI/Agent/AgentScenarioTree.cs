@@ -12,6 +12,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI.Agent;
 [StructLayout(LayoutKind.Explicit, Size = 0x30)]
 public unsafe partial struct AgentScenarioTree
 {
+    [FieldOffset(0x0)] public AgentInterface AgentInterface;
+
     public static AgentScenarioTree* Instance()
     {
         var agentModule = AgentModule.Instance();

@@ -12,6 +12,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI.Agent;
 [StructLayout(LayoutKind.Explicit, Size = 0x120)]
 public unsafe partial struct AgentShop
 {
+    [FieldOffset(0x0)] public AgentInterface AgentInterface;
+
     [FieldOffset(0x20)] public ShopItem* ItemReceive;
     [FieldOffset(0x28)] public int ItemReceiveCount;
     [FieldOffset(0x30)] public ShopItem* ItemCost;
@@ -31,5 +33,13 @@ public unsafe partial struct AgentShop
     {
         var agentModule = AgentModule.Instance();
         return agentModule != null ? (AgentShop*)agentModule->GetAgentByInternalId(AgentId.Shop) : null;
+    }
+
+    /// <summary>
+    /// An item the shop hands out or asks for. No member of it is read here.
+    /// </summary>
+    [StructLayout(LayoutKind.Explicit, Size = 0x1)]
+    public struct ShopItem
+    {
     }
 }

@@ -12,6 +12,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI.Agent;
 [StructLayout(LayoutKind.Explicit, Size = 0x410)]
 public unsafe partial struct AgentStatus
 {
+    [FieldOffset(0x0)] public AgentInterface AgentInterface;
+
     /// <summary>
     /// Returns null when AgentModule.Instance() is null. Otherwise it casts the module's Status
     /// agent to this layout.
@@ -27,5 +29,6 @@ public unsafe partial struct AgentStatus
     [StructLayout(LayoutKind.Explicit, Size = 0x320)]
     public partial struct StatusCharaView
     {
+        [FieldOffset(0x0)] public CharaView CharaView;
     }
 }

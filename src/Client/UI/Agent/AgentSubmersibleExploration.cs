@@ -12,6 +12,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI.Agent;
 [StructLayout(LayoutKind.Explicit, Size = 0x88)]
 public unsafe partial struct AgentSubmersibleExploration
 {
+    [FieldOffset(0x0)] public AgentExplorationInterface AgentExplorationInterface;
+
     /// <summary>
     /// Five one-byte entries cover offsets 0x38 through 0x3C.
     /// </summary>

@@ -9,6 +9,17 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI.Info;
 [GenerateInterop(true)]
 [StructLayout(LayoutKind.Explicit, Size = 0x28)]
 public partial struct InfoProxyInvitedList {
+    [FieldOffset(0x0)] public unsafe InfoProxyInvitedListVirtualTable* VirtualTable;
+
+    /// <summary>
+    /// Responds to a party chat invitation.
+    /// </summary>
+    /// <param name="inviterName">The name of the inviter, zero-terminated UTF-8.</param>
+    /// <param name="accept">Whether to accept the invitation or not.</param>
+    /// <returns>True if response was successful.</returns>
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public unsafe bool RespondToInvitation(CStringPointer inviterName, bool accept) => VirtualTable->RespondToInvitation((InfoProxyInvitedList*)Unsafe.AsPointer(ref this), inviterName, accept);
+
     /// <summary>
     /// Responds to a party chat invitation.
     /// </summary>
@@ -43,4 +54,10 @@ public partial struct InfoProxyInvitedList {
         fixed (byte* p = &inviterName.GetPinnableReference())
             return RespondToInvitation((CStringPointer)p, accept);
     }
+}
+
+/// <summary>The game's virtual table of InfoProxyInvitedList; the game fills the slots.</summary>
+[StructLayout(LayoutKind.Explicit)]
+public unsafe struct InfoProxyInvitedListVirtualTable {
+    [FieldOffset(0x0)] public delegate* unmanaged<InfoProxyInvitedList*, CStringPointer, bool, bool> RespondToInvitation;
 }

@@ -13,6 +13,22 @@ public unsafe partial struct ExtraCommandHelper
     /// </summary>
     public static ExtraCommandHelper* Instance() => UIModule.Instance() != null ? UIModule.Instance()->GetExtraCommandHelper() : null;
 
+    /// <summary>
+    /// Whether the game would run the extra command now.
+    /// </summary>
+    [MemberFunction("E8 ?? ?? ?? ?? 49 8B 4C 24 ?? 0F B6 E8")]
+    public partial bool CanExecuteExtraCommand(int commandId);
+    public partial bool CanExecuteExtraCommand(int commandId)
+        => ((delegate* unmanaged<ExtraCommandHelper*, int, bool>)Addresses.CanExecuteExtraCommand.Value)((ExtraCommandHelper*)Unsafe.AsPointer(ref this), commandId);
+
+    /// <summary>
+    /// Runs the extra command; the game tells whether it ran.
+    /// </summary>
+    [MemberFunction("E8 ?? ?? ?? ?? E9 ?? ?? ?? ?? 8B 8A ?? ?? ?? ?? E8")]
+    public partial bool ExecuteExtraCommand(int commandId);
+    public partial bool ExecuteExtraCommand(int commandId)
+        => ((delegate* unmanaged<ExtraCommandHelper*, int, bool>)Addresses.ExecuteExtraCommand.Value)((ExtraCommandHelper*)Unsafe.AsPointer(ref this), commandId);
+
     public static class Addresses
     {
         /// <summary>

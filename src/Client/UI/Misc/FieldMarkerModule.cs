@@ -46,4 +46,12 @@ public unsafe partial struct FieldMarkerModule
             FileName[11] = 0;
         }
     }
+
+    /// <summary>
+    /// One saved set of field markers. No member of it is read here.
+    /// </summary>
+    [StructLayout(LayoutKind.Explicit, Size = 0x1)]
+    public struct FieldMarkerPreset
+    {
+    }
 }

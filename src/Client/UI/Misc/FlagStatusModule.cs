@@ -79,4 +79,13 @@ public unsafe partial struct FlagStatusModule
         /// </summary>
         [FieldOffset(0x4)] public PatchVersion Version;
     }
+
+    /// <summary>
+    /// The patch a mark belongs to. No member of it is read here; it takes the last two bytes of a
+    /// patch mark entry.
+    /// </summary>
+    [StructLayout(LayoutKind.Explicit, Size = 0x2)]
+    public struct PatchVersion
+    {
+    }
 }

@@ -52,4 +52,12 @@ public unsafe partial struct GroupPoseModule
         [FieldOffset(0x0)] public uint Enabled;
         [FieldOffset(0x8)] public BgObjInfo* Info;
     }
+
+    /// <summary>
+    /// The game's background object a light belongs to. No member of it is read here.
+    /// </summary>
+    [StructLayout(LayoutKind.Explicit, Size = 0x1)]
+    public struct BgObjInfo
+    {
+    }
 }

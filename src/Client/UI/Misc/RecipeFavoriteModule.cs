@@ -14,6 +14,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI.Misc;
 [StructLayout(LayoutKind.Explicit, Size = 0x190)]
 public unsafe partial struct RecipeFavoriteModule
 {
+    [FieldOffset(0x0)] public UserFileEvent UserFileEvent;
+
     /// <summary>
     /// Returns null when UIModule.Instance() is null, so callers must check the result before
     /// dereferencing it.
@@ -27,7 +29,7 @@ public unsafe partial struct RecipeFavoriteModule
     /// <summary>
     /// Eight crafting types of 0x28 bytes each take 0x140 of the struct's 0x190 bytes.
     /// </summary>
-    [FieldOffset(0)] private FixedSizeArray8<CraftingTypeEntry> _craftingTypes;
+    [FieldOffset(0x40)] private FixedSizeArray8<CraftingTypeEntry> _craftingTypes;
     [UnscopedRef] public Span<CraftingTypeEntry> CraftingTypes => _craftingTypes;
     [UnscopedRef] public Span<byte> FileName => UserFileEvent._fileName;
     public string FileNameString
@@ -52,5 +54,13 @@ public unsafe partial struct RecipeFavoriteModule
     {
         [FieldOffset(0)] public FixedSizeArray10<RecipeEntry> _recipes;
         [UnscopedRef] public Span<RecipeEntry> Recipes => _recipes;
+    }
+
+    /// <summary>
+    /// One favorite recipe. No member of it is read here; ten of them fill a 0x28-byte crafting type.
+    /// </summary>
+    [StructLayout(LayoutKind.Explicit, Size = 0x4)]
+    public struct RecipeEntry
+    {
     }
 }

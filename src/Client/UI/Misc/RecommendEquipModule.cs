@@ -26,4 +26,12 @@ public unsafe partial struct RecommendEquipModule
     /// </summary>
     [FieldOffset(0)] private FixedSizeArray14<Pointer<InventoryItem>> _recommendedItems;
     [UnscopedRef] public Span<Pointer<InventoryItem>> RecommendedItems => _recommendedItems;
+
+    /// <summary>
+    /// An item in one of the game's inventories. No member of it is read here.
+    /// </summary>
+    [StructLayout(LayoutKind.Explicit, Size = 0x1)]
+    public struct InventoryItem
+    {
+    }
 }

@@ -15,6 +15,9 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI.Misc;
 [StructLayout(LayoutKind.Explicit, Size = 0x5A8)]
 public unsafe partial struct RetainerCommentModule
 {
+    [FieldOffset(0x0)] public RetainerCommentModuleVirtualTable* VirtualTable;
+    [FieldOffset(0x0)] public UserFileEvent UserFileEvent;
+
     /// <summary>
     /// Returns null when UIModule.Instance() is null.
     /// </summary>
@@ -23,6 +26,12 @@ public unsafe partial struct RetainerCommentModule
         var uiModule = UIModule.Instance();
         return uiModule != null ? uiModule->GetRetainerCommentModule() : null;
     }
+
+    /// <summary>
+    /// Hands the game a retainer's new comment, a zero-terminated UTF-8 string.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public void SetComment(ulong retainerId, CStringPointer comment) => VirtualTable->SetComment((RetainerCommentModule*)Unsafe.AsPointer(ref this), retainerId, comment);
 
     public void SetComment(ulong retainerId, ReadOnlySpan<byte> comment)
     {
@@ -75,4 +84,11 @@ public unsafe partial struct RetainerCommentModule
             }
         }
     }
+}
+
+/// <summary>The game's virtual table of RetainerCommentModule; the game fills the slots.</summary>
+[StructLayout(LayoutKind.Explicit)]
+public unsafe struct RetainerCommentModuleVirtualTable
+{
+    [FieldOffset(0x0)] public delegate* unmanaged<RetainerCommentModule*, ulong, CStringPointer, void> SetComment;
 }

@@ -13,6 +13,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI.Misc;
 [StructLayout(LayoutKind.Explicit, Size = 0xB8)]
 public unsafe partial struct RetainerTaskDataModule
 {
+    [FieldOffset(0x0)] public UserFileEvent UserFileEvent;
+
     /// <summary>
     /// Returns null when UIModule.Instance() is null, so check the result before use.
     /// </summary>

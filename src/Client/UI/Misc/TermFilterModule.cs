@@ -14,6 +14,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI.Misc;
 [StructLayout(LayoutKind.Explicit, Size = 0x190)]
 public unsafe partial struct TermFilterModule
 {
+    [FieldOffset(0x0)] public UserFileEvent UserFileEvent;
+
     /// <summary>
     /// Returns null when UIModule.Instance() is null.
     /// </summary>
@@ -26,7 +28,7 @@ public unsafe partial struct TermFilterModule
     /// <summary>
     /// Ten entries of 0x20 bytes take 0x140 of the 0x190 bytes.
     /// </summary>
-    [FieldOffset(0)] private FixedSizeArray10<TermFilterEntry> _termFilters;
+    [FieldOffset(0x40)] private FixedSizeArray10<TermFilterEntry> _termFilters;
     [UnscopedRef] public Span<TermFilterEntry> TermFilters => _termFilters;
     [UnscopedRef] public Span<byte> FileName => UserFileEvent._fileName;
     public string FileNameString

@@ -13,6 +13,9 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI.Misc;
 [StructLayout(LayoutKind.Explicit, Size = 0x58)]
 public unsafe partial struct UiSavePackModule
 {
+    [FieldOffset(0x0)] public UiSavePackModuleVirtualTable* VirtualTable;
+    [FieldOffset(0x0)] public UserFileEvent UserFileEvent;
+
     /// <summary>
     /// Returns null when UIModule.Instance() is null.
     /// </summary>
@@ -42,4 +45,24 @@ public unsafe partial struct UiSavePackModule
     /// 0–255.
     /// </summary>
     public nint GetSegment(DataSegment segment) => GetSegment((byte)segment);
+
+    /// <summary>
+    /// The game's data of one saved segment.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public nint GetSegment(byte segment) => VirtualTable->GetSegment((UiSavePackModule*)Unsafe.AsPointer(ref this), segment);
+
+    /// <summary>
+    /// A segment of the saved pack, by the game's number for it.
+    /// </summary>
+    public enum DataSegment
+    {
+    }
+}
+
+/// <summary>The game's virtual table of UiSavePackModule; the game fills the slots.</summary>
+[StructLayout(LayoutKind.Explicit)]
+public unsafe struct UiSavePackModuleVirtualTable
+{
+    [FieldOffset(0x0)] public delegate* unmanaged<UiSavePackModule*, byte, nint> GetSegment;
 }

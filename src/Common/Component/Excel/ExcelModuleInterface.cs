@@ -13,6 +13,25 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Common.Component.Excel;
 [GenerateInterop]
 [StructLayout(LayoutKind.Explicit, Size = 0x8)]
 public unsafe partial struct ExcelModuleInterface {
+    [FieldOffset(0x0)] public ExcelModuleInterfaceVirtualTable* VirtualTable;
+
+    /// <summary>
+    /// Gets a sheet by name.
+    /// </summary>
+    /// <param name="sheetName">The sheet's name, zero-terminated UTF-8.</param>
+    /// <returns>A pointer to the sheet.</returns>
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public ExcelSheet* GetSheetByName(CStringPointer sheetName) => VirtualTable->GetSheetByName((ExcelModuleInterface*)Unsafe.AsPointer(ref this), sheetName);
+
+    /// <summary>
+    /// Loads a sheet by name.
+    /// </summary>
+    /// <param name="sheetName">The sheet's name, zero-terminated UTF-8.</param>
+    /// <param name="a3">The <c>a3</c> parameter.</param>
+    /// <param name="a4">The <c>a4</c> parameter.</param>
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public void LoadSheet(CStringPointer sheetName, byte a3, byte a4) => VirtualTable->LoadSheet((ExcelModuleInterface*)Unsafe.AsPointer(ref this), sheetName, a3, a4);
+
     /// <summary>
     /// Gets a sheet by name.
     /// </summary>
@@ -79,4 +98,11 @@ public unsafe partial struct ExcelModuleInterface {
             this.LoadSheet((CStringPointer)ptr, a3, a4);
         }
     }
+}
+
+/// <summary>The game's virtual table of ExcelModuleInterface; the game fills the slots.</summary>
+[StructLayout(LayoutKind.Explicit)]
+public unsafe struct ExcelModuleInterfaceVirtualTable {
+    [FieldOffset(0x0)] public delegate* unmanaged<ExcelModuleInterface*, CStringPointer, ExcelSheet*> GetSheetByName;
+    [FieldOffset(0x8)] public delegate* unmanaged<ExcelModuleInterface*, CStringPointer, byte, byte, void> LoadSheet;
 }
