@@ -14,6 +14,9 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Component.GUI;
 [StructLayout(LayoutKind.Explicit, Size = 0x1A8)]
 public partial struct AtkComponentListItemRenderer : ICreatable
 {
+    [FieldOffset(0x0)] public AtkComponentButton AtkComponentButton;
+    [FieldOffset(0x10)] public AtkDragDropInterface AtkDragDropInterface;
+
     /// <inheritdoc cref="AtkUldManager.GetComponentType"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public ComponentType GetComponentType() => AtkComponentButton.AtkComponentBase.GetComponentType();

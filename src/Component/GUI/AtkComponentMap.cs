@@ -14,6 +14,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Component.GUI;
 [StructLayout(LayoutKind.Explicit, Size = 0x420)]
 public partial struct AtkComponentMap : ICreatable
 {
+    [FieldOffset(0x0)] public AtkComponentBase AtkComponentBase;
+
     /// <inheritdoc cref="AtkUldManager.GetComponentType"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public ComponentType GetComponentType() => AtkComponentBase.GetComponentType();

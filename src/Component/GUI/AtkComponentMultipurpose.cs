@@ -7,6 +7,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Component.GUI;
 [StructLayout(LayoutKind.Explicit, Size = 0xD8)]
 public partial struct AtkComponentMultipurpose
 {
+    [FieldOffset(0x0)] public AtkComponentBase AtkComponentBase;
+
     /// <inheritdoc cref="AtkUldManager.GetComponentType"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public ComponentType GetComponentType() => AtkComponentBase.GetComponentType();

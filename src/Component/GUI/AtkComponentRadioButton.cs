@@ -7,6 +7,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Component.GUI;
 [GenerateInterop(true)]
 [StructLayout(LayoutKind.Explicit, Size = 0xF8)]
 public unsafe partial struct AtkComponentRadioButton : ICreatable {
+    [FieldOffset(0x0)] public AtkComponentButton AtkComponentButton;
+
     /// <summary>
     /// IsSelected reads and writes the same AtkComponentButton.IsChecked as the IsChecked property
     /// below, so the two always agree. A change to the backing field must be made in both.
@@ -120,5 +122,12 @@ public unsafe partial struct AtkComponentRadioButton : ICreatable {
         // own SetChecked.
         get => AtkComponentButton.IsChecked;
         set => AtkComponentButton.IsChecked = value;
+    }
+
+    public partial void Ctor() => ((delegate* unmanaged<AtkComponentRadioButton*, void>)Addresses.Ctor.Value)((AtkComponentRadioButton*)Unsafe.AsPointer(ref this));
+
+    public static class Addresses
+    {
+        public static readonly Address Ctor = new("BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkComponentRadioButton.Ctor", "40 53 48 83 EC 20 48 8B D9 E8 ?? ?? ?? ?? 48 8D 05 ?? ?? ?? ?? 48 89 03 33 C0 89 83 ?? ?? ?? ?? 48 8B C3 ?? ?? ?? ?? ??", [], [10036307969782076224, 10180386957671065817, 254814018760343557, 2206842931, 12815176], [18446744073709551615, 18446462598732906495, 18446742974197924095, 4294967295, 16777215], 0);
     }
 }
