@@ -20,4 +20,7 @@ public partial struct AddonActionDoubleCrossBase // not to be confused with Addo
     /// </summary>
     [UnscopedRef]
     public Span<AddonActionCross.HelpMessage> HotbarHelpR => MemoryMarshal.CreateSpan(ref _hotbarHelpR[0], 4);
+
+    [FieldOffset(0x238), FixedSizeArray] internal FixedSizeArray4<AddonActionCross.HelpMessage> _hotbarHelpL;
+    [FieldOffset(0x23C), FixedSizeArray] internal FixedSizeArray4<AddonActionCross.HelpMessage> _hotbarHelpR;
 }

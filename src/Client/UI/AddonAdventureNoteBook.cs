@@ -16,6 +16,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [GenerateInterop]
 public partial struct AddonAdventureNoteBook
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <summary>
     /// Every member forwards to the embedded AtkUnitBase, and AggressiveInlining lets the JIT fold
     /// each wrapper into its caller. The explicit 0x650 size has to match the native layout,
@@ -217,7 +219,7 @@ public partial struct AddonAdventureNoteBook
     /// anything over 31 bytes. The limit counts UTF-8 bytes, not characters: 11 three-byte
     /// characters make 33 bytes and throw. The getter reads up to the first zero byte.
     /// </summary>
-    public unsafe string NameString { get => Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0]))); set { var maxLength = Encoding.UTF8.GetByteCount(value); if (maxLength > 31) ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32); Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name); AtkUnitBase._name[31] = 0; } }
+    public unsafe string NameString { get => Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0]))); set { var maxLength = Encoding.UTF8.GetByteCount(value); if (maxLength > 31) ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32); AtkUnitBase._name[Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name)] = 0; } }
     /// <summary>
     /// This is a view over the base window's fixed pointer array. Empty slots read as null
     /// pointers.

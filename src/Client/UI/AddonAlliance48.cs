@@ -21,6 +21,8 @@ public unsafe partial struct AddonAlliance48 {
     /// </summary>
     [FieldOffset(0x238), FixedSizeArray] internal FixedSizeArray5<Alliance48Struct> _alliances;
 
+    [UnscopedRef] public Span<Alliance48Struct> Alliances => _alliances;
+
     [StructLayout(LayoutKind.Explicit, Size = 336)]
     [GenerateInterop]
     public partial struct Alliance48Struct {
@@ -28,5 +30,12 @@ public unsafe partial struct AddonAlliance48 {
         /// All eight member slots of one sub-window sit inside its 336 bytes.
         /// </summary>
         [FieldOffset(0x0), FixedSizeArray] internal FixedSizeArray8<Alliance48MemberStruct> _members;
+
+        [UnscopedRef] public Span<Alliance48MemberStruct> Members => _members;
     }
+
+    /// <summary>
+    /// One member slot of a sub-window; the addon reads none of its fields.
+    /// </summary>
+    public struct Alliance48MemberStruct;
 }

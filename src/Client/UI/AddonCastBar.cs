@@ -15,6 +15,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [GenerateInterop(false)]
 public unsafe partial struct AddonCastBar
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     #region AtkUnitBase Methods
     /// <inheritdoc cref="AtkUnitBase.GetGlobalUIScale" />
     [MethodImpl(MethodImplOptions.AggressiveInlining)]

@@ -17,6 +17,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [VirtualTable("48 8D 05 ?? ?? ?? ?? 48 89 03 0F 57 C0 48 89 93 ?? ?? ?? ?? 48 8D 83 ?? ?? ?? ?? 48 89 93 ?? ?? ?? ?? 45 33 C0", 3)]
 public unsafe partial struct AddonCharacterClass
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <summary>
     /// The cast only reinterprets the address resolved from the StaticVirtualTable signature in the
     /// static constructor below.
@@ -32,6 +34,14 @@ public unsafe partial struct AddonCharacterClass
 
     [global::System.Diagnostics.CodeAnalysis.UnscopedRef]
     public Span<ClassEntry> ClassEntries => _classEntries;
+
+    [FieldOffset(0x238), FixedSizeArray] internal FixedSizeArray32<Pointer<AtkComponentButton>> _buttonNodes;
+    [FieldOffset(0x338), FixedSizeArray] internal FixedSizeArray32<ClassEntry> _classEntries;
+
+    /// <summary>
+    /// One class of the window's list; the addon reads none of its fields.
+    /// </summary>
+    public struct ClassEntry;
 
     /// <summary>
     /// This and the following members only forward to the embedded AtkUnitBase, so this window
@@ -92,7 +102,7 @@ public unsafe partial struct AddonCharacterClass
     public void UnsubscribeAtkArrayData(byte arrayType, byte arrayIndex, bool clean = false) => AtkUnitBase.UnsubscribeAtkArrayData(arrayType, arrayIndex, clean);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
+    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SetOpenTransition(float duration, short offsetX, short offsetY, float scale) => AtkUnitBase.SetOpenTransition(duration, offsetX, offsetY, scale);
@@ -149,10 +159,7 @@ public unsafe partial struct AddonCharacterClass
             if (Encoding.UTF8.GetByteCount(value) > 31)
                 ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
 
-            Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
-            // The last byte is zeroed on every write, so a terminator always stays inside the
-            // buffer.
-            AtkUnitBase._name[^1] = 0;
+            AtkUnitBase._name[Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name)] = 0;
         }
     }
 
@@ -161,6 +168,9 @@ public unsafe partial struct AddonCharacterClass
 
     public static partial class Addresses
     {
+        public static readonly Address SetTab;
+        public static readonly Address StaticVirtualTable;
+
         static Addresses()
         {
             // SetTab has no offsets, so the match itself is taken as the routine's address. The
@@ -186,4 +196,13 @@ public unsafe partial struct AddonCharacterClass
                 0);
         }
     }
+}
+
+/// <summary>
+/// The game's virtual table of AddonCharacterClass; it begins with the window's table, whose slots the game fills.
+/// </summary>
+[StructLayout(LayoutKind.Explicit)]
+public unsafe struct AddonCharacterClassVirtualTable
+{
+    [FieldOffset(0x0)] public AtkUnitBaseVirtualTable AtkUnitBaseVirtualTable;
 }

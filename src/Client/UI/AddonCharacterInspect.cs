@@ -14,6 +14,7 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [GenerateInterop(false)]
 [StructLayout(LayoutKind.Explicit, Size = 0x518)]
 public unsafe partial struct AddonCharacterInspect {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
 
     /// <summary>
     /// Like the class window, this and the following members only forward to the embedded
@@ -74,7 +75,7 @@ public unsafe partial struct AddonCharacterInspect {
     public void UnsubscribeAtkArrayData(byte arrayType, byte arrayIndex, bool clean = false) => AtkUnitBase.UnsubscribeAtkArrayData(arrayType, arrayIndex, clean);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
+    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SetOpenTransition(float duration, short offsetX, short offsetY, float scale) => AtkUnitBase.SetOpenTransition(duration, offsetX, offsetY, scale);
@@ -134,10 +135,7 @@ public unsafe partial struct AddonCharacterInspect {
             if (Encoding.UTF8.GetByteCount(value) > 31)
                 ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
 
-            Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
-            // The last byte is zeroed on every write, so the getter always finds a terminator
-            // inside the buffer.
-            AtkUnitBase._name[^1] = 0;
+            AtkUnitBase._name[Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name)] = 0;
         }
     }
 

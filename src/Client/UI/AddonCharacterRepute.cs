@@ -14,6 +14,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 0x02C0)]
 public unsafe partial struct AddonCharacterRepute
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <summary>
     /// Every member here forwards to the embedded AtkUnitBase, so results, null handling and
     /// failures are those of the base window. Inlining keeps the extra layer free.
@@ -73,7 +75,7 @@ public unsafe partial struct AddonCharacterRepute
     public void UnsubscribeAtkArrayData(byte arrayType, byte arrayIndex, bool clean = false) => this.AtkUnitBase.UnsubscribeAtkArrayData(arrayType, arrayIndex, clean);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6) => this.AtkUnitBase.LoadUldByName(name, a3, a4);
+    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6) => this.AtkUnitBase.LoadUldByName(name, a3, a4);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SetOpenTransition(float duration, short offsetX, short offsetY, float scale) => this.AtkUnitBase.SetOpenTransition(duration, offsetX, offsetY, scale);
@@ -135,10 +137,7 @@ public unsafe partial struct AddonCharacterRepute
         set
         {
             if (Encoding.UTF8.GetByteCount(value) > 31) ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
-            Encoding.UTF8.GetBytes(value.AsSpan(), this.Name);
-            // The getter scans for a zero byte without a length. This keeps that scan inside the
-            // 32-byte buffer even when none of the written bytes is a terminator.
-            this.AtkUnitBase._name[31] = 0; // Ensure that the last byte is null
+            this.AtkUnitBase._name[Encoding.UTF8.GetBytes(value.AsSpan(), this.Name)] = 0;
         }
     }
 

@@ -15,6 +15,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 0xb38)]
 public unsafe partial struct AddonChatLog
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <summary>
     /// The span aliases the tab name strings stored inline in this window, not copies. Edits change
     /// the live window, and the span must not outlive it. UnscopedRef permits returning a span over
@@ -22,6 +24,8 @@ public unsafe partial struct AddonChatLog
     /// </summary>
     [UnscopedRef]
     public Span<Utf8String> TabNames => this._tabNames;
+
+    [FieldOffset(0x238), FixedSizeArray] internal FixedSizeArray5<Utf8String> _tabNames;
 
     /// <summary>
     /// Every member below forwards to the embedded AtkUnitBase. Results, null handling and failures
@@ -82,7 +86,7 @@ public unsafe partial struct AddonChatLog
     public void UnsubscribeAtkArrayData(byte arrayType, byte arrayIndex, bool clean = false) => this.AtkUnitBase.UnsubscribeAtkArrayData(arrayType, arrayIndex, clean);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6) => this.AtkUnitBase.LoadUldByName(name, a3, a4);
+    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6) => this.AtkUnitBase.LoadUldByName(name, a3, a4);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SetOpenTransition(float duration, short offsetX, short offsetY, float scale) => this.AtkUnitBase.SetOpenTransition(duration, offsetX, offsetY, scale);
@@ -144,10 +148,7 @@ public unsafe partial struct AddonChatLog
         set
         {
             if (Encoding.UTF8.GetByteCount(value) > 31) ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
-            Encoding.UTF8.GetBytes(value.AsSpan(), this.Name);
-            // Keeps the getter's null-terminated scan bounded to the 32-byte buffer, whatever the
-            // written bytes contain.
-            this.AtkUnitBase._name[31] = 0; // Ensure that the last byte is null
+            this.AtkUnitBase._name[Encoding.UTF8.GetBytes(value.AsSpan(), this.Name)] = 0;
         }
     }
 

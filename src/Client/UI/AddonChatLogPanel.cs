@@ -23,6 +23,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [Addon("ChatLogPanel_0", "ChatLogPanel_1", "ChatLogPanel_2", "ChatLogPanel_3")]
 [GenerateInterop(false)]
 public unsafe partial struct AddonChatLogPanel {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <summary>
     /// Static, so it needs no window instance and reads the same global scale for every window.
     /// </summary>
@@ -281,10 +283,7 @@ public unsafe partial struct AddonChatLogPanel {
             if (count > 31)
                 ThrowHelper.ThrowStringSizeTooLarge("NameString", 32);
 
-            Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
-            // Set after encoding so the field ends with a zero even when the value fills all 31
-            // bytes.
-            AtkUnitBase._name[31] = 0;
+            AtkUnitBase._name[Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name)] = 0;
         }
     }
 

@@ -10,4 +10,5 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 0x2A0)]
 [Addon("CursorAddon")]
 public unsafe partial struct AddonCursor {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
 }

@@ -10,4 +10,5 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 0x260)]
 [Addon("CutSceneSelectString")]
 public unsafe partial struct AddonCutSceneSelectString {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
 }

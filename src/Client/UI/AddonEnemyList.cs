@@ -79,7 +79,7 @@ public unsafe partial struct AddonEnemyList {
     public void UnsubscribeAtkArrayData(byte arrayType, byte arrayIndex, bool clean = false) => AtkUnitBase.UnsubscribeAtkArrayData(arrayType, arrayIndex, clean);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
+    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
 
     /// <summary>
     /// The span stays pinned only while the call runs, and the raw pointer must not be kept. No
@@ -130,8 +130,8 @@ public unsafe partial struct AddonEnemyList {
     public Span<byte> Name => AtkUnitBase._name;
 
     public string NameString {
-        // Reads UTF-8 up to the first zero byte. The setter keeps byte 31 at zero, so the read
-        // cannot run past the buffer.
+        // Reads UTF-8 up to the first zero byte. The setter ends the name with a zero inside the
+        // buffer, so the read cannot run past it.
         get => Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0])));
         set {
             // The check counts encoded bytes, not characters, and keeps one byte for the
@@ -140,9 +140,7 @@ public unsafe partial struct AddonEnemyList {
             if (Encoding.UTF8.GetByteCount(value) > 31) {
                 ThrowHelper.ThrowStringSizeTooLarge("NameString", 32);
             }
-            Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
-            // Placed after the copy so the final byte is zero regardless of earlier contents.
-            AtkUnitBase._name[31] = 0;
+            AtkUnitBase._name[Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name)] = 0;
         }
     }
 

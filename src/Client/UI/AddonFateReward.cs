@@ -13,4 +13,5 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [Inherits<AtkUnitBase>]
 [Addon("FateReward")]
 public unsafe partial struct AddonFateReward {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
 }

@@ -71,7 +71,7 @@ public unsafe partial struct AddonFilter {
     public void UnsubscribeAtkArrayData(byte arrayType, byte arrayIndex, bool clean = false) => AtkUnitBase.UnsubscribeAtkArrayData(arrayType, arrayIndex, clean);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
+    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SetOpenTransition(float duration, short offsetX, short offsetY, float scale) => AtkUnitBase.SetOpenTransition(duration, offsetX, offsetY, scale);
@@ -157,8 +157,9 @@ public unsafe partial struct AddonFilter {
     #endregion
 
     /// <summary>
-    /// With explicit layout and size 0x340, the base fills this whole struct, so a pointer to this
+    /// With explicit layout and size 0x340, the base sits at offset 0, so a pointer to this
     /// window is also a valid AtkUnitBase pointer.
     /// </summary>
     [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+    [FieldOffset(0x238)] public AtkManagedInterface AtkManagedInterface;
 }

@@ -11,6 +11,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 11616)]
 public unsafe partial struct AddonFlyText
 {
+	[FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
 	/// <summary>
 	/// Casts whatever the StaticVirtualTable signature below resolved to into the method-table
 	/// type. The cast itself checks nothing, so the value is only meaningful once that address has
@@ -20,6 +22,10 @@ public unsafe partial struct AddonFlyText
 
 	public unsafe static partial class Addresses
 	{
+		public static readonly Address AddFlyText;
+		public static readonly Address CreateFlyText;
+		public static readonly Address StaticVirtualTable;
+
 		static Addresses()
 		{
 			// The pattern opens with the E8 call opcode, so a match lands on a call site that
@@ -69,7 +75,7 @@ public unsafe partial struct AddonFlyText
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
-	public float GetGlobalUIScale()
+	public static float GetGlobalUIScale()
 	{
 		return AtkUnitBase.GetGlobalUIScale();
 	}
@@ -117,9 +123,9 @@ public unsafe partial struct AddonFlyText
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
-	public void FireCallback(uint valueCount, AtkValue* values, bool close = false)
+	public bool FireCallback(uint valueCount, AtkValue* values, bool close = false)
 	{
-		AtkUnitBase.FireCallback(valueCount, values, close);
+		return AtkUnitBase.FireCallback(valueCount, values, close);
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -129,9 +135,9 @@ public unsafe partial struct AddonFlyText
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
-	public bool SetFocusNode(AtkResNode* node, bool a3 = false, uint a4 = default(uint))
+	public bool SetFocusNode(AtkResNode* node, bool setCursorFocusNode = false, uint focusParam = default(uint))
 	{
-		return AtkUnitBase.SetFocusNode(node, a3, a4);
+		return AtkUnitBase.SetFocusNode(node, setCursorFocusNode, focusParam);
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -147,7 +153,7 @@ public unsafe partial struct AddonFlyText
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
-	public bool LoadUldByName(byte* name, byte a3 = (byte)0, uint a4 = 6U)
+	public bool LoadUldByName(CStringPointer name, byte a3 = (byte)0, uint a4 = 6U)
 	{
 		return AtkUnitBase.LoadUldByName(name, a3, a4);
 	}
@@ -234,13 +240,19 @@ public unsafe partial struct AddonFlyText
 			// 32-byte one throws. Ten three-byte characters (30 bytes) fit, but eleven (33 bytes)
 			// do not.
 			if (global::System.Text.Encoding.UTF8.GetByteCount(value) > 31) ThrowHelper.ThrowStringSizeTooLarge("NameString", 32);
-			global::System.Text.Encoding.UTF8.GetBytes(value, AtkUnitBase._name);
-			// Forces the terminator even when the encoded text fills all 31 usable bytes. Without
-			// it, a full-length name would leave the getter no zero byte to stop at.
-			AtkUnitBase._name[31] = 0;
+			AtkUnitBase._name[global::System.Text.Encoding.UTF8.GetBytes(value, AtkUnitBase._name)] = 0;
 		}
 	}
 
 	[global::System.Diagnostics.CodeAnalysis.UnscopedRef]
 	public Span<OperationGuide> OperationGuides => AtkUnitBase._operationGuides;
+
+	/// <summary>
+	/// The game's virtual table of AddonFlyText; it begins with the window's table, whose slots the game fills.
+	/// </summary>
+	[StructLayout(LayoutKind.Explicit)]
+	public unsafe struct AddonFlyTextVirtualTable
+	{
+		[FieldOffset(0x0)] public AtkUnitBaseVirtualTable AtkUnitBaseVirtualTable;
+	}
 }

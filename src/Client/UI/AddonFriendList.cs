@@ -10,6 +10,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 904)]
 public unsafe partial struct AddonFriendList
 {
+	[FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
 	/// <summary>
 	/// Each member below hands its arguments straight to the shared base. Aggressive inlining keeps
 	/// the extra layer from costing a call.
@@ -45,7 +47,7 @@ public unsafe partial struct AddonFriendList
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
-	public float GetGlobalUIScale()
+	public static float GetGlobalUIScale()
 	{
 		return AtkUnitBase.GetGlobalUIScale();
 	}
@@ -93,9 +95,9 @@ public unsafe partial struct AddonFriendList
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
-	public void FireCallback(uint valueCount, AtkValue* values, bool close = false)
+	public bool FireCallback(uint valueCount, AtkValue* values, bool close = false)
 	{
-		AtkUnitBase.FireCallback(valueCount, values, close);
+		return AtkUnitBase.FireCallback(valueCount, values, close);
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -105,9 +107,9 @@ public unsafe partial struct AddonFriendList
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
-	public bool SetFocusNode(AtkResNode* node, bool a3 = false, uint a4 = default(uint))
+	public bool SetFocusNode(AtkResNode* node, bool setCursorFocusNode = false, uint focusParam = default(uint))
 	{
-		return AtkUnitBase.SetFocusNode(node, a3, a4);
+		return AtkUnitBase.SetFocusNode(node, setCursorFocusNode, focusParam);
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -123,7 +125,7 @@ public unsafe partial struct AddonFriendList
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
-	public bool LoadUldByName(byte* name, byte a3 = (byte)0, uint a4 = 6U)
+	public bool LoadUldByName(CStringPointer name, byte a3 = (byte)0, uint a4 = 6U)
 	{
 		return AtkUnitBase.LoadUldByName(name, a3, a4);
 	}
@@ -208,10 +210,7 @@ public unsafe partial struct AddonFriendList
 			// Size is measured in UTF-8 bytes: 31 passes and 32 throws. Accented or other
 			// multi-byte characters use up the limit faster than their count suggests.
 			if (global::System.Text.Encoding.UTF8.GetByteCount(value) > 31) ThrowHelper.ThrowStringSizeTooLarge("NameString", 32);
-			global::System.Text.Encoding.UTF8.GetBytes(value, AtkUnitBase._name);
-			// Always zeroes the final byte, so a name that uses every available byte still ends in
-			// a terminator the getter can find.
-			AtkUnitBase._name[31] = 0;
+			AtkUnitBase._name[global::System.Text.Encoding.UTF8.GetBytes(value, AtkUnitBase._name)] = 0;
 		}
 	}
 

@@ -8,4 +8,5 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [Addon("GSInfoCardDeck")]
 public unsafe partial struct AddonGSInfoCardDeck
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
 }

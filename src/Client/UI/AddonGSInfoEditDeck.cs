@@ -16,6 +16,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [GenerateInterop]
 public unsafe partial struct AddonGSInfoEditDeck
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <summary>
     /// Every member forwards to the embedded AtkUnitBase. AggressiveInlining lets each pass-through
     /// collapse into a direct call on the base window.
@@ -241,7 +243,7 @@ public unsafe partial struct AddonGSInfoEditDeck
     {
         get
         {
-            // Decoding stops at the first zero byte. The setter forcing index 31 to zero keeps
+            // Decoding stops at the first zero byte. The setter ending the name with a zero keeps
             // that search inside the 32-byte buffer.
             fixed (byte* pName = &AtkUnitBase._name[0])
                 return Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated(pName));
@@ -252,10 +254,7 @@ public unsafe partial struct AddonGSInfoEditDeck
             // the name at 31 UTF-8 bytes, so a 31-byte name fills indices 0 to 30.
             if (Encoding.UTF8.GetByteCount(value) > 31)
                 ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
-            _ = Encoding.UTF8.GetBytes(value, AtkUnitBase._name);
-            // The zero is written after encoding, so a 31-byte name still ends in a terminator
-            // within the buffer.
-            AtkUnitBase._name[31] = 0;
+            AtkUnitBase._name[Encoding.UTF8.GetBytes(value, AtkUnitBase._name)] = 0;
         }
     }
 

@@ -18,6 +18,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [Addon("GSInfoGeneral")]
 public unsafe partial struct AddonGSInfoGeneral
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <summary>
     /// Each member forwards to the embedded AtkUnitBase and is inlined, so calling through this
     /// struct behaves exactly as the base does and adds no extra call. The explicit Size of 0x268
@@ -79,7 +81,7 @@ public unsafe partial struct AddonGSInfoGeneral
     public void UnsubscribeAtkArrayData(byte arrayType, byte arrayIndex, bool clean = false) => AtkUnitBase.UnsubscribeAtkArrayData(arrayType, arrayIndex, clean);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
+    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)] 
     public void SetOpenTransition(float duration, short offsetX, short offsetY, float scale) => AtkUnitBase.SetOpenTransition(duration, offsetX, offsetY, scale);
@@ -150,10 +152,7 @@ public unsafe partial struct AddonGSInfoGeneral
             // written.
             if (Encoding.UTF8.GetByteCount(value) > 31)
                 ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
-            Encoding.UTF8.GetBytes(value.AsSpan(), Name);
-            // Forces a terminator into the last slot so the getter's zero-byte scan always stops
-            // inside the 32-byte buffer, even when every earlier byte is non-zero.
-            Name[31] = 0x00;
+            Name[Encoding.UTF8.GetBytes(value.AsSpan(), Name)] = 0;
         }
     }
 

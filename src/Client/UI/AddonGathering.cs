@@ -84,7 +84,7 @@ public unsafe partial struct AddonGathering {
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkImageNode* GetImageNodeById(uint nodeId) => AtkUnitBase.GetImageNodeById(nodeId);
     
-    /// <inheritdoc cref="BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkUnitBase.GetButtonNodeById"/>
+    /// <inheritdoc cref="BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkUnitBase.GetComponentButtonById"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkComponentButton* GetComponentButtonById(uint nodeId) => AtkUnitBase.GetComponentButtonById(nodeId);
     
@@ -122,7 +122,7 @@ public unsafe partial struct AddonGathering {
     
     /// <inheritdoc cref="BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkUnitBase.LoadUldByName"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
+    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
     
     /// <inheritdoc cref="BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkUnitBase.LoadUldByName"/>
     public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6) {

@@ -49,7 +49,7 @@ public unsafe partial struct AddonGatheringMasterpiece {
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkImageNode* GetImageNodeById(uint nodeId) => AtkUnitBase.GetImageNodeById(nodeId);
     
-    /// <inheritdoc cref="BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkUnitBase.GetButtonNodeById"/>
+    /// <inheritdoc cref="BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkUnitBase.GetComponentButtonById"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkComponentButton* GetComponentButtonById(uint nodeId) => AtkUnitBase.GetComponentButtonById(nodeId);
     
@@ -87,7 +87,7 @@ public unsafe partial struct AddonGatheringMasterpiece {
     
     /// <inheritdoc cref="BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkUnitBase.LoadUldByName"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
+    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
     
     /// <inheritdoc cref="BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkUnitBase.LoadUldByName"/>
     public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6) {

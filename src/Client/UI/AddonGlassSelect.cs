@@ -20,6 +20,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 public unsafe partial struct AddonGlassSelect
 #pragma warning restore CS9084
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <summary>
     /// These spans view the struct's own inline arrays rather than copies, so writes go straight
     /// into the game window. UnscopedRef lets the span escape the property, and it stays valid only
@@ -47,6 +49,22 @@ public unsafe partial struct AddonGlassSelect
     /// </summary>
     [UnscopedRef]
     public Span<Pointer<AtkComponentDragDrop>> GlassesDragDrops => _glassesDragDrops;
+
+    [FieldOffset(0x238), FixedSizeArray] internal FixedSizeArray4<Pointer<AtkComponentRadioButton>> _tabs;
+    [FieldOffset(0x258), FixedSizeArray] internal FixedSizeArray20<GlassesStyleEntry> _glassesStyles;
+    [FieldOffset(0x270), FixedSizeArray] internal FixedSizeArray20<Pointer<AtkComponentButton>> _glassesStyleButtons;
+    [FieldOffset(0x310), FixedSizeArray] internal FixedSizeArray20<GlassesEntry> _glasses;
+    [FieldOffset(0x328), FixedSizeArray] internal FixedSizeArray20<Pointer<AtkComponentDragDrop>> _glassesDragDrops;
+
+    /// <summary>
+    /// One style of glasses the window lists; the addon reads none of its fields.
+    /// </summary>
+    public struct GlassesStyleEntry;
+
+    /// <summary>
+    /// One pair of glasses the window lists; the addon reads none of its fields.
+    /// </summary>
+    public struct GlassesEntry;
 
     /// <summary>
     /// Every "new" member below hides the base window member of the same name and forwards to the

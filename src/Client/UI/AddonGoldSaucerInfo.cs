@@ -15,6 +15,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Explicit, Size = 808)]
 public partial struct AddonGoldSaucerInfo
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <summary>
     /// The explicit layout has a fixed size of 808 bytes, so this struct only means something when
     /// laid over a live native window. The tab-button spans read and write that memory directly.
@@ -26,6 +28,9 @@ public partial struct AddonGoldSaucerInfo
 
     [UnscopedRef]
     public Span<Pointer<BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkComponentRadioButton>> ChocoboRadioButtons => _chocoboRadioButtons;
+
+    [FieldOffset(0x238), FixedSizeArray] internal FixedSizeArray5<Pointer<AtkComponentRadioButton>> _categoryRadioButtons;
+    [FieldOffset(0x260), FixedSizeArray] internal FixedSizeArray5<Pointer<AtkComponentRadioButton>> _chocoboRadioButtons;
 
     /// <summary>
     /// Every method below passes its arguments unchanged to the embedded AtkUnitBase.
@@ -62,7 +67,7 @@ public partial struct AddonGoldSaucerInfo
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public float GetGlobalUIScale()
+    public static float GetGlobalUIScale()
     {
         return AtkUnitBase.GetGlobalUIScale();
     }
@@ -110,9 +115,9 @@ public partial struct AddonGoldSaucerInfo
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public unsafe void FireCallback(uint valueCount, AtkValue* values, bool close = false)
+    public unsafe bool FireCallback(uint valueCount, AtkValue* values, bool close = false)
     {
-        AtkUnitBase.FireCallback(valueCount, values, close);
+        return AtkUnitBase.FireCallback(valueCount, values, close);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -122,9 +127,9 @@ public partial struct AddonGoldSaucerInfo
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public unsafe bool SetFocusNode(AtkResNode* node, bool a3 = false, uint a4 = 0)
+    public unsafe bool SetFocusNode(AtkResNode* node, bool setCursorFocusNode = false, uint focusParam = 0)
     {
-        return AtkUnitBase.SetFocusNode(node, a3, a4);
+        return AtkUnitBase.SetFocusNode(node, setCursorFocusNode, focusParam);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -140,7 +145,7 @@ public partial struct AddonGoldSaucerInfo
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public unsafe bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6)
+    public unsafe bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6)
     {
         return AtkUnitBase.LoadUldByName(name, a3, a4);
     }
@@ -226,10 +231,7 @@ public partial struct AddonGoldSaucerInfo
                 ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
             }
 
-            Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
-            // Byte 31 is forced to zero so that even a full 31-byte name still ends in a
-            // terminator for the getter.
-            AtkUnitBase._name[31] = 0;
+            AtkUnitBase._name[Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name)] = 0;
         }
     }
 

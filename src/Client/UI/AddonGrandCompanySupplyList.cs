@@ -15,6 +15,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [global::System.Runtime.InteropServices.StructLayout(global::System.Runtime.InteropServices.LayoutKind.Explicit, Size = 784)]
 public unsafe partial struct AddonGrandCompanySupplyList
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <summary>
     /// The explicit layout is fixed at 784 bytes, so this struct is only valid over a native window
     /// of that shape. Every member below forwards to the embedded AtkUnitBase. AggressiveInlining
@@ -51,7 +53,7 @@ public unsafe partial struct AddonGrandCompanySupplyList
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public float GetGlobalUIScale()
+    public static float GetGlobalUIScale()
     {
         return AtkUnitBase.GetGlobalUIScale();
     }
@@ -99,9 +101,9 @@ public unsafe partial struct AddonGrandCompanySupplyList
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public unsafe void FireCallback(uint valueCount, AtkValue* values, bool close = false)
+    public unsafe bool FireCallback(uint valueCount, AtkValue* values, bool close = false)
     {
-        AtkUnitBase.FireCallback(valueCount, values, close);
+        return AtkUnitBase.FireCallback(valueCount, values, close);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -111,9 +113,9 @@ public unsafe partial struct AddonGrandCompanySupplyList
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public unsafe bool SetFocusNode(AtkResNode* node, bool a3 = false, uint a4 = 0)
+    public unsafe bool SetFocusNode(AtkResNode* node, bool setCursorFocusNode = false, uint focusParam = 0)
     {
-        return AtkUnitBase.SetFocusNode(node, a3, a4);
+        return AtkUnitBase.SetFocusNode(node, setCursorFocusNode, focusParam);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -129,7 +131,7 @@ public unsafe partial struct AddonGrandCompanySupplyList
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public unsafe bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6)
+    public unsafe bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6)
     {
         return AtkUnitBase.LoadUldByName(name, a3, a4);
     }
@@ -215,10 +217,7 @@ public unsafe partial struct AddonGrandCompanySupplyList
                 ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
             }
 
-            Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
-            // Writing zero at index 31 guarantees the buffer ends in a terminator even when the
-            // name uses all 31 allowed bytes.
-            AtkUnitBase._name[31] = 0;
+            AtkUnitBase._name[Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name)] = 0;
         }
     }
 

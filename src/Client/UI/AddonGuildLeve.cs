@@ -15,6 +15,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 6984)]
 [GenerateInterop]
 public unsafe partial struct AddonGuildLeve {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <summary>
     /// Every member below forwards to the AtkUnitBase member, so calls and property writes act
     /// directly on the window memory this struct overlays and hold no state of their own.

@@ -16,6 +16,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 0x980)]
 public unsafe partial struct AddonHudLayoutScreen
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <summary>
     /// Every member below forwards to the embedded AtkUnitBase, so calls and property writes act on
     /// the same memory the base window uses.
@@ -244,10 +246,7 @@ public unsafe partial struct AddonHudLayoutScreen
             {
                 ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
             }
-            Encoding.UTF8.GetBytes(value.AsSpan(), MemoryMarshal.CreateSpan(ref AtkUnitBase._name[0], 32));
-            // Forcing the last byte to zero means the getter's null-terminated read always stops
-            // inside the 32-byte field.
-            AtkUnitBase._name[31] = 0;
+            AtkUnitBase._name[Encoding.UTF8.GetBytes(value.AsSpan(), MemoryMarshal.CreateSpan(ref AtkUnitBase._name[0], 32))] = 0;
         }
     }
 

@@ -49,4 +49,11 @@ public unsafe partial struct AddonInventoryEvent {
     /// <summary>Open a tab</summary>
     [MemberFunction("E8 ?? ?? ?? ?? EB 09 83 FF 01 ?? ?? ?? ?? ?? ??")]
     public partial void SetTab(int tab, bool force);
+
+    public static class Addresses
+    {
+        public static readonly Address SetTab = new("BRAVOMEXClientStructs.BRAVOMEX.Client.UI.AddonInventoryEvent.SetTab", "E8 ?? ?? ?? ?? EB 09 83 FF 01 ?? ?? ?? ?? ?? ??", [1], [9442336478991483112, 511], [18446742974197924095, 65535], 0);
+    }
+
+    public partial void SetTab(int tab, bool force) => ((delegate* unmanaged<AddonInventoryEvent*, int, bool, void>)Addresses.SetTab.Value)((AddonInventoryEvent*)Unsafe.AsPointer(ref this), tab, force);
 }

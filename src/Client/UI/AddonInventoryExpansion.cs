@@ -57,4 +57,11 @@ public unsafe partial struct AddonInventoryExpansion {
     /// <summary>Open a tab</summary>
     [MemberFunction("E8 ?? ?? ?? ?? BB ?? ?? ?? ?? 83 EB 01 ?? ?? ??")]
     public partial void SetTab(int tab, bool force);
+
+    public static class Addresses
+    {
+        public static readonly Address SetTab = new("BRAVOMEXClientStructs.BRAVOMEX.Client.UI.AddonInventoryExpansion.SetTab", "E8 ?? ?? ?? ?? BB ?? ?? ?? ?? 83 EB 01 ?? ?? ??", [1], [205608674394344, 8246198272], [280375465083135, 1099511562240], 0);
+    }
+
+    public partial void SetTab(int tab, bool force) => ((delegate* unmanaged<AddonInventoryExpansion*, int, bool, void>)Addresses.SetTab.Value)((AddonInventoryExpansion*)Unsafe.AsPointer(ref this), tab, force);
 }

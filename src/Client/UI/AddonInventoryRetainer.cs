@@ -13,6 +13,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 776)]
 public unsafe partial struct AddonInventoryRetainer
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <summary>
     /// Found at runtime by signature scan rather than a fixed offset.
     /// </summary>

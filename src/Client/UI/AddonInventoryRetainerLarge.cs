@@ -13,6 +13,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 800)]
 public unsafe partial struct AddonInventoryRetainerLarge
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <summary>
     /// Kept apart from the normal window's addresses: the layouts differ in size (800 bytes here,
     /// 776 there).

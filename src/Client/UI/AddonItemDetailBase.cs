@@ -9,4 +9,5 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [Inherits<AtkUnitBase>]
 [StructLayout(LayoutKind.Explicit, Size = 0x238)]
 public unsafe partial struct AddonItemDetailBase {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
 }

@@ -12,6 +12,7 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [Inherits<AddonJobHud>]
 [Addon("JobHudACN0")]
 public partial struct AddonJobHudACN0 {
+    [FieldOffset(0x0)] public AddonJobHud AddonJobHud;
 
     [GenerateInterop(false)]
     [StructLayout(LayoutKind.Explicit, Size = 0x60)]
@@ -36,4 +37,14 @@ public partial struct AddonJobHudACN0 {
         [FixedSizeArray<AetherflowACNStackSimple>(3)]
         internal FixedSizeArray3<AetherflowACNStackSimple> _aetherflowStacks;
     }
+
+    /// <summary>
+    /// One aetherflow stack of the gauge; the addon reads none of its fields.
+    /// </summary>
+    public struct AetherflowACNStack;
+
+    /// <summary>
+    /// One aetherflow stack of the simple gauge; the addon reads none of its fields.
+    /// </summary>
+    public struct AetherflowACNStackSimple;
 }

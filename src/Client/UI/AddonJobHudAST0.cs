@@ -23,7 +23,7 @@ public unsafe struct AddonJobHudAST0 {
     /// </summary>
     [FieldOffset(0x000)] public AddonJobHud AddonJobHud;
 
-    public uint DepthLayer { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => AddonJobHud.AtkUnitBase.DepthLayer; }
+    public uint DepthLayer { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => AddonJobHud.AtkUnitBase.DepthLayer; set => AddonJobHud.AtkUnitBase.DepthLayer = value; }
 
     /// <summary>
     /// The visibility state of the node.
@@ -83,7 +83,7 @@ public unsafe struct AddonJobHudAST0 {
         AddonJobHud.AtkUnitBase.GetScaledHeight(getScaledHeight);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public float GetGlobalUIScale() =>
+    public static float GetGlobalUIScale() =>
         AtkUnitBase.GetGlobalUIScale();
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -127,8 +127,8 @@ public unsafe struct AddonJobHudAST0 {
         AddonJobHud.AtkUnitBase.UpdateCollisionNodeList(clearFocus);
 
     /// <summary>
-    /// The meaning of a3 and a4 comes only from the base method, and the defaults here pass false
-    /// and 0 to it.
+    /// The meaning of setCursorFocusNode and focusParam comes only from the base method, and the
+    /// defaults here pass false and 0 to it.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public bool SetFocusNode(AtkResNode* node, bool setCursorFocusNode = false, uint focusParam = 0) => 
@@ -143,7 +143,7 @@ public unsafe struct AddonJobHudAST0 {
         AddonJobHud.AtkUnitBase.UnsubscribeAtkArrayData(arrayType, arrayIndex, clean);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6U) =>
+    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6U) =>
         AddonJobHud.AtkUnitBase.LoadUldByName(name, a3, a4);
 
     /// <summary>

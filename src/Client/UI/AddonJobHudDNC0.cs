@@ -16,6 +16,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 944)]
 public unsafe partial struct AddonJobHudDNC0
 {
+    [FieldOffset(0x0)] public AddonJobHud AddonJobHud;
+
     [StructLayout(LayoutKind.Explicit, Size = 48)]
     [GenerateInterop]
     public partial struct StepGaugeData
@@ -26,6 +28,8 @@ public unsafe partial struct AddonJobHudDNC0
         /// </summary>
         [UnscopedRef]
         public Span<int> Steps => _steps;
+
+        [FieldOffset(0x0), FixedSizeArray] internal FixedSizeArray4<int> _steps;
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 112)]
@@ -38,6 +42,8 @@ public unsafe partial struct AddonJobHudDNC0
         /// </summary>
         [UnscopedRef]
         public Span<Pointer<AtkComponentBase>> StepIcons => _stepIcons;
+
+        [FieldOffset(0x0), FixedSizeArray] internal FixedSizeArray4<Pointer<AtkComponentBase>> _stepIcons;
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 104)]
@@ -50,6 +56,8 @@ public unsafe partial struct AddonJobHudDNC0
         /// </summary>
         [UnscopedRef]
         public Span<Pointer<AtkComponentBase>> StepIcons => _stepIcons;
+
+        [FieldOffset(0x0), FixedSizeArray] internal FixedSizeArray4<Pointer<AtkComponentBase>> _stepIcons;
     }
 
     /// <summary>
@@ -521,9 +529,7 @@ public unsafe partial struct AddonJobHudDNC0
             // The limit is 31 bytes so that index 31 can always hold the terminator. A 31-byte
             // name fills indices 0 to 30.
             if (Encoding.UTF8.GetByteCount(value) > 31) ThrowHelper.ThrowStringSizeTooLarge("NameString", 32);
-            _ = Encoding.UTF8.GetBytes(value.AsSpan(), AddonJobHud.AtkUnitBase._name);
-            // Forces a terminator in the last slot, so the getter always stops inside the buffer.
-            AddonJobHud.AtkUnitBase._name[31] = 0;
+            AddonJobHud.AtkUnitBase._name[Encoding.UTF8.GetBytes(value.AsSpan(), AddonJobHud.AtkUnitBase._name)] = 0;
         }
     }
 

@@ -15,6 +15,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [GenerateInterop(false)]
 public unsafe partial struct AddonJobHudGFF1
 {
+    [FieldOffset(0x0)] public AddonJobHud AddonJobHud;
+
     /// <summary>
     /// Static, so the result does not depend on this window instance.
     /// </summary>
@@ -302,6 +304,9 @@ public unsafe partial struct AddonJobHudGFF1
         {
             get => _adderstingGem;
         }
+
+        [FieldOffset(0x40), FixedSizeArray] internal FixedSizeArray3<Pointer<AtkComponentBase>> _addersgallGem;
+        [FieldOffset(0x58), FixedSizeArray] internal FixedSizeArray3<Pointer<AtkComponentBase>> _adderstingGem;
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 0x60)]
@@ -323,5 +328,8 @@ public unsafe partial struct AddonJobHudGFF1
         {
             get => _adderstingGem;
         }
+
+        [FieldOffset(0x30), FixedSizeArray] internal FixedSizeArray3<Pointer<AtkComponentBase>> _addersgallGem;
+        [FieldOffset(0x48), FixedSizeArray] internal FixedSizeArray3<Pointer<AtkComponentBase>> _adderstingGem;
     }
 }

@@ -16,6 +16,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 0x3D0)]
 public unsafe partial struct AddonJobHudMCH0
 {
+    [FieldOffset(0x0)] public AddonJobHud AddonJobHud;
+
     /// <summary>
     /// Returns the global UI scale factor.
     /// </summary>

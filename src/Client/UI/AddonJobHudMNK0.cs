@@ -11,6 +11,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [Addon("JobHudMNK0")]
 [GenerateInterop]
 public unsafe partial struct AddonJobHudMNK0 {
+    [FieldOffset(0x0)] public AddonJobHud AddonJobHud;
+
     /// <summary>
     /// Every member below forwards to the embedded AddonJobHud's base window, so behaviour and side
     /// effects match calling that base directly on the same memory.
@@ -115,7 +117,7 @@ public unsafe partial struct AddonJobHudMNK0 {
     /// The default arguments here are what the span overload relies on when callers omit them.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6) => AddonJobHud.AtkUnitBase.LoadUldByName(name, a3, a4);
+    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6) => AddonJobHud.AtkUnitBase.LoadUldByName(name, a3, a4);
 
     /// <summary>
     /// The span is pinned only for the duration of the call, so the pointer must not be kept by the

@@ -14,6 +14,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 0x418)]
 public unsafe partial struct AddonJobHudMNK1
 {
+    [FieldOffset(0x0)] public AddonJobHud AddonJobHud;
+
     /// <summary>
     /// Each member below forwards to the embedded base window, so its behaviour and preconditions
     /// are those of AtkUnitBase.
@@ -73,7 +75,7 @@ public unsafe partial struct AddonJobHudMNK1
     public void UnsubscribeAtkArrayData(byte arrayType, byte arrayIndex, bool clean = false) => AddonJobHud.AtkUnitBase.UnsubscribeAtkArrayData(arrayType, arrayIndex, clean);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6) => AddonJobHud.AtkUnitBase.LoadUldByName(name, a3, a4);
+    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6) => AddonJobHud.AtkUnitBase.LoadUldByName(name, a3, a4);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SetOpenTransition(float duration, short offsetX, short offsetY, float scale) => AddonJobHud.AtkUnitBase.SetOpenTransition(duration, offsetX, offsetY, scale);
@@ -158,6 +160,8 @@ public unsafe partial struct AddonJobHudMNK1
         /// </summary>
         [UnscopedRef]
         public Span<Chakra> Chakras => _chakras;
+
+        [FieldOffset(0x0), FixedSizeArray] internal FixedSizeArray5<Chakra> _chakras;
     }
 
     [GenerateInterop(false)]
@@ -166,5 +170,17 @@ public unsafe partial struct AddonJobHudMNK1
     {
         [UnscopedRef]
         public Span<ChakraSimple> Chakras => _chakras;
+
+        [FieldOffset(0x0), FixedSizeArray] internal FixedSizeArray5<ChakraSimple> _chakras;
     }
+
+    /// <summary>
+    /// One chakra of the gauges; the addon reads none of its fields.
+    /// </summary>
+    public struct Chakra;
+
+    /// <summary>
+    /// One chakra of the simple gauge; the addon reads none of its fields.
+    /// </summary>
+    public struct ChakraSimple;
 }

@@ -14,6 +14,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [GenerateInterop(false)]
 public unsafe partial struct AddonJobHudRDB0
 {
+    [FieldOffset(0x0)] public AddonJobHud AddonJobHud;
+
     /// <summary>
     /// Every member below forwards to the AtkUnitBase inside the embedded AddonJobHud, so
     /// behaviour, defaults and return values are those of the base window. Changing a signature
@@ -54,9 +56,9 @@ public unsafe partial struct AddonJobHudRDB0
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public bool FireCallbackInt(int callbackValue) => AddonJobHud.AtkUnitBase.FireCallbackInt(callbackValue);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public void FireCallback(uint valueCount, AtkValue* values, bool close = false)
+    public bool FireCallback(uint valueCount, AtkValue* values, bool close = false)
     {
-        AddonJobHud.AtkUnitBase.FireCallback((uint)valueCount, values, close);
+        return AddonJobHud.AtkUnitBase.FireCallback((uint)valueCount, values, close);
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void UpdateCollisionNodeList(bool clearFocus)
@@ -64,13 +66,13 @@ public unsafe partial struct AddonJobHudRDB0
         AddonJobHud.AtkUnitBase.UpdateCollisionNodeList(clearFocus);
     }
     /// <summary>
-    /// The defaults for a3 and a4 are passed through unchanged. Callers that omit them get exactly
+    /// The defaults for setCursorFocusNode and focusParam are passed through unchanged. Callers that omit them get exactly
     /// the base call with false and 0.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool SetFocusNode(AtkResNode* node, bool a3 = false, uint a4 = 0)
+    public bool SetFocusNode(AtkResNode* node, bool setCursorFocusNode = false, uint focusParam = 0)
     {
-        return AddonJobHud.AtkUnitBase.SetFocusNode((AtkResNode*)node, a3, (uint)a4);
+        return AddonJobHud.AtkUnitBase.SetFocusNode((AtkResNode*)node, setCursorFocusNode, (uint)focusParam);
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SubscribeAtkArrayData(byte arrayType, byte arrayIndex)
@@ -87,9 +89,9 @@ public unsafe partial struct AddonJobHudRDB0
     /// and readable for the whole call.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6)
+    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6)
     {
-        return AddonJobHud.AtkUnitBase.LoadUldByName((byte*)name, (byte)a3, (uint)a4);
+        return AddonJobHud.AtkUnitBase.LoadUldByName(name, (byte)a3, (uint)a4);
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SetOpenTransition(float duration, short offsetX, short offsetY, float scale)

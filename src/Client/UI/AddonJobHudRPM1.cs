@@ -16,6 +16,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 0x2F8)]
 public unsafe partial struct AddonJobHudRPM1
 {
+    [FieldOffset(0x0)] public AddonJobHud AddonJobHud;
+
     /// <summary>
     /// Every member below forwards to the AtkUnitBase nested in the AddonJobHud field. The explicit
     /// size of 0x2F8 must stay in step with that field and this window's own fields.
@@ -83,7 +85,7 @@ public unsafe partial struct AddonJobHudRPM1
     public void UnsubscribeAtkArrayData(byte arrayType, byte arrayIndex, bool clean = false) => AddonJobHud.AtkUnitBase.UnsubscribeAtkArrayData(arrayType, arrayIndex, clean);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6) => AddonJobHud.AtkUnitBase.LoadUldByName(name, a3, a4);
+    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6) => AddonJobHud.AtkUnitBase.LoadUldByName(name, a3, a4);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SetOpenTransition(float duration, short offsetX, short offsetY, float scale) => AddonJobHud.AtkUnitBase.SetOpenTransition(duration, offsetX, offsetY, scale);
@@ -146,10 +148,7 @@ public unsafe partial struct AddonJobHudRPM1
             if (Encoding.UTF8.GetByteCount(value) > 31)
                 ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
 
-            Encoding.UTF8.GetBytes(value.AsSpan(), Name);
-            // GetBytes adds no terminator and leaves the old tail in place. Only this fixed zero
-            // at byte 31, or a zero already present, ends a shorter name.
-            AddonJobHud.AtkUnitBase._name[31] = 0;
+            AddonJobHud.AtkUnitBase._name[Encoding.UTF8.GetBytes(value.AsSpan(), Name)] = 0;
         }
     }
 

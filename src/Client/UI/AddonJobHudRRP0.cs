@@ -16,6 +16,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [GenerateInterop(false)]
 [StructLayout(LayoutKind.Explicit, Size = 0x410)]
 public unsafe partial struct AddonJobHudRRP0 {
+    [FieldOffset(0x0)] public AddonJobHud AddonJobHud;
+
     /// <summary>
     /// Every member below forwards to the AtkUnitBase embedded in AddonJobHud, so this addon
     /// exposes the base window API directly. This one is static and needs no instance.
@@ -345,10 +347,7 @@ public unsafe partial struct AddonJobHudRRP0 {
             // most 31 UTF-8 bytes are accepted. The limit counts bytes, not characters: 16
             // two-byte characters make 32 bytes and throw.
             if (Encoding.UTF8.GetByteCount(value) > (32 - 1)) ThrowHelper.ThrowStringSizeTooLarge("NameString", 32);
-            Encoding.UTF8.GetBytes(value, (Span<byte>)AddonJobHud.AtkUnitBase._name);
-            // Forcing the final byte to zero guarantees the getter's terminator search stops
-            // inside the 32-byte buffer.
-            AddonJobHud.AtkUnitBase._name[(32 - 1)] = 0;
+            AddonJobHud.AtkUnitBase._name[Encoding.UTF8.GetBytes(value, (Span<byte>)AddonJobHud.AtkUnitBase._name)] = 0;
         }
     }
 

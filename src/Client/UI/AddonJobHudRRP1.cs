@@ -16,6 +16,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [Addon("JobHudRRP1")]
 public unsafe partial struct AddonJobHudRRP1
 {
+    [FieldOffset(0x0)] public AddonJobHud AddonJobHud;
+
     /// <summary>
     /// Static, so it touches no field of this struct and does not depend on an instance existing.
     /// </summary>
@@ -333,6 +335,8 @@ public unsafe partial struct AddonJobHudRRP1
         /// </summary>
         [UnscopedRef]
         public Span<ShroudStack> ShroudStacks => _shroudStacks;
+
+        [FieldOffset(0x0), FixedSizeArray] internal FixedSizeArray5<ShroudStack> _shroudStacks;
     }
 
     [GenerateInterop]
@@ -344,5 +348,17 @@ public unsafe partial struct AddonJobHudRRP1
         /// </summary>
         [UnscopedRef]
         public Span<ShroudStackSimple> ShroudStacks => _shroudStacks;
+
+        [FieldOffset(0x0), FixedSizeArray] internal FixedSizeArray5<ShroudStackSimple> _shroudStacks;
     }
+
+    /// <summary>
+    /// One shroud stack of the death gauge; the addon reads none of its fields.
+    /// </summary>
+    public struct ShroudStack;
+
+    /// <summary>
+    /// One shroud stack of the simple death gauge; the addon reads none of its fields.
+    /// </summary>
+    public struct ShroudStackSimple;
 }

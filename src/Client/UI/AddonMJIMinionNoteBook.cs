@@ -8,5 +8,5 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [Addon("MJIMinionNoteBook")]
 public unsafe partial struct AddonMJIMinionNoteBook
 {
-    
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
 }

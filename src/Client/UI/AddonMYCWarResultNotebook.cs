@@ -51,7 +51,7 @@ public unsafe partial struct AddonMYCWarResultNotebook
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public float GetGlobalUIScale()
+    public static float GetGlobalUIScale()
     {
         return AtkUnitBase.GetGlobalUIScale();
     }
@@ -106,11 +106,11 @@ public unsafe partial struct AddonMYCWarResultNotebook
     /// <param name="values">Pointer to an array of <see cref="AtkValue"/>s.</param>
     /// <param name="close">Whether the addon should be closed.</param>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public void FireCallback(uint valueCount, AtkValue* values, bool close = false)
+    public bool FireCallback(uint valueCount, AtkValue* values, bool close = false)
     {
         // valueCount must equal the number of entries behind values, since the pointer carries no
         // length of its own.
-        AtkUnitBase.FireCallback(valueCount, values, close);
+        return AtkUnitBase.FireCallback(valueCount, values, close);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -120,9 +120,9 @@ public unsafe partial struct AddonMYCWarResultNotebook
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool SetFocusNode(AtkResNode* node, bool a3 = false, uint a4 = 0)
+    public bool SetFocusNode(AtkResNode* node, bool setCursorFocusNode = false, uint focusParam = 0)
     {
-        return AtkUnitBase.SetFocusNode(node, a3, a4);
+        return AtkUnitBase.SetFocusNode(node, setCursorFocusNode, focusParam);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -142,7 +142,7 @@ public unsafe partial struct AddonMYCWarResultNotebook
     /// behave alike.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
+    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
 
     /// <summary>
     /// Pins the span so its address cannot move while the native call runs.

@@ -20,6 +20,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 0x1438)]
 public unsafe partial struct AddonMiragePrismPrismBox
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <inheritdoc cref="Component.GUI.AtkUnitBase.GetGlobalUIScale"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static new float GetGlobalUIScale() => AtkUnitBase.GetGlobalUIScale();
@@ -355,8 +357,7 @@ public unsafe partial struct AddonMiragePrismPrismBox
 
             // Writes straight into the native name field. The check above keeps this within the
             // field, so GetBytes is never handed a value too long for it.
-            _ = Encoding.UTF8.GetBytes(value, AtkUnitBase._name);
-            AtkUnitBase._name[31] = 0; // ensure null-terminated
+            AtkUnitBase._name[Encoding.UTF8.GetBytes(value, AtkUnitBase._name)] = 0;
         }
     }
 

@@ -11,6 +11,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [GenerateInterop]
 public unsafe partial struct AddonOrnamentNoteBook
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <summary>
     /// Native window layout fixed at 1368 bytes. The wrappers forward to the embedded AtkUnitBase
     /// and are inlined, so they add no call. Unlike AddonOperationGuide, this type has no
@@ -71,7 +73,7 @@ public unsafe partial struct AddonOrnamentNoteBook
     public void UnsubscribeAtkArrayData(byte arrayType, byte arrayIndex, bool clean = false) => AtkUnitBase.UnsubscribeAtkArrayData(arrayType, arrayIndex, clean);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
+    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SetOpenTransition(float duration, short offsetX, short offsetY, float scale) => AtkUnitBase.SetOpenTransition(duration, offsetX, offsetY, scale);
@@ -131,9 +133,7 @@ public unsafe partial struct AddonOrnamentNoteBook
             // the terminator. A 31-byte ASCII name fits, and a 32-byte one throws.
             if (Encoding.UTF8.GetByteCount(value) > 31)
                 ThrowHelper.ThrowStringSizeTooLarge("NameString", 32);
-            Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
-            // Writes the terminator into the last of the 32 bytes, whatever GetBytes left there.
-            AtkUnitBase._name[31] = 0;
+            AtkUnitBase._name[Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name)] = 0;
         }
     }
 

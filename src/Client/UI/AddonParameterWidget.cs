@@ -19,6 +19,7 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 0x280)]
 public unsafe partial struct AddonParameterWidget
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
 
     /// <summary>Gets the global UI scale factor applied during rendering.</summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]

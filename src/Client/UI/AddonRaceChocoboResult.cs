@@ -13,6 +13,7 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 0x2A8)]
 [VirtualTable("48 8D 05 ?? ?? ?? ?? 4C 89 83 ?? ?? ?? ?? 48 89 03", 3)]
 public unsafe partial struct AddonRaceChocoboResult {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
 
     /// <summary>
     /// The cast trusts that the address resolved in Addresses is this window's table; a pattern
@@ -47,7 +48,7 @@ public unsafe partial struct AddonRaceChocoboResult {
         => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->GetScaledHeight(getScaledHeight);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public float GetGlobalUIScale()
+    public static float GetGlobalUIScale()
         => AtkUnitBase.GetGlobalUIScale();
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -79,7 +80,7 @@ public unsafe partial struct AddonRaceChocoboResult {
         => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->FireCallbackInt(callbackValue);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public void FireCallback(uint valueCount, AtkValue* values, bool close = false)
+    public bool FireCallback(uint valueCount, AtkValue* values, bool close = false)
         => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->FireCallback(valueCount, values, close);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -87,8 +88,8 @@ public unsafe partial struct AddonRaceChocoboResult {
         => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->UpdateCollisionNodeList(clearFocus);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool SetFocusNode(AtkResNode* node, bool a3 = false, uint a4 = 0)
-        => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->SetFocusNode(node, a3, a4);
+    public bool SetFocusNode(AtkResNode* node, bool setCursorFocusNode = false, uint focusParam = 0)
+        => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->SetFocusNode(node, setCursorFocusNode, focusParam);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SubscribeAtkArrayData(byte arrayType, byte arrayIndex)
@@ -99,7 +100,7 @@ public unsafe partial struct AddonRaceChocoboResult {
         => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->UnsubscribeAtkArrayData(arrayType, arrayIndex, clean);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6)
+    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6)
         => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->LoadUldByName(name, a3, a4);
 
     /// <summary>
@@ -169,6 +170,8 @@ public unsafe partial struct AddonRaceChocoboResult {
     public Span<OperationGuide> OperationGuides => AtkUnitBase._operationGuides;
 
     public static partial class Addresses {
+        public static readonly Address StaticVirtualTable;
+
         /// <summary>
         /// The text pattern is padded with wildcards to 24 bytes so that it fills the three 64-bit
         /// words of the value and mask arrays. Changing the pattern means updating all three
@@ -184,4 +187,13 @@ public unsafe partial struct AddonRaceChocoboResult {
                 0);
         }
     }
+}
+
+/// <summary>
+/// The game's virtual table of AddonRaceChocoboResult; it begins with the window's table, whose slots the game fills.
+/// </summary>
+[StructLayout(LayoutKind.Explicit)]
+public unsafe struct AddonRaceChocoboResultVirtualTable
+{
+    [FieldOffset(0x0)] public AtkUnitBaseVirtualTable AtkUnitBaseVirtualTable;
 }

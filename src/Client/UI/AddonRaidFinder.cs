@@ -16,12 +16,21 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [GenerateInterop]
 [StructLayout(LayoutKind.Explicit, Size = 0xF88)]
 public unsafe partial struct AddonRaidFinder {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <summary>
     /// Views the entry array inside the window's own memory. [UnscopedRef] lets the span outlive
     /// the property call but not the window, so it must not be kept after the window is freed.
     /// </summary>
     [UnscopedRef]
     public Span<RaidFinderDutyEntry> Entries => _entries;
+
+    [FieldOffset(0x238), FixedSizeArray] internal FixedSizeArray50<RaidFinderDutyEntry> _entries;
+
+    /// <summary>
+    /// One duty of the window's list; the addon reads none of its fields.
+    /// </summary>
+    public struct RaidFinderDutyEntry;
 
     /// <summary>
     /// Each forwarder reinterprets this struct's address as the window base, which holds only while
@@ -49,7 +58,7 @@ public unsafe partial struct AddonRaidFinder {
         => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->GetScaledHeight(getScaledHeight);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public float GetGlobalUIScale()
+    public static float GetGlobalUIScale()
         => AtkUnitBase.GetGlobalUIScale();
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -81,7 +90,7 @@ public unsafe partial struct AddonRaidFinder {
         => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->FireCallbackInt(callbackValue);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public void FireCallback(uint valueCount, AtkValue* values, bool close = false)
+    public bool FireCallback(uint valueCount, AtkValue* values, bool close = false)
         => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->FireCallback(valueCount, values, close);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -89,8 +98,8 @@ public unsafe partial struct AddonRaidFinder {
         => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->UpdateCollisionNodeList(clearFocus);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool SetFocusNode(AtkResNode* node, bool a3 = false, uint a4 = 0)
-        => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->SetFocusNode(node, a3, a4);
+    public bool SetFocusNode(AtkResNode* node, bool setCursorFocusNode = false, uint focusParam = 0)
+        => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->SetFocusNode(node, setCursorFocusNode, focusParam);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SubscribeAtkArrayData(byte arrayType, byte arrayIndex)
@@ -101,7 +110,7 @@ public unsafe partial struct AddonRaidFinder {
         => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->UnsubscribeAtkArrayData(arrayType, arrayIndex, clean);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6)
+    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6)
         => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->LoadUldByName(name, a3, a4);
 
     /// <summary>

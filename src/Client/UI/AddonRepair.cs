@@ -48,7 +48,7 @@ public unsafe struct AddonRepair
         => AtkUnitBase.GetScaledHeight(getScaledHeight);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public float GetGlobalUIScale()
+    public static float GetGlobalUIScale()
         => AtkUnitBase.GetGlobalUIScale();
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -80,7 +80,7 @@ public unsafe struct AddonRepair
         => AtkUnitBase.FireCallbackInt(callbackValue);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public void FireCallback(uint valueCount, AtkValue* values, bool close = false)
+    public bool FireCallback(uint valueCount, AtkValue* values, bool close = false)
         => AtkUnitBase.FireCallback(valueCount, values, close);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -88,8 +88,8 @@ public unsafe struct AddonRepair
         => AtkUnitBase.UpdateCollisionNodeList(clearFocus);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool SetFocusNode(AtkResNode* node, bool a3 = false, uint a4 = 0)
-        => AtkUnitBase.SetFocusNode(node, a3, a4);
+    public bool SetFocusNode(AtkResNode* node, bool setCursorFocusNode = false, uint focusParam = 0)
+        => AtkUnitBase.SetFocusNode(node, setCursorFocusNode, focusParam);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SubscribeAtkArrayData(byte arrayType, byte arrayIndex)
@@ -108,7 +108,7 @@ public unsafe struct AddonRepair
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6)
+    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6)
         => AtkUnitBase.LoadUldByName(name, a3, a4);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -136,7 +136,7 @@ public unsafe struct AddonRepair
         => AtkUnitBase.GetComponentNodeById(nodeId);
 
     public uint DepthLayer
-        => AtkUnitBase.DepthLayer;
+        { get => AtkUnitBase.DepthLayer; set => AtkUnitBase.DepthLayer = value; }
 
     public bool IsVisible
     {

@@ -23,6 +23,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 0x2E8)]
 public unsafe partial struct AddonSelectYesno
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <summary>
     /// Gets a value indicating whether the addon is fully loaded (i.e. the addon will be drawn by the game).
     /// </summary>

@@ -16,6 +16,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [BRAVOMEXClientStructs.Attributes.Addon("Social")]
 public unsafe partial struct AddonSocial
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <summary>
     /// All members below pass through to the embedded AtkUnitBase, letting the Social window be
     /// handled with the same calls as any other window. Each wrapper is marked for aggressive
@@ -76,7 +78,7 @@ public unsafe partial struct AddonSocial
     public void UnsubscribeAtkArrayData(byte arrayType, byte arrayIndex, bool clean = false) => AtkUnitBase.UnsubscribeAtkArrayData(arrayType, arrayIndex, clean);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
+    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SetOpenTransition(float duration, short offsetX, short offsetY, float scale) => AtkUnitBase.SetOpenTransition(duration, offsetX, offsetY, scale);
@@ -134,7 +136,7 @@ public unsafe partial struct AddonSocial
     public string NameString
     {
         // Stops at the first zero byte, which is why a terminator must exist in the buffer; the
-        // setter keeps one at index 31.
+        // setter writes one right after the name.
         get => Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0])));
         set
         {
@@ -143,10 +145,7 @@ public unsafe partial struct AddonSocial
             // and are refused before any write.
             if (Encoding.UTF8.GetByteCount(value) > 31)
                 ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
-            Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
-            // Zeroes the final slot so a name of exactly 31 bytes is still terminated when the
-            // getter reads it.
-            AtkUnitBase._name[31] = 0;
+            AtkUnitBase._name[Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name)] = 0;
         }
     }
 

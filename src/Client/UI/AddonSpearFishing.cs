@@ -14,11 +14,20 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 0x908)]
 public unsafe partial struct AddonSpearFishing
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <summary>
     /// This view has exactly three entries over inline storage in this struct. It points into the
     /// window's own memory, so it is only valid while the window exists.
     /// </summary>
     public Span<FishInfo> Fish { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => new(Unsafe.AsPointer(ref _fish), 3); }
+
+    [FieldOffset(0x238), FixedSizeArray] internal FixedSizeArray3<FishInfo> _fish;
+
+    /// <summary>
+    /// One fish of the window; the addon reads none of its fields.
+    /// </summary>
+    public struct FishInfo;
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static float GetGlobalUIScale() => AtkUnitBase.GetGlobalUIScale();

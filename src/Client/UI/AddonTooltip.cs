@@ -14,6 +14,9 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [GenerateInterop(false)]
 public unsafe partial struct AddonTooltip
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+    [FieldOffset(0x238)] public AtkManagedInterface AtkManagedInterface;
+
     /// <summary>
     /// All members except ManagedHide and GetManagedUnitBase forward to the embedded AtkUnitBase,
     /// so their null handling and failures are the base panel's. The layout attribute fixes the
@@ -74,7 +77,7 @@ public unsafe partial struct AddonTooltip
     public void UnsubscribeAtkArrayData(byte arrayType, byte arrayIndex, bool clean = false) => AtkUnitBase.UnsubscribeAtkArrayData(arrayType, arrayIndex, clean);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
+    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SetOpenTransition(float duration, short offsetX, short offsetY, float scale) => AtkUnitBase.SetOpenTransition(duration, offsetX, offsetY, scale);
@@ -148,10 +151,7 @@ public unsafe partial struct AddonTooltip
             // letters pass, while 16 two-byte characters (32 bytes) throw with nothing written.
             if (Encoding.UTF8.GetByteCount(value) > 31)
                 ThrowHelper.ThrowStringSizeTooLarge("NameString", 32);
-            Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
-            // Index 31 is always zeroed, so the getter's terminator scan stops inside the 32-byte
-            // buffer.
-            AtkUnitBase._name[31] = 0;
+            AtkUnitBase._name[Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name)] = 0;
         }
     }
 

@@ -15,6 +15,9 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 0x378)]
 public unsafe partial struct AddonTrade
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+    [FieldOffset(0x238)] public AtkManagedInterface AtkManagedInterface;
+
     /// <summary>
     /// Static, so it reads a global value and needs no window instance.
     /// </summary>
