@@ -96,9 +96,9 @@ public unsafe class ModuleTests
     [Fact]
     public void RespondToInvitation_HandsTheGameTheZeroTerminatedName()
     {
-        Assert.True(Game.InvitedList->RespondToInvitation("Y'shtola Rhul", true));
+        Assert.True(Game.InvitedList->RespondToInvitation("Ann Ymous", true));
 
-        Assert.Equal("Y'shtola Rhul", ModuleCalls.InviterName);
+        Assert.Equal("Ann Ymous", ModuleCalls.InviterName);
         Assert.True(ModuleCalls.Accept);
     }
 
