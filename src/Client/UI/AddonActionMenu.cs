@@ -23,6 +23,7 @@ public unsafe partial struct AddonActionMenu
     [FieldOffset(0x238)] internal FixedSizeArray80<ActionInfo> _actions;
 
     /// <summary>
+    /// Shared by the three tabs, all non-set content slots will be blank.
     /// UnscopedRef is needed because the span points into this struct's own storage. Its length is
     /// always 80, whether or not every slot is in use. It is valid only while the game keeps the
     /// window in memory.
@@ -294,4 +295,9 @@ public unsafe partial struct AddonActionMenu
     public Span<Pointer<AtkResNode>> AdditionalFocusableNodes => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->AdditionalFocusableNodes;
 
     public Span<OperationGuide> OperationGuides => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->OperationGuides;
+
+    /// <summary>
+    /// One action slot of the menu; its fields are not read here, and 80 of them fit the window.
+    /// </summary>
+    public struct ActionInfo;
 }

@@ -18,8 +18,31 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 0x478)]
 [Addon("_AllianceList1", "_AllianceList2")]
 [GenerateInterop(false)]
+[Inherits<AtkUnitBase>]
 public unsafe partial struct AddonAllianceListX
 {
+    /// <summary>
+    /// The base window sits at offset 0. Index i of the member, flag and icon arrays refers to the
+    /// same member. The eight 2-byte flags end at 0x420, where the icons begin. The eight 4-byte
+    /// icons end at 0x440, inside the 1144-byte size.
+    /// </summary>
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
+    /// <summary>
+    /// 8 Allliance Members with index from 0 to 7
+    /// </summary>
+    [FieldOffset(0x10), FixedSizeArray] internal FixedSizeArray8<AllianceMemberStruct> _allianceMembers;
+
+    /// <summary>
+    /// 8 UI flags corresponding to Alliance Members
+    /// </summary>
+    [FieldOffset(0x410), FixedSizeArray] internal FixedSizeArray8<ushort> _uIFlags;
+
+    /// <summary>
+    /// 8 ClassJob icon IDs corresponding to Alliance Members
+    /// </summary>
+    [FieldOffset(0x420), FixedSizeArray] internal FixedSizeArray8<uint> _allianceClassJobIconIds;
+
     /// <summary>
     /// The span points straight into this struct's fixed buffer, not at a copy. UnscopedRef lets it
     /// escape the getter, so it is only valid while the underlying native memory is alive. It
@@ -507,10 +530,10 @@ public unsafe partial struct AddonAllianceListX
                 ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
             // Only the encoded bytes are overwritten; the rest of the 32-byte buffer is left as it
             // was.
-            Encoding.UTF8.GetBytes(value.AsSpan(), new Span<byte>(Unsafe.AsPointer(ref AtkUnitBase._name), 32));
-            // Byte 31 is always zero after a set, so the getter's scan for a terminator stops
-            // within the 32-byte buffer.
-            AtkUnitBase._name[31] = 0;
+            var length = Encoding.UTF8.GetBytes(value.AsSpan(), new Span<byte>(Unsafe.AsPointer(ref AtkUnitBase._name), 32));
+            // The zero right after the new bytes ends the name, so the tail of a longer earlier
+            // name is not read back.
+            AtkUnitBase._name[length] = 0;
         }
     }
 
@@ -530,4 +553,9 @@ public unsafe partial struct AddonAllianceListX
     /// passed to ClearOperationGuide and SetOperationGuideEx refer into this shared base state.
     /// </summary>
     [UnscopedRef] public Span<OperationGuide> OperationGuides => new(Unsafe.AsPointer(ref AtkUnitBase._operationGuides), 5);
+
+    /// <summary>
+    /// One alliance member's entry; its fields are not read here.
+    /// </summary>
+    public struct AllianceMemberStruct;
 }
