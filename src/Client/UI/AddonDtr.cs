@@ -18,10 +18,20 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [GenerateInterop(false)]
 public partial struct AddonDtr
 {
+    /// <summary>
+    /// One 0x380-byte block with the shared base window at offset zero. A pointer to this struct is
+    /// therefore also a pointer to its AtkUnitBase, and every member below forwards to that base.
+    /// </summary>
+    [FieldOffset(0x000)] public AtkUnitBase AtkUnitBase;
+
     /// <inheritdoc cref="AtkUnitBase.GetGlobalUIScale"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static float GetGlobalUIScale() => AtkUnitBase.GetGlobalUIScale();
 
+    /// <summary>
+    /// The forwarders are inlined, so calling through this struct costs the same as calling the
+    /// base directly.
+    /// </summary>
     /// <inheritdoc cref="AtkUnitBase.Destructor"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void Destructor() => AtkUnitBase.Destructor();
@@ -307,6 +317,9 @@ public partial struct AddonDtr
 
     /// <summary>
     /// Loads a UI Layout Definition file by its name.
+    /// The span is pinned only for this call, so the pointer handed on is not valid afterwards. No
+    /// terminator is added; the bytes go through as given, and an empty span pins to a null
+    /// pointer.
     /// </summary>
     /// <param name="name">The name of the UI Layout.</param>
     /// <param name="a3">unknown, is 0 in all calls</param>
@@ -382,26 +395,32 @@ public partial struct AddonDtr
     }
 
     /// <inheritdoc cref="AtkUnitBase.Name"/>
+    /// <summary>
+    /// UnscopedRef ties this span to the struct's own storage. It must not outlive the memory the
+    /// struct lives in, and writes to it change the window's name directly.
+    /// </summary>
     [UnscopedRef]
     public Span<byte> Name => AtkUnitBase._name;
 
     /// <inheritdoc cref="AtkUnitBase.NameString"/>
     public unsafe string NameString
     {
-        // Decodes the bytes before the first zero. It depends on the buffer holding a zero, which
-        // the setter keeps at index 31.
+        // Decodes the bytes before the first zero, which the setter writes right after the name.
         get => Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0])));
         set
         {
             // Only 31 bytes are allowed so that index 31 of the 32-byte name buffer can always
             // hold the terminator. A 31-byte name fills indexes 0 to 30. A longer name throws
             // before anything is written.
+            // The limit is in encoded bytes, not characters, and leaves byte 31 free for the
+            // terminator. For example, 16 two-byte characters make 32 bytes and are rejected. A
+            // null value throws here before anything is written.
             if (Encoding.UTF8.GetByteCount(value) > 31)
                 ThrowHelper.ThrowStringSizeTooLarge("NameString", 32);
-            Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
-            // The terminator at the last index makes the getter's scan for a zero byte stop inside
-            // the 32-byte buffer.
-            AtkUnitBase._name[31] = 0;
+            var length = Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
+            // The terminator right after the new bytes ends the name, so the tail of a longer
+            // earlier name is not read back.
+            AtkUnitBase._name[length] = 0;
         }
     }
 
@@ -414,6 +433,9 @@ public partial struct AddonDtr
     public Span<Pointer<AtkResNode>> AdditionalFocusableNodes => AtkUnitBase._additionalFocusableNodes;
 
     /// <inheritdoc cref="AtkUnitBase.OperationGuides"/>
+    /// <summary>
+    /// Same lifetime rule as Name: the span points into this struct's memory.
+    /// </summary>
     [UnscopedRef]
     public Span<OperationGuide> OperationGuides => AtkUnitBase._operationGuides;
 }

@@ -11,9 +11,13 @@ using InteropGenerator.Runtime.Attributes;
 
 namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 
+/// <summary>
+/// View of the FishGuide2 window, 0xAB8 bytes. Only the base at 0x0 is declared, so every
+/// member here reaches the base alone.
+/// </summary>
 [Addon("FishGuide2")]
 [GenerateInterop(false)]
-[StructLayout(LayoutKind.Explicit, Size = 0xAB0)]
+[StructLayout(LayoutKind.Explicit, Size = 0xAB8)]
 public unsafe partial struct AddonFishGuide2
 {
     /// <summary>
@@ -23,6 +27,10 @@ public unsafe partial struct AddonFishGuide2
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static float GetGlobalUIScale() => AtkUnitBase.GetGlobalUIScale();
 
+    /// <summary>
+    /// Each forwarder relies on the base sitting at offset zero, so the base receives this window's
+    /// own address.
+    /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void Destructor() => AtkUnitBase.Destructor();
 
@@ -171,6 +179,9 @@ public unsafe partial struct AddonFishGuide2
         set => AtkUnitBase.DepthLayer = value;
     }
 
+    /// <summary>
+    /// Is this AtkUnitBase visible?
+    /// </summary>
     public bool IsVisible
     {
         get => AtkUnitBase.IsVisible;
@@ -256,6 +267,10 @@ public unsafe partial struct AddonFishGuide2
             return LoadUldByName((CStringPointer)ptr, a3, a4);
     }
 
+    /// <summary>
+    /// The pointer is pinned only for the call and carries no length. An empty span pins to a null
+    /// pointer.
+    /// </summary>
     public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6)
     {
         // No terminator is added here, so the bytes must already include a trailing zero.
@@ -306,6 +321,8 @@ public unsafe partial struct AddonFishGuide2
     /// <summary>
     /// The span points into this struct's own storage, so it stays valid only as long as the struct
     /// it came from.
+    /// UnscopedRef allows a span into this struct's own field. Writes through it change the
+    /// window's 32-byte name in place.
     /// </summary>
     [UnscopedRef]
     public Span<byte> Name => AtkUnitBase._name;
@@ -313,15 +330,20 @@ public unsafe partial struct AddonFishGuide2
     public string NameString
     {
         // Decodes only up to the first zero byte, which the setter writes right after the name.
+        // Unsafe.AsPointer takes no pin, so the struct must stay
+        // where the runtime cannot move it.
         get => Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0])));
         set
         {
             // The name field holds 32 bytes, so at most 31 encoded bytes are allowed to leave room
             // for the terminator. A 31-byte name ends with its zero at index 31.
+            // The cap is in UTF-8 bytes, leaving index 31 for the terminator. A 32-byte name, such
+            // as 16 two-byte characters, throws.
             if (Encoding.UTF8.GetByteCount(value) > 31)
                 ThrowHelper.ThrowStringSizeTooLarge("NameString", 32);
             int written = Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
             // written is at most 31 here, so this index stays inside the field.
+            // A 31-byte name gets its zero at index 31. Bytes past the zero are left as they were.
             AtkUnitBase._name[written] = 0;
         }
     }
@@ -335,6 +357,14 @@ public unsafe partial struct AddonFishGuide2
     [UnscopedRef]
     public Span<Pointer<AtkResNode>> AdditionalFocusableNodes => AtkUnitBase._additionalFocusableNodes;
 
+    /// <summary>
+    /// Five guides viewed in place, so edits go straight into the base's array.
+    /// </summary>
     [UnscopedRef]
     public Span<OperationGuide> OperationGuides => AtkUnitBase._operationGuides;
+
+    /// <summary>
+    /// The base must stay at offset zero, and every forwarder above depends on it.
+    /// </summary>
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
 }
