@@ -18,6 +18,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 0x280)]
 public unsafe partial struct AddonGcArmyCapture
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <summary>
     /// Every member below forwards to the AtkUnitBase this struct wraps, so its behaviour, limits
     /// and side effects are those of the shared window base.
@@ -405,8 +407,8 @@ public unsafe partial struct AddonGcArmyCapture
     {
         get
         {
-            // Decoding stops at the first zero byte in the name buffer. The setter keeps the last
-            // byte zero, so the scan always ends inside the buffer.
+            // Decoding stops at the first zero byte in the name buffer, which the setter writes
+            // right after the name.
             return Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0])));
         }
 
@@ -416,9 +418,9 @@ public unsafe partial struct AddonGcArmyCapture
             // terminator. For example, 16 two-byte characters make 32 bytes, which is over the
             // limit.
             if (Encoding.UTF8.GetByteCount(value) > 31) ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
-            Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
-            // The final byte is forced to zero on every write, whatever the encoded length.
-            AtkUnitBase._name[^1] = 0;
+            var length = Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
+            // The zero right after the new bytes ends the name, whatever a longer earlier name left.
+            AtkUnitBase._name[length] = 0;
         }
     }
 
