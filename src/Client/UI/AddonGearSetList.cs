@@ -14,9 +14,14 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 0x3AA8)]
 public unsafe partial struct AddonGearSetList
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <summary>
     /// Every member here forwards to the embedded AtkUnitBase, so this window can be used wherever
     /// the base window's state or calls are needed without casting.
+    /// Every member below only forwards to the embedded AtkUnitBase, so behaviour, null handling
+    /// and failure cases are those of that base. The inlining hint keeps each wrapper from adding a
+    /// call of its own.
     /// </summary>
     public bool IsReady {[MethodImpl(MethodImplOptions.AggressiveInlining)] get => AtkUnitBase.IsReady;}
     public bool DisableUserClose {[MethodImpl(MethodImplOptions.AggressiveInlining)] get => AtkUnitBase.DisableUserClose;[MethodImpl(MethodImplOptions.AggressiveInlining)] set => AtkUnitBase.DisableUserClose = value;}
@@ -98,6 +103,10 @@ public unsafe partial struct AddonGearSetList
             return LoadUldByName((CStringPointer)nameBytesPtr, a3, a4);
         }
     }
+    /// <summary>
+    /// Pins the span so its address stays fixed while the pointer overload runs. No terminator is
+    /// appended, and the bytes are passed exactly as given.
+    /// </summary>
     public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6)
     {
         // No terminator is added here, so the span must already end in a zero byte. An empty span
@@ -178,16 +187,36 @@ public unsafe partial struct AddonGearSetList
     /// <summary>
     /// The span aliases the name bytes inside the window's own memory. Writes change the window
     /// directly, and the span must not outlive the struct it was taken from.
+    /// UnscopedRef lets the span point into this struct's own name buffer. Writes through it change
+    /// the window name in place, and the span must not outlive the struct.
     /// </summary>
     [UnscopedRef]
     public Span<byte> Name => AtkUnitBase._name;
     /// <summary>
     /// The getter decodes up to the first zero byte. The setter rejects 0x20 (32) or more UTF-8
     /// bytes, so at most 31 bytes fit. Limits apply to bytes, not characters: 15 two-byte
-    /// characters make 30 bytes and fit, 16 make 32 and throw. The final byte of the buffer is
-    /// always set to zero.
+    /// characters make 30 bytes and fit, 16 make 32 and throw. The byte after the name is set to
+    /// zero.
     /// </summary>
-    public string NameString { get => Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0])));[MethodImpl(MethodImplOptions.AggressiveInlining)] set { if (Encoding.UTF8.GetByteCount(value) >= 0x20) ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 0x20); Span<byte> span = AtkUnitBase._name; Encoding.UTF8.GetBytes(value, span); span[^1] = 0; } }
+    public unsafe string NameString
+    {
+        // Reads only up to the first zero byte, so the getter depends on the buffer holding a
+        // terminator.
+        get => Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0])));
+        set
+        {
+            // Index 31 is reserved for the terminator, so at most 31 UTF-8 bytes fit. The limit
+            // counts bytes, not characters: 15 two-byte characters (30 bytes) pass, and 16 (32
+            // bytes) throw.
+            if (Encoding.UTF8.GetByteCount(value) > 31)
+                ThrowHelper.ThrowStringSizeTooLarge("NameString", 32);
+
+            var length = Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
+            // GetBytes writes no terminator, so the byte after the new name is zeroed on every
+            // set. This ends the name there, whatever a longer earlier name left behind.
+            AtkUnitBase._name[length] = 0;
+        }
+    }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkComponentNode* GetComponentNodeById(uint nodeId) => AtkUnitBase.GetComponentNodeById(nodeId);
     /// <summary>
@@ -201,6 +230,8 @@ public unsafe partial struct AddonGearSetList
     /// <summary>
     /// Entries are the base window's own OperationGuide records, so changes apply directly to the
     /// window.
+    /// The same in-place rule as Name applies here: the span covers the guide entries stored inside
+    /// this struct.
     /// </summary>
     [UnscopedRef]
     public Span<OperationGuide> OperationGuides => AtkUnitBase._operationGuides;

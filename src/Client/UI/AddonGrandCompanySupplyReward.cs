@@ -11,9 +11,12 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 
 [StructLayout(LayoutKind.Explicit, Size = 0x248)]
 [GenerateInterop(false)]
+[Inherits<AtkUnitBase>]
 [Addon("GrandCompanySupplyReward")]
 public unsafe partial struct AddonGrandCompanySupplyReward
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <summary>
     /// This type overlays the base window, and every member below forwards to AtkUnitBase.
     /// Behaviour, side effects and return values are therefore those of the base window.
@@ -346,7 +349,7 @@ public unsafe partial struct AddonGrandCompanySupplyReward
         get
         {
             // This decodes the bytes up to the first zero. It relies on the field holding one,
-            // which the setter ensures at index 31.
+            // which the setter writes right after the name.
             return global::System.Text.Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0])));
         }
         set
@@ -356,10 +359,10 @@ public unsafe partial struct AddonGrandCompanySupplyReward
             // accepted, which leaves the last byte for the terminator.
             if (global::System.Text.Encoding.UTF8.GetByteCount(value) >= 32)
                 ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
-            global::System.Text.Encoding.UTF8.GetBytes(value, AtkUnitBase._name);
-            // Index 31 is forced to zero so the getter's null-terminated read always stops inside
-            // the name field.
-            AtkUnitBase._name[31] = 0;
+            var length = global::System.Text.Encoding.UTF8.GetBytes(value, AtkUnitBase._name);
+            // The byte after the name is set to zero so the getter's null-terminated read stops at
+            // the end of the new name.
+            AtkUnitBase._name[length] = 0;
         }
     }
 
