@@ -9,14 +9,25 @@ using InteropGenerator.Runtime.Attributes;
 
 namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 
+/// <summary>
+/// Addon object for ItemInspectionList.
+/// </summary>
 [StructLayout(LayoutKind.Explicit, Size = 0x1248)]
 [GenerateInterop(false)]
+[Addon("ItemInspectionList")]
 public unsafe partial struct AddonItemInspectionList
 {
+    /// <summary>
+    /// The base addon.
+    /// </summary>
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <summary>
     /// Every member below forwards to the embedded base window. The struct's explicit layout and
     /// total size of 0x1248 must match the game's object so that the base window's fields line up
     /// in memory. Inlining keeps these wrappers from adding a call of their own.
+    /// Every member below only forwards to AtkUnitBase, which sits at offset 0, so each call acts
+    /// on the very fields of this window that the base struct describes.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static float GetGlobalUIScale() => AtkUnitBase.GetGlobalUIScale();
@@ -58,6 +69,10 @@ public unsafe partial struct AddonItemInspectionList
     public void SubscribeAtkArrayData(byte arrayType, byte arrayIndex) => AtkUnitBase.SubscribeAtkArrayData(arrayType, arrayIndex);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void UnsubscribeAtkArrayData(byte arrayType, byte arrayIndex, bool clean = false) => AtkUnitBase.UnsubscribeAtkArrayData(arrayType, arrayIndex, clean);
+    /// <summary>
+    /// The span overload further down pins its bytes and ends up here; a3 and a4 keep the defaults
+    /// 0 and 6 unless the caller passes other values.
+    /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -114,6 +129,8 @@ public unsafe partial struct AddonItemInspectionList
     public uint DepthLayer { get => AtkUnitBase.DepthLayer; set => AtkUnitBase.DepthLayer = value; }
     /// <summary>
     /// <para>If this is disabled, the addon will not be drawn.</para>
+    /// The setter writes straight through to the base window; this property keeps no state of its
+    /// own in this struct.
     /// </summary>
     public bool IsVisible { get => AtkUnitBase.IsVisible; set => AtkUnitBase.IsVisible = value; }
     public Span<AtkValue> AtkValuesSpan => AtkUnitBase.AtkValuesSpan;
@@ -192,6 +209,8 @@ public unsafe partial struct AddonItemInspectionList
     {
         // No terminator is added here, so the bytes must be followed by a zero, either inside the
         // span or just past its end. An empty span pins to a null pointer.
+        // fixed pins the span only for the call, so the pointer is valid only inside this block. Only
+        // the address is passed on, not the length, and an empty span pins to a null pointer.
         fixed (byte* ptr = &name.GetPinnableReference())
             return LoadUldByName((CStringPointer)ptr, a3, a4);
     }
@@ -245,26 +264,22 @@ public unsafe partial struct AddonItemInspectionList
     /// UnscopedRef lets the span point into this struct's own storage. It is only valid while this
     /// struct stays alive and unmoved, and writes through it change the base window's name
     /// directly.
+    /// UnscopedRef lets the span point into this struct's own storage, so it stays valid only as
+    /// long as this instance does; taken from a copy, it reads the copy's bytes.
     /// </summary>
     [UnscopedRef]
     public Span<byte> Name => AtkUnitBase._name;
 
-    public string NameString
-    {
+    /// <summary>
+    /// Setting this changes the name stored in the base window, since both accessors forward to it.
+    /// </summary>
+    public string NameString {
         // This decodes from the start of the 32-byte name field up to the first zero byte.
-        get => global::System.Text.Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(in AtkUnitBase._name[0])));
-        set
-        {
-            // At most 31 bytes are accepted so that byte 31 can always hold the terminator. The
-            // limit counts UTF-8 bytes, not characters, so a 16-character name made of 2-byte
-            // characters (32 bytes) is rejected.
-            if (global::System.Text.Encoding.UTF8.GetByteCount(value) > 31)
-                ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
-            global::System.Text.Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
-            // Byte 31 is forced to zero so the field stays terminated even when a full 31-byte
-            // name fills indexes 0 to 30.
-            AtkUnitBase._name[31] = 0;
-        }
+        get => AtkUnitBase.NameString;
+        // At most 31 bytes are accepted so that byte 31 can always hold the terminator. The
+        // limit counts UTF-8 bytes, not characters, so a 16-character name made of 2-byte
+        // characters (32 bytes) is rejected.
+        set => AtkUnitBase.NameString = value;
     }
 
     /// <summary>
