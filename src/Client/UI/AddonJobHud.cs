@@ -12,4 +12,5 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [GenerateInterop(true)]
 [Inherits<AtkUnitBase>]
 public partial struct AddonJobHud {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
 }
