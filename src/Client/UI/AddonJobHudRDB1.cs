@@ -10,15 +10,20 @@ using InteropGenerator.Runtime.Attributes;
 
 namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 
+// Client::UI::AddonJobHudRDB1
 [StructLayout(LayoutKind.Explicit, Size = 792)]
 [Addon("JobHudRDB1")]
 [GenerateInterop]
 public unsafe partial struct AddonJobHudRDB1
 {
+    [FieldOffset(0x0)] public AddonJobHud AddonJobHud;
+
     /// <summary>
     /// Every member below forwards to the AtkUnitBase embedded in AddonJobHud, so this struct's
     /// 792-byte layout has to keep that base where the base expects it. This one is static and
     /// needs no instance.
+    /// As in the other gauge window, every member forwards to the AtkUnitBase inside the embedded
+    /// AddonJobHud, so the base window's rules and defaults apply unchanged.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static float GetGlobalUIScale()
@@ -29,6 +34,7 @@ public unsafe partial struct AddonJobHudRDB1
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void Destructor()
     {
+        // This destroys the base window in place, so the instance must not be used afterwards.
         AddonJobHud.AtkUnitBase.Destructor();
     }
 
@@ -147,6 +153,10 @@ public unsafe partial struct AddonJobHudRDB1
     /// The defaults for a3 and a4 are passed through unchanged. The string and byte-span overloads
     /// below end up here after building a pointer.
     /// </summary>
+    /// <summary>
+    /// The caller owns the name bytes and must keep them valid throughout the call, since only the
+    /// pointer is forwarded.
+    /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6)
     {
@@ -197,12 +207,15 @@ public unsafe partial struct AddonJobHudRDB1
     public bool IsVisible
     {
         get => AddonJobHud.AtkUnitBase.IsVisible;
+        // Setting IsVisible writes through to the base window's visibility with no extra
+        // bookkeeping here.
         set => AddonJobHud.AtkUnitBase.IsVisible = value;
     }
 
     /// <summary>
     /// This is a span over the base's value storage, so writes through it change the window's
     /// values directly.
+    /// The span aliases the base window's values, so changes made through it are not local.
     /// </summary>
     public Span<AtkValue> AtkValuesSpan => AddonJobHud.AtkUnitBase.AtkValuesSpan;
 
@@ -218,6 +231,9 @@ public unsafe partial struct AddonJobHudRDB1
         AddonJobHud.AtkUnitBase.SetCloseTransition(duration, offsetX, offsetY, scale);
     }
 
+    /// <summary>
+    /// valueCount is trusted to match the length of values, and this wrapper does no bounds check.
+    /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public bool SetAtkValues(uint valueCount, AtkValue* values)
     {
@@ -226,6 +242,7 @@ public unsafe partial struct AddonJobHudRDB1
 
     /// <summary>
     /// The deltas are passed by pointer and go to the base unchanged.
+    /// The base call receives the caller's shorts by pointer and may modify them.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public bool MoveDelta(short* xDelta, short* yDelta)
@@ -363,8 +380,11 @@ public unsafe partial struct AddonJobHudRDB1
     {
         // Unlike the string overload, no terminator is added here, so the span must already end
         // with a zero byte. An empty span pins to a null pointer.
+        // fixed pins the span only inside this block. The pointer is passed on and must not outlive
+        // the call.
         fixed (byte* namePtr = &name.GetPinnableReference())
         {
+            // This calls the pointer overload, so the defaults and behaviour match it.
             return LoadUldByName((CStringPointer)namePtr, a3, a4);
         }
     }
@@ -417,28 +437,23 @@ public unsafe partial struct AddonJobHudRDB1
     /// <summary>
     /// The span points into this struct's own storage and must not outlive the memory it was read
     /// from.
+    /// UnscopedRef ties the span to this struct's storage. It must not be used after the addon's
+    /// memory is freed or moved.
     /// </summary>
     [UnscopedRef] public Span<byte> Name => AddonJobHud.AtkUnitBase._name;
 
+    /// <summary>
+    /// Getting or setting NameString goes through the base window's conversion to and from its Name
+    /// bytes.
+    /// </summary>
     public string NameString
     {
         // Reads up to the first zero byte, so it relies on the buffer holding a terminator.
-        get => Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AddonJobHud.AtkUnitBase._name[0])));
-        set
-        {
-            // The limit is in UTF-8 bytes, not characters, because the name buffer is 32 bytes and
-            // the last one is reserved for the terminator. A 31-character name containing "é" is
-            // 32 bytes and is rejected.
-            if (Encoding.UTF8.GetByteCount(value) > 32 - 1)
-            {
-                ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
-            }
-
-            Encoding.UTF8.GetBytes(value.AsSpan(), AddonJobHud.AtkUnitBase._name);
-            // Forcing the last byte to zero keeps the getter's scan for a terminator inside the
-            // 32-byte buffer.
-            AddonJobHud.AtkUnitBase._name[32 - 1] = 0;
-        }
+        get => AddonJobHud.AtkUnitBase.NameString;
+        // The limit is in UTF-8 bytes, not characters, because the name buffer is 32 bytes and
+        // the last one is reserved for the terminator. A 31-character name containing "é" is
+        // 32 bytes and is rejected.
+        set => AddonJobHud.AtkUnitBase.NameString = value;
     }
 
     /// <summary>
