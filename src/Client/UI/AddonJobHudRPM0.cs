@@ -16,10 +16,15 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 0x3C8)]
 public partial struct AddonJobHudRPM0
 {
+    [FieldOffset(0x0)] public AddonJobHud AddonJobHud;
+
     /// <summary>
     /// Every member below forwards to the AtkUnitBase embedded in AddonJobHud, so any state they
     /// read or write lives in that base. This static member needs no instance and calls the base's
     /// static version directly.
+    /// Every member below forwards to the AtkUnitBase nested in the AddonJobHud field, so this
+    /// struct is driven exactly like the shared window base. The explicit size of 0x3C8 must stay
+    /// in step with that field's offset and this window's own fields.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static float GetGlobalUIScale()
@@ -102,6 +107,8 @@ public partial struct AddonJobHudRPM0
     /// <summary>
     /// valueCount and values are passed on untouched, so values must point to at least valueCount
     /// entries.
+    /// values must point to at least valueCount AtkValue entries. With close left false, the window
+    /// is not asked to close as part of the callback.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public unsafe bool FireCallback(uint valueCount, AtkValue* values, bool close = false)
@@ -137,6 +144,10 @@ public partial struct AddonJobHudRPM0
         AddonJobHud.AtkUnitBase.SetComponentFocusNode(component);
     }
 
+    /// <summary>
+    /// A subscription made here is not undone when the window is dropped on this side. Pair it with
+    /// UnsubscribeAtkArrayData using the same arrayType and arrayIndex.
+    /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SubscribeAtkArrayData(byte arrayType, byte arrayIndex)
     {
@@ -178,6 +189,8 @@ public partial struct AddonJobHudRPM0
 
     /// <summary>
     /// Both deltas are passed by pointer, so each must point to a writable short for the whole
+    /// call.
+    /// Both deltas are passed by pointer, so each must point to a live short for the length of the
     /// call.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -278,6 +291,10 @@ public partial struct AddonJobHudRPM0
         [MethodImpl(MethodImplOptions.AggressiveInlining)] set => AddonJobHud.AtkUnitBase.DepthLayer = value;
     }
 
+    /// <summary>
+    /// The setter writes straight through to the base window, so hiding here is the same as hiding
+    /// the base.
+    /// </summary>
     public bool IsVisible
     {
         [MethodImpl(MethodImplOptions.AggressiveInlining)] get => AddonJobHud.AtkUnitBase.IsVisible;
@@ -376,6 +393,11 @@ public partial struct AddonJobHudRPM0
         }
     }
 
+    /// <summary>
+    /// The span is pinned only for this call, so name must hold its own zero terminator. A span
+    /// without one lets the raw overload read past its end. On an empty span the pinned pointer is
+    /// null.
+    /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public unsafe bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6)
     {
@@ -441,6 +463,8 @@ public partial struct AddonJobHudRPM0
     /// UnscopedRef lets this span alias the struct's own memory. Writes land directly in the
     /// window's name buffer, and the span must not outlive the struct it came from. Writing through
     /// it skips the terminator and length handling that NameString does.
+    /// UnscopedRef lets the span point into this struct, so it is only valid while the struct lives
+    /// at a fixed address, for example when reached through a pointer to the window.
     /// </summary>
     [UnscopedRef]
     public Span<byte> Name => AddonJobHud.AtkUnitBase._name;
@@ -448,6 +472,8 @@ public partial struct AddonJobHudRPM0
     {
         // Decoding stops at the first zero byte, and the result is a new managed string, not a
         // view of the buffer.
+        // The read stops at the first zero byte in the buffer. Any bytes left over from a longer
+        // earlier name after that zero are ignored.
         get => Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AddonJobHud.AtkUnitBase._name[0])));
         set
         {
@@ -457,6 +483,8 @@ public partial struct AddonJobHudRPM0
             // The name buffer holds 32 bytes including the terminator, so at most 31 encoded bytes
             // fit. A 31-byte name is terminated at index 31, while a 32-byte name throws. The
             // limit counts UTF-8 bytes, not characters, so multi-byte characters use it up faster.
+            // For example, 16 two-byte UTF-8 characters make 32 bytes and are
+            // rejected.
             if (valueByteCount > 31)
                 ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
             Encoding.UTF8.GetBytes(value.AsSpan(), AddonJobHud.AtkUnitBase._name);
@@ -479,6 +507,8 @@ public partial struct AddonJobHudRPM0
     /// <summary>
     /// The span aliases the base's fixed array of guides, so entries are edited in place, not
     /// copied.
+    /// Like Name, this span aliases the base window's inline array and must not outlive the struct
+    /// it points into.
     /// </summary>
     [UnscopedRef]
     public Span<OperationGuide> OperationGuides => AddonJobHud.AtkUnitBase._operationGuides;
