@@ -13,6 +13,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 888)]
 [GenerateInterop(false)]
 public unsafe partial struct AddonJournalDetail {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <summary>
     /// Every member forwards to the AtkUnitBase field, so this window's actions and state flags are
     /// those of the shared base window. The 888-byte explicit size has to match the client's
@@ -73,6 +75,8 @@ public unsafe partial struct AddonJournalDetail {
     /// with a zero byte.
     /// </summary>
     public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6) {
+        // The span is pinned only for this call, so the callee must not keep the pointer. An empty
+        // span pins as a null pointer.
         fixed (byte* pName = name) {
             return LoadUldByName((CStringPointer)pName, a3, a4);
         }
@@ -139,6 +143,7 @@ public unsafe partial struct AddonJournalDetail {
     public bool EnableFilter { get => AtkUnitBase.EnableFilter; set => AtkUnitBase.EnableFilter = value; }
     public bool DisableUserScaling { get => AtkUnitBase.DisableUserScaling; set => AtkUnitBase.DisableUserScaling = value; }
     public uint DepthLayer { get => AtkUnitBase.DepthLayer; set => AtkUnitBase.DepthLayer = value; }
+    // Writes straight through to the base window, and this struct keeps no copy of the flag.
     public bool IsVisible { get => AtkUnitBase.IsVisible; set => AtkUnitBase.IsVisible = value; }
     public Span<AtkValue> AtkValuesSpan => AtkUnitBase.AtkValuesSpan;
     public AtkUnitBaseVisibilityState VisibilityState { get => AtkUnitBase.VisibilityState; set => AtkUnitBase.VisibilityState = value; }
@@ -155,24 +160,37 @@ public unsafe partial struct AddonJournalDetail {
     /// <summary>
     /// These spans alias the window's own memory. Writes change the live window, and the span
     /// cannot outlive the struct reference it came from.
+    /// The span points into this instance's own memory and is valid only while that instance is.
     /// </summary>
     [UnscopedRef] public Span<byte> Name => AtkUnitBase._name;
 
     /// <summary>
     /// Reads the name buffer only up to its first zero byte.
     /// </summary>
-    public string NameString {
-        get => Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0])));
-        set {
-            // At most 31 bytes are accepted, which leaves room for the terminator in the 32-byte
-            // buffer.
-            if (Encoding.UTF8.GetByteCount(value) > 31)
-                ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
-
-            Encoding.UTF8.GetBytes(value, AtkUnitBase._name);
-            // Byte 31 is always zeroed, so the getter's null-terminated read stops inside the
-            // buffer. A 31-byte name fills indices 0 to 30.
-            AtkUnitBase._name[31] = 0;
+    public string NameString
+    {
+        get
+        {
+            // Reads up to the first zero byte. Pinning keeps the address fixed while the scan
+            // runs.
+            fixed (byte* ptr = Name)
+                return Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated(ptr));
+        }
+        set
+        {
+            // The limit is 0x1F bytes rather than 0x20, so one byte of the 32-byte name field
+            // always stays free for the terminating zero. The check counts UTF-8 bytes, so sixteen
+            // two-byte characters (32 bytes) are rejected.
+            if (Encoding.UTF8.GetByteCount(value) > 0x1F)
+                ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 0x20);
+            var written = Encoding.UTF8.GetBytes(value.AsSpan(), Name);
+            // Terminates right after the new text. For "Journal", written is 7 and Name[7] becomes
+            // 0. Bytes past it keep whatever a longer earlier name left there, and the getter
+            // never reads them.
+            Name[written] = 0;
+            // Also zeroes the last byte, so the getter's scan always finds a terminator inside the
+            // field.
+            Name[0x1F] = 0;
         }
     }
 

@@ -17,6 +17,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [GenerateInterop(false)]
 [Addon("JournalResult")]
 public unsafe partial struct AddonJournalResult {
+  [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
   /// <summary>
   /// Each member from here on forwards to AtkUnitBase. The base window's operations and flags are
   /// reached directly on this struct, and no state of its own is kept.
@@ -84,6 +86,7 @@ public unsafe partial struct AddonJournalResult {
   }
   public bool IsVisible {
     get => AtkUnitBase.IsVisible;
+    // Forwards to the base window, and no separate state is held here.
     set => AtkUnitBase.IsVisible = value;
   }
   public Span<AtkValue> AtkValuesSpan => AtkUnitBase.AtkValuesSpan;
@@ -154,6 +157,8 @@ public unsafe partial struct AddonJournalResult {
   /// the trailing zero. An empty span pins to a null pointer.
   /// </summary>
   public bool LoadUldByName(scoped ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6) {
+    // Pinning lasts only for this call, so the pointer must not be kept afterwards. An empty
+    // span yields a null pointer.
     fixed (byte* namePtr = &name.GetPinnableReference()) {
       return LoadUldByName(namePtr, a3, a4);
     }
@@ -208,21 +213,29 @@ public unsafe partial struct AddonJournalResult {
   /// <summary>
   /// UnscopedRef lets the span point into this struct's own storage. It is valid only while the
   /// struct stays at that address.
+  /// Returns a view into this instance's memory, which is valid only as long as the instance
+  /// itself.
   /// </summary>
   [UnscopedRef]
   public Span<byte> Name => AtkUnitBase._name;
   public string NameString {
-    // Decodes bytes up to the first zero in the name buffer, so at least one zero must stay inside
-    // it.
-    get => Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0])));
+    get {
+      // Decodes only up to the first zero byte, with the field pinned during the scan.
+      fixed (byte* ptr = Name)
+        return Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated(ptr));
+    }
     set {
-      // At most 31 encoded bytes are allowed so that index 31 can hold the terminator. For
-      // example, a 31-byte name is accepted and a 32-byte name throws. The 32 passed is the full
-      // buffer size.
-      if (Encoding.UTF8.GetByteCount(value) > 31) ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
-      Encoding.UTF8.GetBytes(value, AtkUnitBase._name);
-      // Index 31 is always set to zero, so the getter's scan stops within the 32-byte buffer.
-      AtkUnitBase._name[31] = 0;
+      // The 0x1F limit keeps the last of the 32 bytes for the terminator. UTF-8 byte count
+      // is what matters: a 20-character name using two-byte characters needs 40 bytes and
+      // throws.
+      if (Encoding.UTF8.GetByteCount(value) > 0x1F)
+        ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 0x20);
+      var written = Encoding.UTF8.GetBytes(value.AsSpan(), Name);
+      // Places the terminator after the new text. For "Result", written is 6 and Name[6]
+      // becomes 0. Older bytes beyond it stay in place but are never read.
+      Name[written] = 0;
+      // Guarantees a zero in the final byte, so reading the name never runs past the field.
+      Name[0x1F] = 0;
     }
   }
   /// <summary>
