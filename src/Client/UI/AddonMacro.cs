@@ -20,64 +20,140 @@ using InteropGenerator.Runtime.Attributes;
 
 namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 
+/// <summary>
+/// Original Size 12496
+/// </summary>
 [GenerateInterop]
 [StructLayout(LayoutKind.Explicit, Size = 0x30D0)]
 [Addon("Macro")]
 public unsafe partial struct AddonMacro {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+    [FieldOffset(0x238), FixedSizeArray] internal FixedSizeArray2<Pointer<AtkComponentDragDrop>> _dragDropComponent;
+    [FieldOffset(0x248), FixedSizeArray] internal FixedSizeArray2<int> _macroSetIcon;
+    [FieldOffset(0x250), FixedSizeArray] internal FixedSizeArray2<bool> _macroCreated;
+    [FieldOffset(0x258), FixedSizeArray] internal FixedSizeArray2<BRAVOMEXClientStructs.BRAVOMEX.Client.System.String.Utf8String> _macroName;
+
     /// <summary>
     /// These spans view this struct's own memory rather than copies. UnscopedRef lets them be
     /// returned, and they are only valid while this struct stays at the same address. Every other
     /// member passes through to the embedded AtkUnitBase.
+    /// Array of drag and drop components used for macro icons
     /// </summary>
     [UnscopedRef] public Span<Pointer<AtkComponentDragDrop>> DragDropComponent => _dragDropComponent;
     
+    /// <summary>
+    /// Array of icon ids used to save/restore macro icons
+    /// </summary>
     [UnscopedRef] public Span<Int32> MacroSetIcon => _macroSetIcon;
     
+    /// <summary>
+    /// Array of macro names
+    /// </summary>
     [UnscopedRef] public Span<BRAVOMEXClientStructs.BRAVOMEX.Client.System.String.Utf8String> MacroName => _macroName;
     
+    /// <summary>
+    /// Array of bools indicating whether a macro has been created
+    /// </summary>
     [UnscopedRef] public Span<Boolean> MacroCreated => _macroCreated;
     
     // see also AtkUnitBase
+    /// <summary>
+    /// Gets the global UI scale.
+    /// </summary>
     public static Single GetGlobalUIScale() => AtkUnitBase.GetGlobalUIScale();
     
+    /// <summary>
+    /// Handles window and attached data deconstruction
+    /// </summary>
     public void Destructor() => AtkUnitBase.Destructor();
     
+    /// <summary>
+    /// This method returns the scale of the AtkUnitBase.
+    /// </summary>
     public Single GetScale() => AtkUnitBase.GetScale();
     
+    /// <summary>
+    /// Sets the size of the AtkUnitBase.
+    /// </summary>
     public void SetSize(UInt16 width, UInt16 height) => AtkUnitBase.SetSize(width, height);
     
+    /// <summary>
+    /// Gets the width of the AtkUnitBase.
+    /// </summary>
     public Single GetScaledWidth(Boolean getScaledWidth) => AtkUnitBase.GetScaledWidth(getScaledWidth);
     
+    /// <summary>
+    /// Gets the height of the AtkUnitBase.
+    /// </summary>
     public Single GetScaledHeight(Boolean getScaledHeight) => AtkUnitBase.GetScaledHeight(getScaledHeight);
     
+    /// <summary>
+    /// Returns a Pointer to the node with a provided Id
+    /// </summary>
     public AtkResNode* GetNodeById(UInt32 nodeId) => AtkUnitBase.GetNodeById(nodeId);
     
+    /// <summary>
+    /// Returns a Pointer to the text node with a provided Id
+    /// </summary>
     public AtkTextNode* GetTextNodeById(UInt32 nodeId) => AtkUnitBase.GetTextNodeById(nodeId);
     
+    /// <summary>
+    /// Returns a Pointer to the image node with a provided Id
+    /// </summary>
     public AtkImageNode* GetImageNodeById(UInt32 nodeId) => AtkUnitBase.GetImageNodeById(nodeId);
     
+    /// <summary>
+    /// Returns a Pointer to the AtkComponentButton with a provided node id
+    /// </summary>
     public AtkComponentButton* GetComponentButtonById(UInt32 nodeId) => AtkUnitBase.GetComponentButtonById(nodeId);
     
+    /// <summary>
+    /// Returns a Pointer to the AtkComponentList with a provided node id
+    /// </summary>
     public AtkComponentList* GetComponentListById(UInt32 nodeId) => AtkUnitBase.GetComponentListById(nodeId);
     
+    /// <summary>
+    /// Returns a Pointer to the AtkComponentBase with a provided node id
+    /// </summary>
     public AtkComponentBase* GetComponentByNodeId(UInt32 nodeId) => AtkUnitBase.GetComponentByNodeId(nodeId);
     
+    /// <summary>
+    /// Formats a given param into AtkValues and fires the callback method.
+    /// </summary>
     public Boolean FireCallbackInt(Int32 callbackValue) => AtkUnitBase.FireCallbackInt(callbackValue);
     
+    /// <summary>
+    /// Fires a callback method with a list of atk values.
+    /// </summary>
     public Boolean FireCallback(UInt32 valueCount, AtkValue* values, Boolean close = false) => AtkUnitBase.FireCallback(valueCount, values, close);
     
     public AtkValue* FireCallbackWithResult(AtkValue* returnValue, UInt32 valueCount, AtkValue* values) => AtkUnitBase.FireCallbackWithResult(returnValue, valueCount, values);
     
+    /// <summary>
+    /// Updates the collision node list.
+    /// </summary>
     public void UpdateCollisionNodeList(Boolean clearFocus) => AtkUnitBase.UpdateCollisionNodeList(clearFocus);
     
+    /// <summary>
+    /// Adds a node to the collision node list.
+    /// </summary>
     public Boolean SetFocusNode(AtkResNode* node, Boolean setCursorFocusNode = false, UInt32 focusParam = 0) => AtkUnitBase.SetFocusNode(node, setCursorFocusNode, focusParam);
     
     public void SetComponentFocusNode(AtkComponentBase* component) => AtkUnitBase.SetComponentFocusNode(component);
     
+    /// <summary>
+    /// Subscribes to receive atk array data event
+    /// </summary>
     public void SubscribeAtkArrayData(Byte arrayType, Byte arrayIndex) => AtkUnitBase.SubscribeAtkArrayData(arrayType, arrayIndex);
     
+    /// <summary>
+    /// Unsubscribes from receiving atk array data event
+    /// </summary>
     public void UnsubscribeAtkArrayData(Byte arrayType, Byte arrayIndex, Boolean clean = false) => AtkUnitBase.UnsubscribeAtkArrayData(arrayType, arrayIndex, clean);
     
+    /// <summary>
+    /// Loads the addon by name using a byte array.
+    /// </summary>
     public Boolean LoadUldByName(CStringPointer name, Byte a3 = 0, UInt32 a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
     
     public Boolean LoadUldByName(String name, Byte a3 = 0, UInt32 a4 = 6) {
@@ -97,7 +173,12 @@ public unsafe partial struct AddonMacro {
         }
     }
     
+    /// <summary>
+    /// Loads the addon by name using a byte span.
+    /// </summary>
     public unsafe Boolean LoadUldByName(ReadOnlySpan<byte> name, Byte a3 = 0, UInt32 a4 = 6) {
+        // Pins the span only while the call runs and passes its address without a length. An empty
+        // span yields a null pointer.
         // No terminator is added here, so the span must already end with a zero byte. An empty
         // span pins to a null pointer.
         fixed (byte* pName = name) {
@@ -105,6 +186,9 @@ public unsafe partial struct AddonMacro {
         }
     }
     
+    /// <summary>
+    /// Returns if the addon is fully loaded
+    /// </summary>
     public Boolean IsReady { get => AtkUnitBase.IsReady; }
     
     public Boolean DisableUserClose { get => AtkUnitBase.DisableUserClose; set => AtkUnitBase.DisableUserClose = value; }
@@ -117,9 +201,20 @@ public unsafe partial struct AddonMacro {
     
     public Boolean DisableUserScaling { get => AtkUnitBase.DisableUserScaling; set => AtkUnitBase.DisableUserScaling = value; }
     
+    /// <summary>
+    /// Returns the current depth layer
+    /// </summary>
     public UInt32 DepthLayer { get => AtkUnitBase.DepthLayer; set => AtkUnitBase.DepthLayer = value; }
     
-    public Boolean IsVisible { get => AtkUnitBase.IsVisible; set => AtkUnitBase.IsVisible = value; }
+    /// <summary>
+    /// Gets or sets if the addon should be marked as visible
+    /// </summary>
+    public Boolean IsVisible {
+        // Visibility belongs to the base window; nothing is cached here.
+        get => AtkUnitBase.IsVisible;
+        // Writes through to the base window.
+        set => AtkUnitBase.IsVisible = value;
+    }
     
     // EXPOSED FIELD FROM ATKUNITBASE
     public BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkUnitBaseVisibilityState VisibilityState { get => AtkUnitBase.VisibilityState; set => AtkUnitBase.VisibilityState = value; }
@@ -130,20 +225,36 @@ public unsafe partial struct AddonMacro {
     // EXPOSED FIELD FROM ATKUNITBASE
     public BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkUnitBaseLoadState LoadState { get => AtkUnitBase.LoadState; set => AtkUnitBase.LoadState = value; }
     
+    /// <summary>
+    /// Sets the open transition animation for this addon
+    /// </summary>
     public void SetOpenTransition(Single duration, Int16 offsetX, Int16 offsetY, Single scale) => AtkUnitBase.SetOpenTransition(duration, offsetX, offsetY, scale);
     
+    /// <summary>
+    /// Sets the close transition animation for this addon
+    /// </summary>
     public void SetCloseTransition(Single duration, Int16 offsetX, Int16 offsetY, Single scale) => AtkUnitBase.SetCloseTransition(duration, offsetX, offsetY, scale);
     
+    /// <summary>
+    /// Sets the atk values of the addon
+    /// </summary>
     public Boolean SetAtkValues(UInt32 valueCount, AtkValue* values) => AtkUnitBase.SetAtkValues(valueCount, values);
     
     /// <summary>
     /// This span covers the base window's value array, so edits through it change those values
     /// directly.
+    /// Gets an AtkValue formatted as a span
     /// </summary>
     public Span<AtkValue> AtkValuesSpan { get => AtkUnitBase.AtkValuesSpan; }
     
+    /// <summary>
+    /// Moves the addon
+    /// </summary>
     public Boolean MoveDelta(Int16* xDelta, Int16* yDelta) => AtkUnitBase.MoveDelta(xDelta, yDelta);
     
+    /// <summary>
+    /// Checks if the AtkUnitBase contains a node with a given node pointer.
+    /// </summary>
     public Boolean ContainsNode(AtkResNode* node) => AtkUnitBase.ContainsNode(node);
     
     public Boolean DisableFocusability { get => AtkUnitBase.DisableFocusability; set => AtkUnitBase.DisableFocusability = value; }
@@ -157,19 +268,30 @@ public unsafe partial struct AddonMacro {
     /// <summary>
     /// This span points straight into the base window's inline name buffer, so writes through it
     /// change the window's name in place.
+    /// Gets the name of the addon. Fixed length of 32 characters.
     /// </summary>
     [UnscopedRef] public Span<Byte> Name => AtkUnitBase._name;
     
+    /// <summary>
+    /// Gets or sets the name of the addon.
+    /// </summary>
     public String NameString {
+        // Decodes the bytes before the first zero as UTF-8; the zero itself is excluded from the
+        // string.
         get {
             var nameBytes = Name;
             // With no zero byte, the whole buffer is treated as the name.
             var length = nameBytes.IndexOf((byte)0);
             return Encoding.UTF8.GetString(length < 0 ? nameBytes : nameBytes[..length]);
         }
+        // The check must run before encoding: a 32-byte value would fit the span but leave no
+        // index free for the terminator.
         set {
             // The name buffer is 32 bytes, so at most 31 bytes of text fit, with the last byte
             // kept for the terminator.
+            // Counts UTF-8 bytes, not characters, and allows 31 so one byte of the 32-byte field
+            // stays free for the terminator. Five three-byte characters (15 bytes) pass, while
+            // eleven (33 bytes) do not. A null value fails here, before the field is touched.
             if (Encoding.UTF8.GetByteCount(value) > 31)
                 ThrowHelper.ThrowStringSizeTooLarge("NameString", 32);
             // Clearing first zeroes any leftover bytes from a longer previous name, so the getter
@@ -188,6 +310,9 @@ public unsafe partial struct AddonMacro {
     
     [UnscopedRef] public Span<Pointer<AtkResNode>> AdditionalFocusableNodes => AtkUnitBase._additionalFocusableNodes;
     
+    /// <summary>
+    /// Returns a span of Operation Guides. Fixed length of 5.
+    /// </summary>
     [UnscopedRef] public Span<OperationGuide> OperationGuides => AtkUnitBase._operationGuides;
     
     public Boolean SetOperationGuide(OperationGuide* operationGuide) => AtkUnitBase.SetOperationGuide(operationGuide);
@@ -256,5 +381,8 @@ public unsafe partial struct AddonMacro {
     // EXPOSED FIELD FROM ATKUNITBASE
     public Boolean DisableShowOnOpen { get => AtkUnitBase.DisableShowOnOpen; set => AtkUnitBase.DisableShowOnOpen = value; }
     
+    /// <summary>
+    /// Returns a Pointer to the AtkComponentNode with a provided node id
+    /// </summary>
     public AtkComponentNode* GetComponentNodeById(UInt32 nodeId) => AtkUnitBase.GetComponentNodeById(nodeId);
 }
