@@ -8,6 +8,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [InteropGenerator.Runtime.Attributes.GenerateInterop(false), StructLayout(LayoutKind.Explicit, Size = 0x238)]
 public partial struct AddonMateriaRetrieveDialog
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     #region AtkUnitBase
     /// <summary>
     /// Every member in this region forwards to the base window embedded in this layout. Callers
@@ -15,6 +17,10 @@ public partial struct AddonMateriaRetrieveDialog
     /// field.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]        public static float GetGlobalUIScale() => AtkUnitBase.GetGlobalUIScale();
+    /// <summary>
+    /// Each forwarding method is inlined, so going through this struct costs no more than a direct
+    /// AtkUnitBase call.
+    /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]        public void Destructor() => AtkUnitBase.Destructor();
     [MethodImpl(MethodImplOptions.AggressiveInlining)]        public float GetScale() => AtkUnitBase.GetScale();
     [MethodImpl(MethodImplOptions.AggressiveInlining)]        public void SetSize(ushort width, ushort height) => AtkUnitBase.SetSize(width, height);
@@ -53,7 +59,17 @@ public partial struct AddonMateriaRetrieveDialog
     public bool EnableFilter { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => AtkUnitBase.EnableFilter; [MethodImpl(MethodImplOptions.AggressiveInlining)] set => AtkUnitBase.EnableFilter = value;}
     public bool DisableUserScaling { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => AtkUnitBase.DisableUserScaling; [MethodImpl(MethodImplOptions.AggressiveInlining)] set => AtkUnitBase.DisableUserScaling = value;}
 
+    /// <summary>
+    /// All members here forward to the embedded AtkUnitBase without adding checks or state. Null
+    /// pointers, unknown node ids and out-of-range values behave as they do on the base. This
+    /// 0x238-byte layout is smaller than AddonMaterializeDialog's 0x260, so the two structs cannot
+    /// stand in for each other even though their forwarding members match.
+    /// </summary>
     public uint DepthLayer { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => AtkUnitBase.DepthLayer; [MethodImpl(MethodImplOptions.AggressiveInlining)] set => AtkUnitBase.DepthLayer = value;}
+    /// <summary>
+    /// Reads and writes both hit AtkUnitBase directly, so nothing here can fall out of step with
+    /// the base window.
+    /// </summary>
     public bool IsVisible { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => AtkUnitBase.IsVisible; [MethodImpl(MethodImplOptions.AggressiveInlining)] set => AtkUnitBase.IsVisible = value;}
 
     public Span<AtkValue> AtkValuesSpan => AtkUnitBase.AtkValuesSpan;
@@ -101,6 +117,8 @@ public partial struct AddonMateriaRetrieveDialog
     /// <summary>
     /// The span is passed through unchanged, so it must already end with a zero byte, because
     /// nothing is appended here. An empty span pins to a null pointer.
+    /// Pinning lasts only for the duration of the call, so the pointer must not be stored by the
+    /// callee. An empty span yields a null pointer, which is forwarded as is.
     /// </summary>
     public unsafe bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6)
     {
@@ -175,32 +193,22 @@ public partial struct AddonMateriaRetrieveDialog
     /// <summary>
     /// This span aliases the name bytes inside the window itself. Writes land in the window
     /// directly, and the span is valid only while that memory is.
+    /// UnscopedRef allows the span to alias this struct's own memory. It is valid only while the
+    /// struct stays at the same address.
     /// </summary>
     [UnscopedRef]
     public Span<byte> Name => AtkUnitBase._name;
+    /// <summary>
+    /// This struct does no conversion or length checks of its own; both accessors forward.
+    /// </summary>
     public unsafe string NameString
     {
-        get
-        {
-            fixed (byte* pName = &AtkUnitBase._name[0])
-            {
-                // Decoding stops at the first zero byte rather than at the field's end.
-                return Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated(pName));
-            }
-        }
-        set
-        {
-            // The limit counts UTF-8 bytes, not characters, and keeps one of the 32 bytes for the
-            // terminator. Thirty-one ASCII characters fit, but sixteen two-byte characters make 32
-            // bytes and throw.
-            if (Encoding.UTF8.GetByteCount(value) > 31)
-                InteropGenerator.Runtime.ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
-
-            Encoding.UTF8.GetBytes(value, AtkUnitBase._name);
-            // GetBytes adds no terminator. Forcing the last byte to zero keeps the getter's scan
-            // inside the 32-byte field even when all 31 bytes are used.
-            AtkUnitBase._name[31] = 0;
-        }
+        // Decoding stops at the first zero byte rather than at the field's end.
+        get => AtkUnitBase.NameString;
+        // The limit counts UTF-8 bytes, not characters, and keeps one of the 32 bytes for the
+        // terminator. Thirty-one ASCII characters fit, but sixteen two-byte characters make 32
+        // bytes and throw.
+        set => AtkUnitBase.NameString = value;
     }
 
     [UnscopedRef]
@@ -209,6 +217,9 @@ public partial struct AddonMateriaRetrieveDialog
     [UnscopedRef]
     public Span<Pointer<AtkResNode>> AdditionalFocusableNodes => AtkUnitBase._additionalFocusableNodes;
 
+    /// <summary>
+    /// This span aliases memory inside the struct, like Name, and carries the same lifetime limit.
+    /// </summary>
     [UnscopedRef]
     public Span<OperationGuide> OperationGuides => AtkUnitBase._operationGuides;
     #endregion
