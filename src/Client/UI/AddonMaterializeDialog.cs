@@ -12,6 +12,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [GenerateInterop(false)]
 public unsafe partial struct AddonMaterializeDialog
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <summary>
     /// Every member below hands off to the embedded AtkUnitBase, so this dialog behaves exactly
     /// like the shared base window for these operations.
@@ -19,6 +21,10 @@ public unsafe partial struct AddonMaterializeDialog
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static float GetGlobalUIScale() => AtkUnitBase.GetGlobalUIScale();
 
+    /// <summary>
+    /// These one-line wrappers are marked for aggressive inlining, so calling through this struct
+    /// costs the same as calling AtkUnitBase directly.
+    /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void Destructor() => AtkUnitBase.Destructor();
 
@@ -124,8 +130,18 @@ public unsafe partial struct AddonMaterializeDialog
 
     public bool DisableUserScaling { get => AtkUnitBase.DisableUserScaling; set => AtkUnitBase.DisableUserScaling = value; }
 
+    /// <summary>
+    /// Every member below forwards to the AtkUnitBase held in this struct and adds no state or
+    /// checks of its own. Null pointers, unknown node ids and out-of-range values therefore behave
+    /// exactly as they do on AtkUnitBase. The explicit 0x260-byte layout has to keep matching the
+    /// native window, or every forwarded call reads the wrong memory.
+    /// </summary>
     public uint DepthLayer { get => AtkUnitBase.DepthLayer; set => AtkUnitBase.DepthLayer = value; }
 
+    /// <summary>
+    /// Both the getter and the setter go straight to AtkUnitBase, so there is no cached copy here
+    /// to keep in sync.
+    /// </summary>
     public bool IsVisible { get => AtkUnitBase.IsVisible; set => AtkUnitBase.IsVisible = value; }
 
     public Span<AtkValue> AtkValuesSpan => AtkUnitBase.AtkValuesSpan;
@@ -186,6 +202,8 @@ public unsafe partial struct AddonMaterializeDialog
     /// <summary>
     /// No terminator is added here. The caller's bytes must already end in a zero. An empty span
     /// pins to a null pointer.
+    /// The span stays pinned only while the call runs, so the callee must not keep the pointer
+    /// afterwards. An empty span pins to a null pointer, which is passed on unchanged.
     /// </summary>
     public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6)
     {
@@ -269,6 +287,8 @@ public unsafe partial struct AddonMaterializeDialog
     /// <summary>
     /// [UnscopedRef] lets these spans point straight into this struct's memory. They stay valid
     /// only while that memory does.
+    /// UnscopedRef lets the returned span refer into this struct's own memory. It stays valid only
+    /// while the struct remains at the same address.
     /// </summary>
     [UnscopedRef] public Span<byte> Name => AtkUnitBase._name;
 
@@ -276,6 +296,9 @@ public unsafe partial struct AddonMaterializeDialog
 
     [UnscopedRef] public Span<Pointer<AtkResNode>> AdditionalFocusableNodes => AtkUnitBase._additionalFocusableNodes;
 
+    /// <summary>
+    /// The span refers into this struct's memory, as with Name, and has the same lifetime limit.
+    /// </summary>
     [UnscopedRef] public Span<OperationGuide> OperationGuides => AtkUnitBase._operationGuides;
 
     public unsafe string NameString
