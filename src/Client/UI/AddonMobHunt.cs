@@ -19,6 +19,13 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [GenerateInterop(isInherited: false)]
 [StructLayout(LayoutKind.Explicit, Size = 608)]
 public unsafe partial struct AddonMobHunt {
+    /// <summary>
+    /// The base window must stay at offset zero, so a pointer to this struct and a pointer to its
+    /// AtkUnitBase are the same address and can be cast either way. The declared size is that of
+    /// the whole window in memory, base included.
+    /// </summary>
+    [FieldOffset(0)] public AtkUnitBase AtkUnitBase;
+
 
     /// <summary>
     /// This is static and uses no state of this window; it returns the same value as calling it on
@@ -30,6 +37,9 @@ public unsafe partial struct AddonMobHunt {
     /// <summary>
     /// This forwards to the embedded AtkUnitBase, which is the base window state that all of these
     /// wrappers share.
+    /// Every wrapper below acts on the embedded base through this struct's own reference. It
+    /// reaches the live window only when called on the instance in game memory; called on a copy,
+    /// it would touch the copy.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void Destructor() => AtkUnitBase.Destructor();
@@ -127,18 +137,26 @@ public unsafe partial struct AddonMobHunt {
 
     /// <summary>
     /// Fires a callback with the int provided.
+    /// Fires a callback, using the given int as the value.
     /// </summary>
     /// <param name="callbackValue">The value to pass to the callback function.</param>
+    /// <param name="callbackValue">The number to pass to the callback.</param>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public bool FireCallbackInt(int callbackValue) => AtkUnitBase.FireCallbackInt(callbackValue);
 
     /// <summary>
     /// Fires a callback with the value pointer/array provided.
+    /// Fire a callback using Atkvalues. To prevent UB, an array size must be specified.
     /// </summary>
     /// <param name="valueCount">The number of AtkValue pointers in the values array.</param>
     /// <param name="values">An array of AtkValue pointers to be read by the callback function.</param>
     /// <param name="close">Whether or not to close this AtkUnitBase after the callback has finished.</param>
+    /// <param name="valueCount">How many <see cref="AtkValue"/>s are being passed.</param>
+    /// <param name="values">Pointer to an array of <see cref="AtkValue"/>s.</param>
+    /// <param name="close">Whether the addon should be closed.</param>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    // valueCount must equal the number of entries behind values, since the pointer carries no
+    // length of its own.
     public bool FireCallback(uint valueCount, AtkValue* values, bool close = false) => AtkUnitBase.FireCallback(valueCount, values, close);
 
     /// <summary>
@@ -188,6 +206,8 @@ public unsafe partial struct AddonMobHunt {
     /// <summary>
     /// The defaults for a3 and a4 are repeated in the string and span overloads, so changing them
     /// here means changing them there too.
+    /// The span overload repeats these defaults for a3 and a4; keep both in step so the two forms
+    /// behave alike.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
@@ -199,6 +219,7 @@ public unsafe partial struct AddonMobHunt {
     public void SetCloseTransition(float duration, short offsetX, short offsetY, float scale) => AtkUnitBase.SetCloseTransition(duration, offsetX, offsetY, scale);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    // As with FireCallback, valueCount must match the length of the array behind values.
     public bool SetAtkValues(uint valueCount, AtkValue* values) => AtkUnitBase.SetAtkValues(valueCount, values);
 
     /// <summary>
@@ -206,6 +227,7 @@ public unsafe partial struct AddonMobHunt {
     /// the call.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    // Both pointers must refer to valid shorts for the whole call.
     public bool MoveDelta(short* xDelta, short* yDelta) => AtkUnitBase.MoveDelta(xDelta, yDelta);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -249,6 +271,7 @@ public unsafe partial struct AddonMobHunt {
     /// <summary>
     /// Each property reads or writes the matching member of the embedded AtkUnitBase. Setting one
     /// changes the live window state, not a copy.
+    /// Returns whether the addon is ready to interact.
     /// </summary>
     public bool IsReady => AtkUnitBase.IsReady;
     public bool DisableUserClose { get => AtkUnitBase.DisableUserClose; set => AtkUnitBase.DisableUserClose = value; }
@@ -257,9 +280,18 @@ public unsafe partial struct AddonMobHunt {
     public bool EnableFilter { get => AtkUnitBase.EnableFilter; set => AtkUnitBase.EnableFilter = value; }
     public bool DisableUserScaling { get => AtkUnitBase.DisableUserScaling; set => AtkUnitBase.DisableUserScaling = value; }
     public uint DepthLayer { get => AtkUnitBase.DepthLayer; set => AtkUnitBase.DepthLayer = value; }
-    public bool IsVisible { get => AtkUnitBase.IsVisible; set => AtkUnitBase.IsVisible = value; }
+    /// <summary>
+    /// Gets or sets whether the addon should draw.
+    /// </summary>
+    public bool IsVisible {
+        get => AtkUnitBase.IsVisible;
+        // Writes through to the base window's flag; this struct holds no separate copy.
+        set => AtkUnitBase.IsVisible = value;
+    }
     /// <summary>
     /// The span views the AtkUnitBase's value storage, so edits through it go to that storage.
+    /// Gets the list of atk values as a span.
+    /// Only use after accessing AtkUnitBase.AtkValues at least once.
     /// </summary>
     public Span<AtkValue> AtkValuesSpan => AtkUnitBase.AtkValuesSpan;
     public AtkUnitBaseVisibilityState VisibilityState { get => AtkUnitBase.VisibilityState; set => AtkUnitBase.VisibilityState = value; }
@@ -295,10 +327,15 @@ public unsafe partial struct AddonMobHunt {
         }
     }
 
+    /// <summary>
+    /// Pins the span so its address cannot move while the native call runs.
+    /// </summary>
     public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6) {
         // No terminator is added here, so the span must already end with a zero byte. An empty
         // span pins to a null pointer.
         fixed (byte* namePtr = &name.GetPinnableReference()) {
+            // The pointer is valid only inside this block. An empty span gives a null pointer. No
+            // length is passed on, so the bytes must mark their own end.
             return LoadUldByName((CStringPointer) namePtr, a3, a4);
         }
     }
@@ -356,23 +393,19 @@ public unsafe partial struct AddonMobHunt {
     /// <summary>
     /// UnscopedRef is required because the span points into this struct's own memory. The span is
     /// only valid while that memory stays in place.
+    /// The name of the addon.
     /// </summary>
     [UnscopedRef] public Span<byte> Name => AtkUnitBase._name;
+    /// <summary>
+    /// The name of the addon as a string.
+    /// </summary>
     public string NameString {
         // The read stops at the first zero byte in _name and decodes it as UTF-8. It depends on a
         // terminator being present inside the buffer.
-        get => Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*) Unsafe.AsPointer(ref AtkUnitBase._name[0])));
-        set {
-            // The limit is 31 bytes, not 32, so the last byte of the 32-byte buffer can always
-            // hold a terminator. A 31-byte name is accepted and a 32-byte name throws.
-            if (Encoding.UTF8.GetByteCount(value) > 32 - 1) {
-                ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
-            }
-            Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
-            // Forcing the last byte to zero keeps the getter's null-terminated read from running
-            // past the 32-byte buffer.
-            AtkUnitBase._name[32 - 1] = default;
-        }
+        get => AtkUnitBase.NameString;
+        // The limit is 31 bytes, not 32, so the last byte of the 32-byte buffer can always
+        // hold a terminator. A 31-byte name is accepted and a 32-byte name throws.
+        set => AtkUnitBase.NameString = value;
     }
     /// <summary>
     /// The span covers the fixed-size array embedded in AtkUnitBase, so writes through it change
@@ -387,6 +420,7 @@ public unsafe partial struct AddonMobHunt {
     /// <summary>
     /// The span covers the fixed-size array embedded in AtkUnitBase, so writes through it change
     /// the window's state directly.
+    /// The operation guide prompts displayed to the user.
     /// </summary>
     [UnscopedRef] public Span<OperationGuide> OperationGuides => AtkUnitBase._operationGuides;
 }
