@@ -16,10 +16,16 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [GenerateInterop(false)]
 public unsafe partial struct AddonOperationGuide
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+    [FieldOffset(0x238)] public AtkManagedInterface AtkManagedInterface;
+
     /// <summary>
     /// Every member below reinterprets this struct as AtkUnitBase*, so they act on the game's
     /// window only when reached through a pointer to the live instance; on a copied struct they
     /// read and write the copy.
+    /// Native window layout fixed at 616 bytes. Every wrapper below forwards to the embedded
+    /// AtkUnitBase so callers can use this type directly. Aggressive inlining keeps the forwarding
+    /// from adding a call.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void Destructor() => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->Destructor();
@@ -124,6 +130,10 @@ public unsafe partial struct AddonOperationGuide
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public bool ManagedInvoke(int command, void* data, AtkResNode* node) => AtkManagedInterface.ManagedInvoke(command, data, node);
 
+    /// <summary>
+    /// Unlike the other wrappers, this one and GetManagedUnitBase forward to AtkManagedInterface
+    /// rather than AtkUnitBase.
+    /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void ManagedHide() => AtkManagedInterface.ManagedHide();
 
@@ -170,7 +180,9 @@ public unsafe partial struct AddonOperationGuide
 
     public bool IsVisible
     {
-        get => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->IsVisible; set => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->IsVisible = value;
+        get => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->IsVisible;
+        // Writes straight through to the base window.
+        set => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->IsVisible = value;
     }
 
     /// <summary>
@@ -257,6 +269,8 @@ public unsafe partial struct AddonOperationGuide
     public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6)
     {
         // An empty span pins as a null pointer, which is then passed on unchanged.
+        // Pins the span for the native call. An empty span yields a null pointer, and the pointer
+        // is only valid inside this block.
         fixed (byte* namePtr = &name.GetPinnableReference())
         {
             return LoadUldByName((CStringPointer)namePtr, a3, a4);
@@ -313,6 +327,8 @@ public unsafe partial struct AddonOperationGuide
     /// <summary>
     /// [UnscopedRef] lets the span refer to this struct's own storage, so it must not outlive the
     /// instance.
+    /// The span aliases the name bytes inside this struct, hence UnscopedRef. It is valid only as
+    /// long as the struct memory is.
     /// </summary>
     [UnscopedRef]
     public Span<byte> Name => AtkUnitBase._name;
@@ -321,6 +337,7 @@ public unsafe partial struct AddonOperationGuide
     {
         // Reads only up to the first zero byte, so the result depends on the name buffer holding a
         // terminator.
+        // Reads up to the first zero byte, so the name must stay terminated within the buffer.
         get => global::System.Text.Encoding.UTF8.GetString(global::System.Runtime.InteropServices.MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0])));
         set
         {
@@ -329,13 +346,16 @@ public unsafe partial struct AddonOperationGuide
             var size = global::System.Text.Encoding.UTF8.GetByteCount(value);
             // Allows at most 31 bytes so that index 31 of the 32-byte buffer can hold the
             // terminator.
+            // The limit counts UTF-8 bytes, not characters, and stops at 31 so byte 31 can hold
+            // the terminator. A 16-character name made of two-byte characters is 32 bytes and
+            // throws.
             if (size > 31)
                 ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
 
-            global::System.Text.Encoding.UTF8.GetBytes(value, Name);
-            // Forces the final byte to zero so the getter's scan for a terminator always stops
-            // inside the buffer.
-            AtkUnitBase._name[31] = 0;
+            var length = global::System.Text.Encoding.UTF8.GetBytes(value, Name);
+            // Puts the zero right after the new bytes so the getter's scan stops at the end of the
+            // new name, not in the tail of a longer earlier one.
+            AtkUnitBase._name[length] = 0;
         }
     }
 
@@ -351,6 +371,7 @@ public unsafe partial struct AddonOperationGuide
     /// <summary>
     /// Returns the base's guide entries in place, so index changes made here are seen by
     /// SetOperationGuideEx and ClearOperationGuide.
+    /// Aliases the hint slots stored in the base window, with the same lifetime rule as Name.
     /// </summary>
     [UnscopedRef]
     public Span<OperationGuide> OperationGuides => AtkUnitBase._operationGuides;
