@@ -17,6 +17,7 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 /// </summary>
 [Addon("ReconstructionBox")]
 [GenerateInterop]
+[Inherits<AtkUnitBase>]
 [StructLayout(LayoutKind.Explicit, Size = 1112)]
 public unsafe partial struct AddonReconstructionBox
 {
@@ -29,10 +30,12 @@ public unsafe partial struct AddonReconstructionBox
     public AtkUnitBase AtkUnitBase;
 
     /// <summary>
-    /// Ten donation entries start at byte 272 and must end inside the 1112-byte struct. Changing
+    /// Ten donation entries start at byte 0x380 and must end inside the 1112-byte struct. Changing
     /// this offset or the count shifts every entry that DonationInfos returns.
+    /// Ten entries must fit in the 0xD8 (216) bytes before the 0x458 end, so each entry is at most
+    /// 21 bytes.
     /// </summary>
-    [FieldOffset(272)] internal FixedSizeArray10<AddonItemDonationInfo> _donationInfos;
+    [FieldOffset(0x380), FixedSizeArray] internal FixedSizeArray10<AddonItemDonationInfo> _donationInfos;
 
     /// <summary>
     /// Gets DonationInfos
@@ -574,7 +577,7 @@ public unsafe partial struct AddonReconstructionBox
     public string NameString
     {
         // This reads up to the first zero byte, so it depends on the name field holding a
-        // terminator, which the setter always writes at index 31.
+        // terminator, which the setter always writes right after the name.
         get => Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0])));
         set
         {
@@ -585,10 +588,10 @@ public unsafe partial struct AddonReconstructionBox
                 ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
             // The length check above guarantees the encoded bytes fit in the 32-byte field before
             // they are written.
-            Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
-            // This forces a terminator in the last byte, so even a 31-byte name still reads back
-            // as a properly ended string.
-            AtkUnitBase._name[31] = 0;
+            var length = Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
+            // This puts a terminator right after the new bytes, so a shorter name reads back
+            // without the tail of a longer earlier one.
+            AtkUnitBase._name[length] = 0;
         }
     }
 
@@ -612,4 +615,9 @@ public unsafe partial struct AddonReconstructionBox
     [UnscopedRef]
     public Span<OperationGuide> OperationGuides
         => AtkUnitBase._operationGuides;
+
+    /// <summary>
+    /// One donation entry; its fields are not read here.
+    /// </summary>
+    public struct AddonItemDonationInfo;
 }
