@@ -16,6 +16,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 0x2C0)]
 public unsafe partial struct AddonSelectOk
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <summary>
     /// Every member of this struct forwards to the embedded AtkUnitBase, so a caller gets the same
     /// behaviour as it would on the base window.
@@ -248,9 +250,9 @@ public unsafe partial struct AddonSelectOk
             // 31-byte name fits, and a 32-byte one throws before anything is written.
             if (valueBytesLength > 31) ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
             Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
-            // Forcing the last byte to zero keeps the field terminated within its 32 bytes for
-            // readers such as the getter.
-            AtkUnitBase._name[31] = 0;
+            // The zero right after the new bytes ends the name there for readers such as the
+            // getter, whatever a longer earlier name left behind.
+            AtkUnitBase._name[valueBytesLength] = 0;
         }
     }
     /// <summary>
