@@ -8,10 +8,15 @@ using InteropGenerator.Runtime.Attributes;
 
 namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 
+/// <summary>
+/// Inherits from AtkUnitBase
+/// </summary>
 [GenerateInterop(false)]
 [StructLayout(LayoutKind.Explicit, Size = 0x248)]
 public unsafe partial struct AddonShopCardDialog
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <summary>
     /// Layout of the shop card dialog window, 0x248 bytes long. Every member below forwards to the
     /// embedded AtkUnitBase, so flags, loading and callbacks behave exactly as they do on the base
@@ -20,6 +25,11 @@ public unsafe partial struct AddonShopCardDialog
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static float GetGlobalUIScale() => AtkUnitBase.GetGlobalUIScale();
 
+    /// <summary>
+    /// Every member below forwards to the embedded AtkUnitBase, so this dialog can be driven like
+    /// any other window without casting. Aggressive inlining keeps each wrapper from adding a call
+    /// of its own.
+    /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void Destructor() => AtkUnitBase.Destructor();
 
@@ -166,6 +176,8 @@ public unsafe partial struct AddonShopCardDialog
     public bool IsVisible
     {
         [MethodImpl(MethodImplOptions.AggressiveInlining)] get => AtkUnitBase.IsVisible;
+        // Writes straight through to the embedded base window, so the change applies to the live
+        // window and not to a copy.
         [MethodImpl(MethodImplOptions.AggressiveInlining)] set => AtkUnitBase.IsVisible = value;
     }
 
@@ -265,10 +277,16 @@ public unsafe partial struct AddonShopCardDialog
         }
     }
 
+    /// <summary>
+    /// <inheritdoc cref="LoadUldByName(CStringPointer, byte, uint)"/>
+    /// </summary>
     public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6)
     {
         // No terminator is appended on this path, so the bytes must already end with a zero. An
         // empty span pins to a null pointer, which is passed on unchanged.
+        // Pins the span so its address cannot move while the pointer overload runs. An empty span
+        // yields a null pointer. No terminator is appended here; the bytes go through exactly as
+        // given.
         fixed (byte* value = &name.GetPinnableReference())
         {
             return LoadUldByName((CStringPointer)value, a3, a4);
@@ -349,6 +367,8 @@ public unsafe partial struct AddonShopCardDialog
     /// Exposes the raw name buffer itself. Writes through this span change the window's name in
     /// place with no length check and no terminator handling. UnscopedRef ties the span's lifetime
     /// to this struct instance.
+    /// UnscopedRef lets this property hand out a span into the struct itself. The span aliases the
+    /// name buffer, so writes through it change the window name in place.
     /// </summary>
     [global::System.Diagnostics.CodeAnalysis.UnscopedRef] public Span<byte> Name => AtkUnitBase._name;
 
@@ -360,12 +380,15 @@ public unsafe partial struct AddonShopCardDialog
         {
             // The limit is 31 UTF-8 bytes, not characters, so the text plus its terminator fit in
             // 32 bytes. Sixteen two-byte characters (32 bytes) are rejected.
+            // The limit counts UTF-8 bytes, not characters, and keeps index 31 free for the
+            // terminator. "Shop" needs 4 bytes and fits, while 16 two-byte characters need 32
+            // bytes and are rejected before anything is written.
             if (Encoding.UTF8.GetByteCount(value) > 31)
                 ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
-            Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
-            // Byte 31 is forced to zero so the getter's null-terminated scan always stops inside
-            // the buffer.
-            AtkUnitBase._name[31] = 0;
+            var length = Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
+            // The byte after the new name is set to zero so the getter's null-terminated scan
+            // stops at the end of the new name.
+            AtkUnitBase._name[length] = 0;
         }
     }
 
