@@ -12,9 +12,15 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 0x8C0)]
 [GenerateInterop(false)]
 public unsafe partial struct AddonSynthesis {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public static float GetGlobalUIScale() => AtkUnitBase.GetGlobalUIScale();
 
+    /// <summary>
+    /// Every member here forwards to the window base held in this struct. Each is inlined so that a
+    /// call costs the same as calling the base directly.
+    /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void Destructor() => AtkUnitBase.Destructor();
 
@@ -51,6 +57,9 @@ public unsafe partial struct AddonSynthesis {
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public bool FireCallbackInt(int callbackValue) => AtkUnitBase.FireCallbackInt(callbackValue);
 
+    /// <summary>
+    /// valueCount must equal the number of AtkValue entries at values.
+    /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public bool FireCallback(uint valueCount, AtkValue* values, bool close = false) => AtkUnitBase.FireCallback(valueCount, values, close);
 
@@ -97,6 +106,8 @@ public unsafe partial struct AddonSynthesis {
     /// zero byte. An empty span pins to a null pointer.
     /// </summary>
     public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6) {
+        // Only a pointer is passed on, so the callee never sees the span's length and the end of
+        // the name must be marked in the bytes themselves. An empty span pins to a null pointer.
         fixed (byte* namePtr = name) {
             return LoadUldByName((CStringPointer)namePtr, a3, a4);
         }
@@ -179,6 +190,8 @@ public unsafe partial struct AddonSynthesis {
     /// <summary>
     /// The span covers the window's own name bytes, so it stays valid only while this struct is
     /// used in place.
+    /// UnscopedRef lets the span point into this struct's own memory. Writes through it change the
+    /// window name in place, with no length check and no terminator added.
     /// </summary>
     [UnscopedRef]
     public Span<byte> Name => AtkUnitBase._name;
@@ -186,16 +199,20 @@ public unsafe partial struct AddonSynthesis {
     public string NameString {
         // Reads up to the first zero byte in the name buffer, so any bytes after the terminator
         // are ignored.
+        // Reads bytes up to the first zero, so only the part before the terminator becomes the
+        // string.
         get => Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0])));
         set {
-            // The buffer is 32 bytes, and one is kept for the terminator, so at most 31 UTF-8
-            // bytes are accepted. A 32-byte name throws before anything is written.
-            if (Encoding.UTF8.GetByteCount(value) > 32 - 1)
-                ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
-            Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
-            // Byte 31 is always forced to zero, so even a full 31-byte name stays terminated
-            // within the buffer.
-            AtkUnitBase._name[31] = 0x00;
+            // The name buffer holds 32 bytes and one of them must stay free for the closing zero,
+            // so at most 31 UTF-8 bytes fit. The limit counts bytes, not characters: 31 ASCII
+            // letters pass, but 16 two-byte letters (32 bytes) are rejected. A null value throws
+            // inside GetByteCount before anything is written.
+            if (Encoding.UTF8.GetByteCount(value) > 31)
+                ThrowHelper.ThrowStringSizeTooLarge("NameString", 32);
+            int length = Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
+            // Putting the zero right after the copied bytes cuts off any longer name left in the
+            // buffer. For example, "Talk" writes four bytes and a zero at index 4.
+            AtkUnitBase._name[length] = 0;
         }
     }
 
@@ -215,6 +232,8 @@ public unsafe partial struct AddonSynthesis {
     /// <summary>
     /// The span covers the guide entries stored in the window itself, so it is valid only while
     /// this struct is used in place.
+    /// Like Name, this span refers to memory inside the struct and is valid only as long as the
+    /// struct is.
     /// </summary>
     [UnscopedRef]
     public Span<OperationGuide> OperationGuides => AtkUnitBase._operationGuides;
