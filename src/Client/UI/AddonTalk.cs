@@ -20,6 +20,8 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 0xE98)]
 public unsafe partial struct AddonTalk
 {
+    [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
+
     /// <summary>
     /// Gets the scale for the addon (relative to default 720p).
     /// </summary>
@@ -29,6 +31,9 @@ public unsafe partial struct AddonTalk
 
     /// <summary>
     /// Unloads the resources the addon uses.
+    /// The Addon attribute pairs this layout with the window named "Talk", and every member below
+    /// forwards to the window base held in this struct. The methods are inlined so that wrapping
+    /// adds no call cost.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void Destructor() => AtkUnitBase.Destructor();
@@ -122,6 +127,7 @@ public unsafe partial struct AddonTalk
 
     /// <summary>
     /// Fires the agent's receive event handler.
+    /// valueCount must match how many AtkValue entries values points to.
     /// </summary>
     /// <param name="valueCount">The number of AtkValues.</param>
     /// <param name="values">Pointer to the first AtkValue.</param>
@@ -397,6 +403,8 @@ public unsafe partial struct AddonTalk
     {
         // Nothing here adds or checks a terminator, so the caller must include the trailing zero
         // in the span. An empty span pins to a null reference, so a null pointer is forwarded.
+        // The callee gets a bare pointer with no length, so the bytes must carry their own end
+        // marker.
         fixed (byte* ptr = &name.GetPinnableReference())
             return LoadUldByName(ptr, a3, a4);
     }
@@ -480,32 +488,28 @@ public unsafe partial struct AddonTalk
     /// UnscopedRef lets an instance member return a span over this struct's own field. The span
     /// aliases the addon's memory rather than copying it. Writes through it change the live name,
     /// and it is valid only while the struct is.
+    /// UnscopedRef allows returning a span over this struct's own bytes. Writing into it edits the
+    /// name directly, bypassing the 31-byte check and the terminator.
     /// </summary>
     [UnscopedRef]
     public Span<byte> Name => AtkUnitBase._name;
 
-    public string NameString {
-        get
-        { 
-            // Only the bytes before the first zero are decoded, so anything stored after the
-            // terminator never appears in the string.
-            fixed (byte* ptr = &AtkUnitBase._name[0]) 
-                return Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated(ptr)); 
-        }
-        set
-        {
-            // Using ">=" rejects any name whose UTF-8 length fills the whole buffer, so at least
-            // one byte remains for a zero. With a buffer of N bytes, the longest name accepted is
-            // N-1 bytes.
-            if (Encoding.UTF8.GetByteCount(value) >= Name.Length)
-                InteropGenerator.Runtime.ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), Name.Length);
-
+    public unsafe string NameString {
+        // Decoding stops at the first zero byte, and anything after it is ignored.
+        get => Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0])));
+        set {
+            // The buffer is 32 bytes and keeps one for the terminating zero, which leaves 31 UTF-8
+            // bytes for the name. The check counts encoded bytes, so 11 three-byte characters (33
+            // bytes) fail even though they are only 11 characters. A null value makes GetByteCount
+            // throw before the buffer is touched.
+            if (Encoding.UTF8.GetByteCount(value) > 31)
+                ThrowHelper.ThrowStringSizeTooLarge("NameString", 32);
             // The bytes are written straight into the base window's name field. They are not
             // staged in a copy, so the live addon sees the new name at once.
-            Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
-            // The last byte of the buffer is forced to zero after every write. That gives a later
-            // read a terminator inside the buffer.
-            AtkUnitBase._name[Name.Length-1] = 0;
+            int length = Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
+            // The zero closes the new name so that leftover bytes from a longer earlier name are
+            // not read back. For example, "Talk" fills indexes 0 to 3 and puts the zero at 4.
+            AtkUnitBase._name[length] = 0;
         }
     }
 
@@ -525,6 +529,8 @@ public unsafe partial struct AddonTalk
     /// <summary>
     /// The span covers the base's fixed-size guide array. Its length is set by that layout, and
     /// writing an element changes the addon's guide in place.
+    /// This span, like Name, covers memory inside the struct and lives only as long as the struct
+    /// does.
     /// </summary>
     [UnscopedRef]
     public Span<OperationGuide> OperationGuides => AtkUnitBase._operationGuides;
