@@ -330,7 +330,7 @@ public unsafe partial struct AddonFishGuide2
     public string NameString
     {
         // Decodes only up to the first zero byte, which the setter writes right after the name.
-        // Unsafe.AsPointer takes no pin, so the struct must stay
+        // Stops at the first zero byte. Unsafe.AsPointer takes no pin, so the struct must stay
         // where the runtime cannot move it.
         get => Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0])));
         set

@@ -347,7 +347,8 @@ public unsafe partial struct AddonGcArmyExpeditionResult {
         set {
             // The limit of 31 leaves one byte for the terminator, and it counts UTF-8 bytes rather
             // than characters. Sixteen two-byte characters make 32 bytes and are rejected.
-            // A 31-byte name is accepted, while a 32-byte one throws before
+            // The byte count, not the character count, is checked against 31, leaving index 31 for
+            // the terminator. A 31-byte name is accepted, while a 32-byte one throws before
             // anything is written.
             if (Encoding.UTF8.GetByteCount(value) > 31) ThrowHelper.ThrowStringSizeTooLarge("NameString", 32);
             var length = Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);

@@ -205,12 +205,14 @@ public unsafe partial struct AddonItemInspectionList
             return LoadUldByName((CStringPointer)ptr, a3, a4);
     }
 
+    /// <summary>
+    /// fixed pins the span only for the call, so the pointer is valid only inside this block. Only
+    /// the address is passed on, not the length, and an empty span pins to a null pointer.
+    /// </summary>
     public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6)
     {
         // No terminator is added here, so the bytes must be followed by a zero, either inside the
         // span or just past its end. An empty span pins to a null pointer.
-        // fixed pins the span only for the call, so the pointer is valid only inside this block. Only
-        // the address is passed on, not the length, and an empty span pins to a null pointer.
         fixed (byte* ptr = &name.GetPinnableReference())
             return LoadUldByName((CStringPointer)ptr, a3, a4);
     }

@@ -376,12 +376,14 @@ public unsafe partial struct AddonJobHudRDB1
         }
     }
 
+    /// <summary>
+    /// fixed pins the span only inside this block. The pointer is passed on and must not outlive
+    /// the call.
+    /// </summary>
     public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6)
     {
         // Unlike the string overload, no terminator is added here, so the span must already end
         // with a zero byte. An empty span pins to a null pointer.
-        // fixed pins the span only inside this block. The pointer is passed on and must not outlive
-        // the call.
         fixed (byte* namePtr = &name.GetPinnableReference())
         {
             // This calls the pointer overload, so the defaults and behaviour match it.

@@ -483,7 +483,8 @@ public partial struct AddonJobHudRPM0
             // The name buffer holds 32 bytes including the terminator, so at most 31 encoded bytes
             // fit. A 31-byte name is terminated at index 31, while a 32-byte name throws. The
             // limit counts UTF-8 bytes, not characters, so multi-byte characters use it up faster.
-            // For example, 16 two-byte UTF-8 characters make 32 bytes and are
+            // The cap is 31 bytes, not 31 characters, so that byte 31 stays free for the
+            // terminator. For example, 16 two-byte UTF-8 characters make 32 bytes and are
             // rejected.
             if (valueByteCount > 31)
                 ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);

@@ -181,6 +181,8 @@ public unsafe partial struct AddonJournalDetail {
             // The limit is 0x1F bytes rather than 0x20, so one byte of the 32-byte name field
             // always stays free for the terminating zero. The check counts UTF-8 bytes, so sixteen
             // two-byte characters (32 bytes) are rejected.
+            // At most 31 bytes are accepted, which leaves room for the terminator in the 32-byte
+            // buffer.
             if (Encoding.UTF8.GetByteCount(value) > 0x1F)
                 ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 0x20);
             var written = Encoding.UTF8.GetBytes(value.AsSpan(), Name);

@@ -221,6 +221,8 @@ public unsafe partial struct AddonJournalResult {
   public string NameString {
     get {
       // Decodes only up to the first zero byte, with the field pinned during the scan.
+      // Decodes bytes up to the first zero in the name buffer, so at least one zero must stay inside
+      // it.
       fixed (byte* ptr = Name)
         return Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated(ptr));
     }
@@ -228,6 +230,9 @@ public unsafe partial struct AddonJournalResult {
       // The 0x1F limit keeps the last of the 32 bytes for the terminator. UTF-8 byte count
       // is what matters: a 20-character name using two-byte characters needs 40 bytes and
       // throws.
+      // At most 31 encoded bytes are allowed so that index 31 can hold the terminator. For
+      // example, a 31-byte name is accepted and a 32-byte name throws. The 32 passed is the full
+      // buffer size.
       if (Encoding.UTF8.GetByteCount(value) > 0x1F)
         ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 0x20);
       var written = Encoding.UTF8.GetBytes(value.AsSpan(), Name);

@@ -207,6 +207,8 @@ public unsafe partial struct AddonSynthesis {
             // so at most 31 UTF-8 bytes fit. The limit counts bytes, not characters: 31 ASCII
             // letters pass, but 16 two-byte letters (32 bytes) are rejected. A null value throws
             // inside GetByteCount before anything is written.
+            // The buffer is 32 bytes, and one is kept for the terminator, so at most 31 UTF-8
+            // bytes are accepted. A 32-byte name throws before anything is written.
             if (Encoding.UTF8.GetByteCount(value) > 31)
                 ThrowHelper.ThrowStringSizeTooLarge("NameString", 32);
             int length = Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);

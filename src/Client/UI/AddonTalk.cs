@@ -404,7 +404,7 @@ public unsafe partial struct AddonTalk
         // Nothing here adds or checks a terminator, so the caller must include the trailing zero
         // in the span. An empty span pins to a null reference, so a null pointer is forwarded.
         // The callee gets a bare pointer with no length, so the bytes must carry their own end
-        // marker.
+        // marker. An empty span is pinned as a null pointer.
         fixed (byte* ptr = &name.GetPinnableReference())
             return LoadUldByName(ptr, a3, a4);
     }
@@ -496,6 +496,8 @@ public unsafe partial struct AddonTalk
 
     public unsafe string NameString {
         // Decoding stops at the first zero byte, and anything after it is ignored.
+        // Only the bytes before the first zero are decoded, so anything stored after the
+        // terminator never appears in the string.
         get => Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0])));
         set {
             // The buffer is 32 bytes and keeps one for the terminating zero, which leaves 31 UTF-8
