@@ -42,7 +42,7 @@ public sealed unsafe partial class Game
 
     [UnmanagedCallersOnly]
     private static void SetText(AtkComponentButton* button, CStringPointer text) =>
-        Component(button).Text = MemoryMarshal.CreateReadOnlySpanFromNullTerminated(text.Value).ToArray();
+        Component(button).Text = Read(text);
 
     [UnmanagedCallersOnly]
     private static void SetChecked(AtkComponentButton* button, bool isChecked) => button->IsChecked = isChecked;
