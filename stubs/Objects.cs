@@ -4,6 +4,7 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using BRAVOMEXClientStructs.BRAVOMEX.Client.Game;
+using GameObjects = BRAVOMEXClientStructs.BRAVOMEX.Client.Game.Object;
 using BRAVOMEXClientStructs.BRAVOMEX.Client.Game.Object;
 using BRAVOMEXClientStructs.BRAVOMEX.Common.Component.BGCollision;
 using BRAVOMEXClientStructs.BRAVOMEX.Common.Math;
@@ -49,8 +50,8 @@ public sealed unsafe partial class Game
         ReactionEventObject = NewGameObject<ReactionEventObject>();
         ReactionEventObjectManager->ReactionEventObjects[0] = ReactionEventObject;
         StandObjectManager = Image.Alloc<StandObjectManager>();
-        _targets["BRAVOMEXClientStructs.BRAVOMEX.Client.Game.Object.ReactionEventObjectManager.Instance"] = (nint)ReactionEventObjectManager;
-        _targets["BRAVOMEXClientStructs.BRAVOMEX.Client.Game.Object.StandObjectManager.Instance"] = (nint)StandObjectManager;
+        _targets[GameObjects.ReactionEventObjectManager.Addresses.Instance.Name] = (nint)ReactionEventObjectManager;
+        _targets[GameObjects.StandObjectManager.Addresses.Instance.Name] = (nint)StandObjectManager;
     }
 
     /// <summary>

@@ -3,6 +3,7 @@
 // from the nodes the window holds and record what they receive, so a caller can check it.
 using System.Runtime.InteropServices;
 using System.Text;
+using BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 using BRAVOMEXClientStructs.BRAVOMEX.Component.GUI;
 using InteropGenerator.Runtime;
 
@@ -26,11 +27,11 @@ public sealed unsafe partial class Game
         _windowTable->LoadAddonConfig = &LoadAddonConfig;
         _windowTable->SaveAddonConfig = &SaveAddonConfig;
         // The classes whose static virtual table the library reads begin theirs with the window's.
-        foreach (var addon in new[] { "AddonCharacterClass", "AddonRaceChocoboResult", "AddonFlyText" })
+        foreach (var address in new[] { AddonCharacterClass.Addresses.StaticVirtualTable, AddonRaceChocoboResult.Addresses.StaticVirtualTable, AddonFlyText.Addresses.StaticVirtualTable })
         {
             var table = (AtkUnitBaseVirtualTable*)Image.Alloc(0x200);
             *table = *_windowTable;
-            _targets[$"BRAVOMEXClientStructs.BRAVOMEX.Client.UI.{addon}.StaticVirtualTable"] = (nint)table;
+            _targets[address.Name] = (nint)table;
         }
     }
 
