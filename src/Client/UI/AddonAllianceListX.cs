@@ -18,7 +18,6 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 [StructLayout(LayoutKind.Explicit, Size = 0x478)]
 [Addon("_AllianceList1", "_AllianceList2")]
 [GenerateInterop(false)]
-[Inherits<AtkUnitBase>]
 public unsafe partial struct AddonAllianceListX
 {
     /// <summary>
@@ -27,21 +26,6 @@ public unsafe partial struct AddonAllianceListX
     /// icons end at 0x440, inside the 1144-byte size.
     /// </summary>
     [FieldOffset(0x0)] public AtkUnitBase AtkUnitBase;
-
-    /// <summary>
-    /// 8 Allliance Members with index from 0 to 7
-    /// </summary>
-    [FieldOffset(0x10), FixedSizeArray] internal FixedSizeArray8<AllianceMemberStruct> _allianceMembers;
-
-    /// <summary>
-    /// 8 UI flags corresponding to Alliance Members
-    /// </summary>
-    [FieldOffset(0x410), FixedSizeArray] internal FixedSizeArray8<ushort> _uIFlags;
-
-    /// <summary>
-    /// 8 ClassJob icon IDs corresponding to Alliance Members
-    /// </summary>
-    [FieldOffset(0x420), FixedSizeArray] internal FixedSizeArray8<uint> _allianceClassJobIconIds;
 
     /// <summary>
     /// The span points straight into this struct's fixed buffer, not at a copy. UnscopedRef lets it

@@ -36,7 +36,7 @@ public unsafe partial struct AddonCharacterRepute
     public float GetScaledHeight(bool getScaledHeight) => this.AtkUnitBase.GetScaledHeight(getScaledHeight);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public static float GetGlobalUIScale() => AtkUnitBase.GetGlobalUIScale();
+    public float GetGlobalUIScale() => AtkUnitBase.GetGlobalUIScale();
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkResNode* GetNodeById(uint nodeId) => this.AtkUnitBase.GetNodeById(nodeId);
@@ -48,7 +48,7 @@ public unsafe partial struct AddonCharacterRepute
     public AtkImageNode* GetImageNodeById(uint nodeId) => this.AtkUnitBase.GetImageNodeById(nodeId);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public AtkComponentButton* GetComponentButtonById(uint nodeId) => this.AtkUnitBase.GetComponentButtonById(nodeId);
+    public AtkComponentButton* GetButtonNodeById(uint nodeId) => this.AtkUnitBase.GetComponentButtonById(nodeId);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkComponentList* GetComponentListById(uint nodeId) => this.AtkUnitBase.GetComponentListById(nodeId);
@@ -60,13 +60,13 @@ public unsafe partial struct AddonCharacterRepute
     public bool FireCallbackInt(int callbackValue) => this.AtkUnitBase.FireCallbackInt(callbackValue);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool FireCallback(uint valueCount, AtkValue* values, bool close = false) => this.AtkUnitBase.FireCallback(valueCount, values, close);
+    public void FireCallback(uint valueCount, AtkValue* values, bool close = false) => this.AtkUnitBase.FireCallback(valueCount, values, close);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void UpdateCollisionNodeList(bool clearFocus) => this.AtkUnitBase.UpdateCollisionNodeList(clearFocus);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool SetFocusNode(AtkResNode* node, bool setCursorFocusNode = false, uint focusParam = 0) => this.AtkUnitBase.SetFocusNode(node, setCursorFocusNode, focusParam);
+    public bool SetFocusNode(AtkResNode* node, bool a3 = false, uint a4 = 0) => this.AtkUnitBase.SetFocusNode(node, a3, a4);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SubscribeAtkArrayData(byte arrayType, byte arrayIndex) => this.AtkUnitBase.SubscribeAtkArrayData(arrayType, arrayIndex);
@@ -75,7 +75,7 @@ public unsafe partial struct AddonCharacterRepute
     public void UnsubscribeAtkArrayData(byte arrayType, byte arrayIndex, bool clean = false) => this.AtkUnitBase.UnsubscribeAtkArrayData(arrayType, arrayIndex, clean);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6) => this.AtkUnitBase.LoadUldByName(name, a3, a4);
+    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6) => this.AtkUnitBase.LoadUldByName(name, a3, a4);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SetOpenTransition(float duration, short offsetX, short offsetY, float scale) => this.AtkUnitBase.SetOpenTransition(duration, offsetX, offsetY, scale);
@@ -95,7 +95,7 @@ public unsafe partial struct AddonCharacterRepute
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkComponentNode* GetComponentNodeById(uint nodeId) => this.AtkUnitBase.GetComponentNodeById(nodeId);
 
-    public uint DepthLayer { get => this.AtkUnitBase.DepthLayer; set => this.AtkUnitBase.DepthLayer = value; }
+    public uint DepthLayer => this.AtkUnitBase.DepthLayer;
 
     public bool IsVisible
     {

@@ -40,7 +40,7 @@ public unsafe partial struct AddonEnemyList {
     public float GetScaledHeight(bool getScaledHeight) => AtkUnitBase.GetScaledHeight(getScaledHeight);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public static float GetGlobalUIScale() => AtkUnitBase.GetGlobalUIScale();
+    public float GetGlobalUIScale() => AtkUnitBase.GetGlobalUIScale();
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkResNode* GetNodeById(uint nodeId) => AtkUnitBase.GetNodeById(nodeId);
@@ -52,7 +52,7 @@ public unsafe partial struct AddonEnemyList {
     public AtkImageNode* GetImageNodeById(uint nodeId) => AtkUnitBase.GetImageNodeById(nodeId);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public AtkComponentButton* GetComponentButtonById(uint nodeId) => AtkUnitBase.GetComponentButtonById(nodeId);
+    public AtkComponentButton* GetButtonNodeById(uint nodeId) => AtkUnitBase.GetComponentButtonById(nodeId);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkComponentList* GetComponentListById(uint nodeId) => AtkUnitBase.GetComponentListById(nodeId);
@@ -64,13 +64,13 @@ public unsafe partial struct AddonEnemyList {
     public bool FireCallbackInt(int callbackValue) => AtkUnitBase.FireCallbackInt(callbackValue);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool FireCallback(uint valueCount, AtkValue* values, bool close = false) => AtkUnitBase.FireCallback(valueCount, values, close);
+    public void FireCallback(uint valueCount, AtkValue* values, bool close = false) => AtkUnitBase.FireCallback(valueCount, values, close);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void UpdateCollisionNodeList(bool clearFocus) => AtkUnitBase.UpdateCollisionNodeList(clearFocus);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool SetFocusNode(AtkResNode* node, bool setCursorFocusNode = false, uint focusParam = 0) => AtkUnitBase.SetFocusNode(node, setCursorFocusNode, focusParam);
+    public bool SetFocusNode(AtkResNode* node, bool a3 = false, uint a4 = 0) => AtkUnitBase.SetFocusNode(node, a3, a4);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SubscribeAtkArrayData(byte arrayType, byte arrayIndex) => AtkUnitBase.SubscribeAtkArrayData(arrayType, arrayIndex);
@@ -79,7 +79,7 @@ public unsafe partial struct AddonEnemyList {
     public void UnsubscribeAtkArrayData(byte arrayType, byte arrayIndex, bool clean = false) => AtkUnitBase.UnsubscribeAtkArrayData(arrayType, arrayIndex, clean);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
+    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
 
     /// <summary>
     /// The span stays pinned only while the call runs, and the raw pointer must not be kept. No
@@ -111,7 +111,7 @@ public unsafe partial struct AddonEnemyList {
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkComponentNode* GetComponentNodeById(uint nodeId) => AtkUnitBase.GetComponentNodeById(nodeId);
 
-    public uint DepthLayer { get => AtkUnitBase.DepthLayer; set => AtkUnitBase.DepthLayer = value; }
+    public uint DepthLayer => AtkUnitBase.DepthLayer;
 
     public bool IsVisible {
         get => AtkUnitBase.IsVisible;

@@ -47,7 +47,7 @@ public unsafe partial struct AddonFriendList
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
-	public static float GetGlobalUIScale()
+	public float GetGlobalUIScale()
 	{
 		return AtkUnitBase.GetGlobalUIScale();
 	}
@@ -71,7 +71,7 @@ public unsafe partial struct AddonFriendList
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
-	public AtkComponentButton* GetComponentButtonById(uint nodeId)
+	public AtkComponentButton* GetButtonNodeById(uint nodeId)
 	{
 		return AtkUnitBase.GetComponentButtonById(nodeId);
 	}
@@ -95,9 +95,9 @@ public unsafe partial struct AddonFriendList
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
-	public bool FireCallback(uint valueCount, AtkValue* values, bool close = false)
+	public void FireCallback(uint valueCount, AtkValue* values, bool close = false)
 	{
-		return AtkUnitBase.FireCallback(valueCount, values, close);
+		AtkUnitBase.FireCallback(valueCount, values, close);
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -107,9 +107,9 @@ public unsafe partial struct AddonFriendList
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
-	public bool SetFocusNode(AtkResNode* node, bool setCursorFocusNode = false, uint focusParam = default(uint))
+	public bool SetFocusNode(AtkResNode* node, bool a3 = false, uint a4 = default(uint))
 	{
-		return AtkUnitBase.SetFocusNode(node, setCursorFocusNode, focusParam);
+		return AtkUnitBase.SetFocusNode(node, a3, a4);
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -125,7 +125,7 @@ public unsafe partial struct AddonFriendList
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
-	public bool LoadUldByName(CStringPointer name, byte a3 = (byte)0, uint a4 = 6U)
+	public bool LoadUldByName(byte* name, byte a3 = (byte)0, uint a4 = 6U)
 	{
 		return AtkUnitBase.LoadUldByName(name, a3, a4);
 	}
@@ -166,7 +166,7 @@ public unsafe partial struct AddonFriendList
 		return AtkUnitBase.GetComponentNodeById(nodeId);
 	}
 
-	public uint DepthLayer { get => AtkUnitBase.DepthLayer; set => AtkUnitBase.DepthLayer = value; }
+	public uint DepthLayer => AtkUnitBase.DepthLayer;
 
 	public bool IsVisible
 	{

@@ -70,7 +70,7 @@ public unsafe partial struct AddonGathering {
     
     /// <inheritdoc cref="BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkUnitBase.GetGlobalUIScale"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public static float GetGlobalUIScale() => AtkUnitBase.GetGlobalUIScale();
+    public float GetGlobalUIScale() => AtkUnitBase.GetGlobalUIScale();
     
     /// <inheritdoc cref="BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkUnitBase.GetNodeById"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -86,7 +86,7 @@ public unsafe partial struct AddonGathering {
     
     /// <inheritdoc cref="BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkUnitBase.GetComponentButtonById"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public AtkComponentButton* GetComponentButtonById(uint nodeId) => AtkUnitBase.GetComponentButtonById(nodeId);
+    public AtkComponentButton* GetButtonNodeById(uint nodeId) => AtkUnitBase.GetComponentButtonById(nodeId);
     
     /// <inheritdoc cref="BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkUnitBase.GetComponentListById"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -102,7 +102,7 @@ public unsafe partial struct AddonGathering {
     
     /// <inheritdoc cref="BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkUnitBase.FireCallback"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool FireCallback(uint valueCount, AtkValue* values, bool close = false) => AtkUnitBase.FireCallback(valueCount, values, close);
+    public void FireCallback(uint valueCount, AtkValue* values, bool close = false) => AtkUnitBase.FireCallback(valueCount, values, close);
     
     /// <inheritdoc cref="BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkUnitBase.UpdateCollisionNodeList"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -110,7 +110,7 @@ public unsafe partial struct AddonGathering {
     
     /// <inheritdoc cref="BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkUnitBase.SetFocusNode"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool SetFocusNode(AtkResNode* node, bool setCursorFocusNode = false, uint focusParam = 0) => AtkUnitBase.SetFocusNode(node, setCursorFocusNode, focusParam);
+    public bool SetFocusNode(AtkResNode* node, bool a3 = false, uint a4 = 0) => AtkUnitBase.SetFocusNode(node, a3, a4);
     
     /// <inheritdoc cref="BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkUnitBase.SubscribeAtkArrayData"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -122,7 +122,7 @@ public unsafe partial struct AddonGathering {
     
     /// <inheritdoc cref="BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkUnitBase.LoadUldByName"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
+    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
     
     /// <inheritdoc cref="BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkUnitBase.LoadUldByName"/>
     public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6) {
@@ -160,7 +160,7 @@ public unsafe partial struct AddonGathering {
     public AtkComponentNode* GetComponentNodeById(uint nodeId) => AtkUnitBase.GetComponentNodeById(nodeId);
 
     /// <inheritdoc cref="BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkUnitBase.DepthLayer"/>
-    public uint DepthLayer { get => AtkUnitBase.DepthLayer; set => AtkUnitBase.DepthLayer = value; }
+    public uint DepthLayer => AtkUnitBase.DepthLayer;
 
     /// <inheritdoc cref="BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkUnitBase.IsVisible"/>
     public bool IsVisible {

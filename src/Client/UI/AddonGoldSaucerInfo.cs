@@ -67,7 +67,7 @@ public partial struct AddonGoldSaucerInfo
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public static float GetGlobalUIScale()
+    public float GetGlobalUIScale()
     {
         return AtkUnitBase.GetGlobalUIScale();
     }
@@ -91,7 +91,7 @@ public partial struct AddonGoldSaucerInfo
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public unsafe AtkComponentButton* GetComponentButtonById(uint nodeId)
+    public unsafe AtkComponentButton* GetButtonNodeById(uint nodeId)
     {
         return AtkUnitBase.GetComponentButtonById(nodeId);
     }
@@ -115,9 +115,9 @@ public partial struct AddonGoldSaucerInfo
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public unsafe bool FireCallback(uint valueCount, AtkValue* values, bool close = false)
+    public unsafe void FireCallback(uint valueCount, AtkValue* values, bool close = false)
     {
-        return AtkUnitBase.FireCallback(valueCount, values, close);
+        AtkUnitBase.FireCallback(valueCount, values, close);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -127,9 +127,9 @@ public partial struct AddonGoldSaucerInfo
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public unsafe bool SetFocusNode(AtkResNode* node, bool setCursorFocusNode = false, uint focusParam = 0)
+    public unsafe bool SetFocusNode(AtkResNode* node, bool a3 = false, uint a4 = 0)
     {
-        return AtkUnitBase.SetFocusNode(node, setCursorFocusNode, focusParam);
+        return AtkUnitBase.SetFocusNode(node, a3, a4);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -145,7 +145,7 @@ public partial struct AddonGoldSaucerInfo
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public unsafe bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6)
+    public unsafe bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6)
     {
         return AtkUnitBase.LoadUldByName(name, a3, a4);
     }
@@ -186,7 +186,7 @@ public partial struct AddonGoldSaucerInfo
         return AtkUnitBase.GetComponentNodeById(nodeId);
     }
 
-    public uint DepthLayer { get => AtkUnitBase.DepthLayer; set => AtkUnitBase.DepthLayer = value; }
+    public uint DepthLayer => AtkUnitBase.DepthLayer;
 
     public bool IsVisible
     {

@@ -23,7 +23,7 @@ public unsafe struct AddonJobHudAST0 {
     /// </summary>
     [FieldOffset(0x000)] public AddonJobHud AddonJobHud;
 
-    public uint DepthLayer { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => AddonJobHud.AtkUnitBase.DepthLayer; set => AddonJobHud.AtkUnitBase.DepthLayer = value; }
+    public uint DepthLayer { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => AddonJobHud.AtkUnitBase.DepthLayer; }
 
     /// <summary>
     /// The visibility state of the node.
@@ -83,7 +83,7 @@ public unsafe struct AddonJobHudAST0 {
         AddonJobHud.AtkUnitBase.GetScaledHeight(getScaledHeight);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public static float GetGlobalUIScale() =>
+    public float GetGlobalUIScale() =>
         AtkUnitBase.GetGlobalUIScale();
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -99,7 +99,7 @@ public unsafe struct AddonJobHudAST0 {
         AddonJobHud.AtkUnitBase.GetImageNodeById(nodeId);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public AtkComponentButton* GetComponentButtonById(uint nodeId) =>
+    public AtkComponentButton* GetButtonNodeById(uint nodeId) =>
         AddonJobHud.AtkUnitBase.GetComponentButtonById(nodeId);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -119,7 +119,7 @@ public unsafe struct AddonJobHudAST0 {
     /// because the base window reads that many entries.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool FireCallback(uint valueCount, AtkValue* values, bool close = false) =>
+    public void FireCallback(uint valueCount, AtkValue* values, bool close = false) =>
         AddonJobHud.AtkUnitBase.FireCallback(valueCount, values, close);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -131,8 +131,8 @@ public unsafe struct AddonJobHudAST0 {
     /// defaults here pass false and 0 to it.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool SetFocusNode(AtkResNode* node, bool setCursorFocusNode = false, uint focusParam = 0) => 
-        AddonJobHud.AtkUnitBase.SetFocusNode(node, setCursorFocusNode, focusParam);
+    public bool SetFocusNode(AtkResNode* node, bool a3 = false, uint a4 = 0U) => 
+        AddonJobHud.AtkUnitBase.SetFocusNode(node, a3, a4);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SubscribeAtkArrayData(byte arrayType, byte arrayIndex) =>
@@ -143,7 +143,7 @@ public unsafe struct AddonJobHudAST0 {
         AddonJobHud.AtkUnitBase.UnsubscribeAtkArrayData(arrayType, arrayIndex, clean);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6U) =>
+    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6U) =>
         AddonJobHud.AtkUnitBase.LoadUldByName(name, a3, a4);
 
     /// <summary>

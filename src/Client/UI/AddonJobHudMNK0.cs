@@ -17,7 +17,7 @@ public unsafe partial struct AddonJobHudMNK0 {
     /// Every member below forwards to the embedded AddonJobHud's base window, so behaviour and side
     /// effects match calling that base directly on the same memory.
     /// </summary>
-    public uint DepthLayer { get => AddonJobHud.AtkUnitBase.DepthLayer; set => AddonJobHud.AtkUnitBase.DepthLayer = value; }
+    public uint DepthLayer => AddonJobHud.AtkUnitBase.DepthLayer;
 
     /// <summary>
     /// The setter writes through to the base window, so the change is visible to native code
@@ -71,7 +71,7 @@ public unsafe partial struct AddonJobHudMNK0 {
     public float GetScaledHeight(bool getScaledHeight) => AddonJobHud.AtkUnitBase.GetScaledHeight(getScaledHeight);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public static float GetGlobalUIScale() => AtkUnitBase.GetGlobalUIScale();
+    public float GetGlobalUIScale() => AtkUnitBase.GetGlobalUIScale();
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkResNode* GetNodeById(uint nodeId) => AddonJobHud.AtkUnitBase.GetNodeById(nodeId);
@@ -83,7 +83,7 @@ public unsafe partial struct AddonJobHudMNK0 {
     public AtkImageNode* GetImageNodeById(uint nodeId) => AddonJobHud.AtkUnitBase.GetImageNodeById(nodeId);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public AtkComponentButton* GetComponentButtonById(uint nodeId) => AddonJobHud.AtkUnitBase.GetComponentButtonById(nodeId);
+    public AtkComponentButton* GetButtonNodeById(uint nodeId) => AddonJobHud.AtkUnitBase.GetComponentButtonById(nodeId);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkComponentList* GetComponentListById(uint nodeId) => AddonJobHud.AtkUnitBase.GetComponentListById(nodeId);
@@ -99,13 +99,13 @@ public unsafe partial struct AddonJobHudMNK0 {
     /// base window to close after the callback.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool FireCallback(uint valueCount, AtkValue* values, bool close = false) => AddonJobHud.AtkUnitBase.FireCallback(valueCount, values, close);
+    public void FireCallback(uint valueCount, AtkValue* values, bool close = false) => AddonJobHud.AtkUnitBase.FireCallback(valueCount, values, close);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void UpdateCollisionNodeList(bool clearFocus) => AddonJobHud.AtkUnitBase.UpdateCollisionNodeList(clearFocus);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool SetFocusNode(AtkResNode* node, bool setCursorFocusNode = false, uint focusParam = 0) => AddonJobHud.AtkUnitBase.SetFocusNode(node, setCursorFocusNode, focusParam);
+    public bool SetFocusNode(AtkResNode* node, bool a3 = false, uint a4 = 0) => AddonJobHud.AtkUnitBase.SetFocusNode(node, a3, a4);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SubscribeAtkArrayData(byte arrayType, byte arrayIndex) => AddonJobHud.AtkUnitBase.SubscribeAtkArrayData(arrayType, arrayIndex);
@@ -117,7 +117,7 @@ public unsafe partial struct AddonJobHudMNK0 {
     /// The default arguments here are what the span overload relies on when callers omit them.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6) => AddonJobHud.AtkUnitBase.LoadUldByName(name, a3, a4);
+    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6) => AddonJobHud.AtkUnitBase.LoadUldByName(name, a3, a4);
 
     /// <summary>
     /// The span is pinned only for the duration of the call, so the pointer must not be kept by the

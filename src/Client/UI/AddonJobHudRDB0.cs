@@ -40,7 +40,7 @@ public unsafe partial struct AddonJobHudRDB0
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public float GetScaledHeight(bool getScaledHeight) => AddonJobHud.AtkUnitBase.GetScaledHeight(getScaledHeight);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public static float GetGlobalUIScale() => AtkUnitBase.GetGlobalUIScale();
+    public float GetGlobalUIScale() => AtkUnitBase.GetGlobalUIScale();
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkResNode* GetNodeById(uint nodeId) => AddonJobHud.AtkUnitBase.GetNodeById(nodeId);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -48,7 +48,7 @@ public unsafe partial struct AddonJobHudRDB0
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkImageNode* GetImageNodeById(uint nodeId) => AddonJobHud.AtkUnitBase.GetImageNodeById(nodeId);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public AtkComponentButton* GetComponentButtonById(uint nodeId) => AddonJobHud.AtkUnitBase.GetComponentButtonById(nodeId);
+    public AtkComponentButton* GetButtonNodeById(uint nodeId) => AddonJobHud.AtkUnitBase.GetComponentButtonById(nodeId);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkComponentList* GetComponentListById(uint nodeId) => AddonJobHud.AtkUnitBase.GetComponentListById(nodeId);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -56,9 +56,9 @@ public unsafe partial struct AddonJobHudRDB0
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public bool FireCallbackInt(int callbackValue) => AddonJobHud.AtkUnitBase.FireCallbackInt(callbackValue);
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool FireCallback(uint valueCount, AtkValue* values, bool close = false)
+    public void FireCallback(uint valueCount, AtkValue* values, bool close = false)
     {
-        return AddonJobHud.AtkUnitBase.FireCallback((uint)valueCount, values, close);
+        AddonJobHud.AtkUnitBase.FireCallback((uint)valueCount, values, close);
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void UpdateCollisionNodeList(bool clearFocus)
@@ -70,9 +70,9 @@ public unsafe partial struct AddonJobHudRDB0
     /// the base call with false and 0.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool SetFocusNode(AtkResNode* node, bool setCursorFocusNode = false, uint focusParam = 0)
+    public bool SetFocusNode(AtkResNode* node, bool a3 = false, uint a4 = 0)
     {
-        return AddonJobHud.AtkUnitBase.SetFocusNode((AtkResNode*)node, setCursorFocusNode, (uint)focusParam);
+        return AddonJobHud.AtkUnitBase.SetFocusNode((AtkResNode*)node, a3, (uint)a4);
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SubscribeAtkArrayData(byte arrayType, byte arrayIndex)
@@ -89,7 +89,7 @@ public unsafe partial struct AddonJobHudRDB0
     /// and readable for the whole call.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6)
+    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6)
     {
         return AddonJobHud.AtkUnitBase.LoadUldByName(name, (byte)a3, (uint)a4);
     }
@@ -133,7 +133,7 @@ public unsafe partial struct AddonJobHudRDB0
     /// <summary>
     /// DepthLayer is read fresh on every access, and nothing is cached in this struct.
     /// </summary>
-    public uint DepthLayer { get => AddonJobHud.AtkUnitBase.DepthLayer; set => AddonJobHud.AtkUnitBase.DepthLayer = value; }
+    public uint DepthLayer => AddonJobHud.AtkUnitBase.DepthLayer;
 
     public bool IsVisible
     {

@@ -1,32 +1,14 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
-using System.Runtime.InteropServices;
 using System.Text;
-using BRAVOMEXClientStructs.Attributes;
 using BRAVOMEXClientStructs.BRAVOMEX.Component.GUI;
 using BRAVOMEXClientStructs.Interop;
 using InteropGenerator.Runtime;
-using InteropGenerator.Runtime.Attributes;
 
 namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 
-/// <summary>
-/// Layout of the JobHudSMN1 window, 0x510 bytes in total. Every member below passes straight
-/// through to the AtkUnitBase reached through the embedded AddonJobHud, so this struct adds no
-/// behaviour of its own.
-/// </summary>
-[GenerateInterop, Addon("JobHudSMN1")]
-[StructLayout(LayoutKind.Explicit, Size = 0x510)]
 public unsafe partial struct AddonJobHudSMN1 {
-    /// <summary>
-    /// Kept at offset 0, so a pointer to this struct also points to its AddonJobHud.
-    /// The shared AddonJobHud must stay at offset 0 so that a pointer to this struct can be read as
-    /// a pointer to AddonJobHud and to its AtkUnitBase. Moving it would break every forwarding
-    /// member below.
-    /// </summary>
-    [FieldOffset(0x0)] public AddonJobHud AddonJobHud;
-
     /// <summary>
     /// Static, so it needs no window instance and only forwards to the base call.
     /// </summary>
@@ -75,8 +57,6 @@ public unsafe partial struct AddonJobHudSMN1 {
 
     /// <summary>
     /// close defaults to false and is passed to the base unchanged.
-    /// The valueCount argument must match the number of AtkValue entries that values points to,
-    /// because the base window reads that many entries.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public bool FireCallback(uint valueCount, AtkValue* values, bool close = false) => AddonJobHud.AtkUnitBase.FireCallback(valueCount, values, close);
@@ -112,16 +92,9 @@ public unsafe partial struct AddonJobHudSMN1 {
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SetCloseTransition(float duration, short offsetX, short offsetY, float scale) => AddonJobHud.AtkUnitBase.SetCloseTransition(duration, offsetX, offsetY, scale);
 
-    /// <summary>
-    /// The valueCount argument must match the number of entries that values points to.
-    /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public bool SetAtkValues(uint valueCount, AtkValue* values) => AddonJobHud.AtkUnitBase.SetAtkValues(valueCount, values);
 
-    /// <summary>
-    /// Both arguments are pointers to shorts, so the base method may read or write through them.
-    /// The caller must pass valid addresses.
-    /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public bool MoveDelta(short* xDelta, short* yDelta) => AddonJobHud.AtkUnitBase.MoveDelta(xDelta, yDelta);
 
@@ -143,11 +116,6 @@ public unsafe partial struct AddonJobHudSMN1 {
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SaveAddonConfig(CStringPointer name, bool a2, bool a3) => AddonJobHud.AtkUnitBase.SaveAddonConfig(name, a2, a3);
 
-    /// <summary>
-    /// Get a custom node by its NodeId.
-    /// </summary>
-    /// <param name="nodeId">Id of the node</param>
-    /// <returns>pointer to retrieved <see cref="AtkComponentNode"/></returns>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkComponentNode* GetComponentNodeById(uint nodeId) => AddonJobHud.AtkUnitBase.GetComponentNodeById(nodeId);
 
@@ -186,9 +154,6 @@ public unsafe partial struct AddonJobHudSMN1 {
         set => AddonJobHud.AtkUnitBase.DepthLayer = value;
     }
 
-    /// <summary>
-    /// The visibility state of the node.
-    /// </summary>
     public bool IsVisible {
         get => AddonJobHud.AtkUnitBase.IsVisible;
         set => AddonJobHud.AtkUnitBase.IsVisible = value;
@@ -196,8 +161,6 @@ public unsafe partial struct AddonJobHudSMN1 {
 
     /// <summary>
     /// Writes through this span change the base window's values directly. No copy is made here.
-    /// The span refers to memory owned by the base window, so it is valid only while the window is
-    /// alive.
     /// </summary>
     public Span<AtkValue> AtkValuesSpan => AddonJobHud.AtkUnitBase.AtkValuesSpan;
 
@@ -276,9 +239,6 @@ public unsafe partial struct AddonJobHudSMN1 {
     /// <summary>
     /// No terminator is added here, so name must already end with a zero byte. An empty span pins a
     /// null reference, so the call then receives a null pointer.
-    /// This overload pins the span so that the base method gets a stable byte pointer. The bytes
-    /// are passed as they are, so any terminator the base method needs must already be in the span.
-    /// For an empty span the pinned pointer is null.
     /// </summary>
     public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0x0, uint a4 = 0x6) {
         fixed (byte* raw = &name.GetPinnableReference()) {
@@ -335,15 +295,11 @@ public unsafe partial struct AddonJobHudSMN1 {
     }
 
     /// <summary>
-    /// The name of the node.
     /// The span refers to memory inside this struct, which is why it needs UnscopedRef. It must not
     /// be kept after the instance it came from is gone.
     /// </summary>
     [UnscopedRef] public Span<byte> Name => AddonJobHud.AtkUnitBase.Name;
 
-    /// <summary>
-    /// The name of the node, decoded as a UTF8 string.
-    /// </summary>
     public string NameString {
         get => AddonJobHud.AtkUnitBase.NameString;
         set => AddonJobHud.AtkUnitBase.NameString = value;
@@ -358,8 +314,6 @@ public unsafe partial struct AddonJobHudSMN1 {
 
     /// <summary>
     /// The span refers to memory inside this struct, so it must not outlive the instance.
-    /// UnscopedRef lets the span point into this struct's own storage, so it must not outlive the
-    /// struct instance it came from.
     /// </summary>
     [UnscopedRef] public Span<OperationGuide> OperationGuides => AddonJobHud.AtkUnitBase.OperationGuides;
 }

@@ -51,7 +51,7 @@ public unsafe partial struct AddonMYCWarResultNotebook
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public static float GetGlobalUIScale()
+    public float GetGlobalUIScale()
     {
         return AtkUnitBase.GetGlobalUIScale();
     }
@@ -75,7 +75,7 @@ public unsafe partial struct AddonMYCWarResultNotebook
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public AtkComponentButton* GetComponentButtonById(uint nodeId)
+    public AtkComponentButton* GetButtonNodeById(uint nodeId)
     {
         return AtkUnitBase.GetComponentButtonById(nodeId);
     }
@@ -106,11 +106,11 @@ public unsafe partial struct AddonMYCWarResultNotebook
     /// <param name="values">Pointer to an array of <see cref="AtkValue"/>s.</param>
     /// <param name="close">Whether the addon should be closed.</param>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool FireCallback(uint valueCount, AtkValue* values, bool close = false)
+    public void FireCallback(uint valueCount, AtkValue* values, bool close = false)
     {
         // valueCount must equal the number of entries behind values, since the pointer carries no
         // length of its own.
-        return AtkUnitBase.FireCallback(valueCount, values, close);
+        AtkUnitBase.FireCallback(valueCount, values, close);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -120,9 +120,9 @@ public unsafe partial struct AddonMYCWarResultNotebook
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool SetFocusNode(AtkResNode* node, bool setCursorFocusNode = false, uint focusParam = 0)
+    public bool SetFocusNode(AtkResNode* node, bool a3 = false, uint a4 = 0)
     {
-        return AtkUnitBase.SetFocusNode(node, setCursorFocusNode, focusParam);
+        return AtkUnitBase.SetFocusNode(node, a3, a4);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -142,7 +142,7 @@ public unsafe partial struct AddonMYCWarResultNotebook
     /// behave alike.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
+    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6) => AtkUnitBase.LoadUldByName(name, a3, a4);
 
     /// <summary>
     /// Pins the span so its address cannot move while the native call runs.
@@ -195,7 +195,7 @@ public unsafe partial struct AddonMYCWarResultNotebook
         return AtkUnitBase.GetComponentNodeById(nodeId);
     }
 
-    public uint DepthLayer { get => AtkUnitBase.DepthLayer; set => AtkUnitBase.DepthLayer = value; }
+    public uint DepthLayer => AtkUnitBase.DepthLayer;
 
     /// <summary>
     /// Gets or sets whether the addon should draw.

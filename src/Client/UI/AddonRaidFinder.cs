@@ -58,7 +58,7 @@ public unsafe partial struct AddonRaidFinder {
         => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->GetScaledHeight(getScaledHeight);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public static float GetGlobalUIScale()
+    public float GetGlobalUIScale()
         => AtkUnitBase.GetGlobalUIScale();
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -74,7 +74,7 @@ public unsafe partial struct AddonRaidFinder {
         => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->GetImageNodeById(nodeId);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public AtkComponentButton* GetComponentButtonById(uint nodeId)
+    public AtkComponentButton* GetButtonNodeById(uint nodeId)
         => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->GetComponentButtonById(nodeId);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -90,7 +90,7 @@ public unsafe partial struct AddonRaidFinder {
         => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->FireCallbackInt(callbackValue);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool FireCallback(uint valueCount, AtkValue* values, bool close = false)
+    public void FireCallback(uint valueCount, AtkValue* values, bool close = false)
         => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->FireCallback(valueCount, values, close);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -98,8 +98,8 @@ public unsafe partial struct AddonRaidFinder {
         => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->UpdateCollisionNodeList(clearFocus);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool SetFocusNode(AtkResNode* node, bool setCursorFocusNode = false, uint focusParam = 0)
-        => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->SetFocusNode(node, setCursorFocusNode, focusParam);
+    public bool SetFocusNode(AtkResNode* node, bool a3 = false, uint a4 = 0)
+        => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->SetFocusNode(node, a3, a4);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SubscribeAtkArrayData(byte arrayType, byte arrayIndex)
@@ -110,7 +110,7 @@ public unsafe partial struct AddonRaidFinder {
         => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->UnsubscribeAtkArrayData(arrayType, arrayIndex, clean);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6)
+    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6)
         => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->LoadUldByName(name, a3, a4);
 
     /// <summary>
@@ -146,7 +146,7 @@ public unsafe partial struct AddonRaidFinder {
     public AtkComponentNode* GetComponentNodeById(uint nodeId)
         => ((AtkUnitBase*)Unsafe.AsPointer(ref this))->GetComponentNodeById(nodeId);
 
-    public uint DepthLayer { get => AtkUnitBase.DepthLayer; set => AtkUnitBase.DepthLayer = value; }
+    public uint DepthLayer => AtkUnitBase.DepthLayer;
     public bool IsVisible { get => AtkUnitBase.IsVisible; set => AtkUnitBase.IsVisible = value; }
     public bool IsReady => AtkUnitBase.IsReady;
     public Span<AtkValue> AtkValuesSpan => AtkUnitBase.AtkValuesSpan;

@@ -48,7 +48,7 @@ public unsafe struct AddonRelicNoteBook
         => AtkUnitBase.GetScaledHeight(getScaledHeight);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public static float GetGlobalUIScale()
+    public float GetGlobalUIScale()
         => AtkUnitBase.GetGlobalUIScale();
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -64,7 +64,7 @@ public unsafe struct AddonRelicNoteBook
         => AtkUnitBase.GetImageNodeById(nodeId);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public AtkComponentButton* GetComponentButtonById(uint nodeId)
+    public AtkComponentButton* GetButtonNodeById(uint nodeId)
         => AtkUnitBase.GetComponentButtonById(nodeId);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -80,7 +80,7 @@ public unsafe struct AddonRelicNoteBook
         => AtkUnitBase.FireCallbackInt(callbackValue);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool FireCallback(uint valueCount, AtkValue* values, bool close = false)
+    public void FireCallback(uint valueCount, AtkValue* values, bool close = false)
         => AtkUnitBase.FireCallback(valueCount, values, close);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -88,8 +88,8 @@ public unsafe struct AddonRelicNoteBook
         => AtkUnitBase.UpdateCollisionNodeList(clearFocus);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool SetFocusNode(AtkResNode* node, bool setCursorFocusNode = false, uint focusParam = 0)
-        => AtkUnitBase.SetFocusNode(node, setCursorFocusNode, focusParam);
+    public bool SetFocusNode(AtkResNode* node, bool a3 = false, uint a4 = 0)
+        => AtkUnitBase.SetFocusNode(node, a3, a4);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SubscribeAtkArrayData(byte arrayType, byte arrayIndex)
@@ -108,7 +108,7 @@ public unsafe struct AddonRelicNoteBook
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public bool LoadUldByName(CStringPointer name, byte a3 = 0, uint a4 = 6)
+    public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6)
         => AtkUnitBase.LoadUldByName(name, a3, a4);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -136,7 +136,7 @@ public unsafe struct AddonRelicNoteBook
         => AtkUnitBase.GetComponentNodeById(nodeId);
 
     public uint DepthLayer
-        { get => AtkUnitBase.DepthLayer; set => AtkUnitBase.DepthLayer = value; }
+        => AtkUnitBase.DepthLayer;
 
     public bool IsVisible
     {
