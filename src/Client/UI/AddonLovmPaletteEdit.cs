@@ -447,30 +447,10 @@ public unsafe partial struct AddonLovmPaletteEdit {
     /// <summary>
     /// Gets or sets the name of the addon.
     /// </summary>
-    public string NameString {
-        // Reads up to the first zero byte of the name field and decodes those bytes as UTF-8. The
-        // terminator is not part of the result, so a name that starts with a zero byte gives an
-        // empty string.
-        get => Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0])));
-        // The order is check, then encode, then terminate. A 32-byte name would still fit the span
-        // but leave no slot for the terminator, so the byte count must be checked before encoding.
-        set {
-            // The limit is 31 UTF-8 bytes, not 31 characters, because the 32-byte name field needs
-            // one byte left for the zero terminator. ASCII letters count one byte each, but a
-            // character that encodes to three bytes counts three. Ten such characters (30 bytes)
-            // fit, while eleven (33 bytes) are rejected. A null value fails inside GetByteCount
-            // before anything is written.
-            if (Encoding.UTF8.GetByteCount(value) > 31)
-                ThrowHelper.ThrowStringSizeTooLarge("NameString", 32);
-            // Encodes straight into the 32-byte name field and returns the number of bytes
-            // written. After the check above that number is at most 31. GetBytes writes no
-            // terminator and leaves the bytes past that count unchanged.
-            var written = Encoding.UTF8.GetBytes(value.AsSpan(), Name);
-            // Ends the new name at index written, which is 0 to 31. Without this, a shorter name
-            // would run into the tail of the old one: writing "Ab" over "Macro" would read back as
-            // "Abcro". An empty string stores only the terminator at index 0.
-            AtkUnitBase._name[written] = 0;
-        }
+    public string NameString
+    {
+        get => AtkUnitBase.NameString;
+        set => AtkUnitBase.NameString = value;
     }
 
     /// <summary>
