@@ -29,6 +29,11 @@ public unsafe class AddonTests
         var gathering = Game.OpenWindow<AddonGathering>("Gathering");
         ((uint*)((byte*)gathering + 680))[7] = 4321;
         Assert.Equal(4321u, gathering->ItemIds[7]);
+
+        // The alliance members follow the base window: clearing them leaves the window's name.
+        var allianceList = Game.OpenWindow<AddonAllianceListX>("_AllianceList1");
+        allianceList->AllianceMembers.Clear();
+        Assert.Equal("_AllianceList1", allianceList->AtkUnitBase.NameString);
     }
 
     [Fact]

@@ -11,7 +11,7 @@ public unsafe partial struct AddonAllianceListX {
     /// <summary>
     /// 8 Allliance Members with index from 0 to 7
     /// </summary>
-    [FieldOffset(0x10), FixedSizeArray] internal FixedSizeArray8<AllianceMemberStruct> _allianceMembers;
+    [FieldOffset(0x238), FixedSizeArray] internal FixedSizeArray8<AllianceMemberStruct> _allianceMembers;
 
     /// <summary>
     /// 8 UI flags corresponding to Alliance Members
