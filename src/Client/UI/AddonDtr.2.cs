@@ -139,7 +139,7 @@ public unsafe partial struct AddonDtr {
             if (Encoding.UTF8.GetByteCount(value) > 31) {
                 ThrowHelper.ThrowStringSizeTooLarge("NameString", 32);
             }
-            Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
+            AtkUnitBase._name[Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name)] = 0;
             // Runs after the copy, so the last byte is zero whatever the buffer held before.
             AtkUnitBase._name[31] = 0;
         }
