@@ -29,6 +29,11 @@ public unsafe class AddonTests
         var gathering = Game.OpenWindow<AddonGathering>("Gathering");
         ((uint*)((byte*)gathering + 680))[7] = 4321;
         Assert.Equal(4321u, gathering->ItemIds[7]);
+        // The checkbox pointers end where the flags begin: setting a flag leaves them as they were.
+        var checkBox = Game.NewComponent<AtkComponentCheckBox>();
+        gathering->GatheredItemComponentCheckbox[7] = checkBox;
+        gathering->ItemFlags[7] = 1;
+        Assert.True(gathering->GatheredItemComponentCheckbox[7] == checkBox);
 
         // The alliance members follow the base window: clearing them leaves the window's name.
         var allianceList = Game.OpenWindow<AddonAllianceListX>("_AllianceList1");

@@ -16,7 +16,7 @@ public unsafe partial struct AddonGathering {
     /// Eight checkbox pointers. These explicit offsets and the declared 856-byte size must track
     /// the game's layout, because moving one field changes what every reader sees.
     /// </summary>
-    [FieldOffset(616)]
+    [FieldOffset(584)]
     public FixedSizeArray8<Pointer<AtkComponentCheckBox>> _gatheredItemComponentCheckbox;
 
     /// <summary>
