@@ -138,7 +138,8 @@ public partial struct AddonGcArmyExpeditionResult {
             if (Encoding.UTF8.GetByteCount(value) > 31)
                 ThrowHelper.ThrowStringSizeTooLarge("NameString", 32);
 
-            Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
+            int byteCount = Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
+            AtkUnitBase._name[byteCount] = 0;
             // Encoding.GetBytes adds no terminator, so the final byte is cleared after each write
             // to keep the name terminated.
             AtkUnitBase._name[31] = 0;
