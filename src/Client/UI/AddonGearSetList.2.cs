@@ -56,7 +56,7 @@ public partial struct AddonGearSetList {
     public unsafe AtkComponentBase* GetComponentByNodeId(uint nodeId) => AtkUnitBase.GetComponentByNodeId(nodeId);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    public byte FireCallbackInt(int callbackValue) => AtkUnitBase.FireCallbackInt(callbackValue);
+    public bool FireCallbackInt(int callbackValue) => AtkUnitBase.FireCallbackInt(callbackValue);
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public unsafe void FireCallback(uint valueCount, AtkValue* values, bool close = false) => AtkUnitBase.FireCallback(valueCount, values, close);
@@ -138,7 +138,8 @@ public partial struct AddonGearSetList {
             if (Encoding.UTF8.GetByteCount(value) > 31)
                 ThrowHelper.ThrowStringSizeTooLarge("NameString", 32);
 
-            Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
+            var written = Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
+            AtkUnitBase._name[written] = 0;
             // GetBytes writes no terminator, so the last byte is zeroed on every set. This keeps
             // the getter from scanning past the buffer.
             AtkUnitBase._name[31] = 0;
