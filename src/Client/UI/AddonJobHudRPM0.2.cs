@@ -153,11 +153,10 @@ public unsafe partial struct AddonJobHudRPM0
             if (Encoding.UTF8.GetByteCount(value) > 31)
                 ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
 
-            Encoding.UTF8.GetBytes(value.AsSpan(), Name);
-            // GetBytes does not append a zero, and a shorter new name does not clear the old tail.
-            // A shorter name is therefore cut only by a zero the new bytes leave in place or by
-            // this fixed terminator at byte 31.
-            AddonJobHud.AtkUnitBase._name[31] = 0;
+            int written = Encoding.UTF8.GetBytes(value.AsSpan(), Name);
+            // GetBytes does not append a zero, so one is written right after the new bytes to cut
+            // off any tail left by a longer earlier name.
+            AddonJobHud.AtkUnitBase._name[written] = 0;
         }
     }
 
