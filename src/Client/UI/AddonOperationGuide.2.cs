@@ -144,7 +144,8 @@ public unsafe partial struct AddonOperationGuide
             // throws.
             if (Encoding.UTF8.GetByteCount(value) > 31)
                 ThrowHelper.ThrowStringSizeTooLarge("NameString", 32);
-            Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
+            var written = Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
+            AtkUnitBase._name[written] = 0;
             // Forces the terminator into the last of the 32 bytes, whatever GetBytes wrote.
             AtkUnitBase._name[31] = 0;
         }
