@@ -143,7 +143,8 @@ public unsafe partial struct AddonShopCardDialog
             // bytes and are rejected before anything is written.
             if (Encoding.UTF8.GetByteCount(value) > 31)
                 ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
-            Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
+            int length = Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name);
+            AtkUnitBase._name[length] = 0;
             // Forces the last slot to zero so that even a full 31-byte name still ends in a
             // terminator for the getter.
             AtkUnitBase._name[31] = 0;
