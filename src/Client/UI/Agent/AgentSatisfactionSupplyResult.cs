@@ -21,7 +21,7 @@ public unsafe partial struct AgentSatisfactionSupplyResult
     [FieldOffset(0x30), FixedSizeArray] internal FixedSizeArray3<RewardDetail> _rewards; // item reward details
 
     // item row ids
-    [FieldOffset(0x4C), FixedSizeArray, CExporterExcel("Item")] internal FixedSizeArray3<nint> _rewardItemRows;
+    [FieldOffset(0x4C), FixedSizeArray, CExporterExcel("Item")] internal FixedSizeArray3<uint> _rewardItemRows;
 
     /// <summary>
     /// Returns null when the agent module is null, so callers must check it.
