@@ -4,7 +4,7 @@ using GameStandIn;
 namespace BRAVOMEXClientStructs.Tests;
 
 /// <summary>
-/// The addons that stood in several files (X.cs, X.2.cs, X_*.cs, ...), used as the one struct each now is.
+/// The addons that stand in several files (X.cs and its partial pieces), used as the one struct each is.
 /// </summary>
 public unsafe class JoinedAddonTests
 {
