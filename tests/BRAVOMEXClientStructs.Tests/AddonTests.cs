@@ -22,8 +22,8 @@ public unsafe class AddonTests
         Assert.Equal("Alliance48", alliance->AtkUnitBase.NameString);
         Assert.Equal(5, alliance->Alliances.Length);
         // The five sub-windows follow the base window and end at the addon's size.
-        Assert.Equal(0x238 + 4 * 336, (byte*)Unsafe.AsPointer(ref alliance->Alliances[4]) - (byte*)alliance);
-        Assert.Equal(sizeof(AddonAlliance48), 0x238 + 5 * sizeof(AddonAlliance48.Alliance48Struct));
+        Assert.Equal(sizeof(AtkUnitBase) + 4 * sizeof(AddonAlliance48.Alliance48Struct), (byte*)Unsafe.AsPointer(ref alliance->Alliances[4]) - (byte*)alliance);
+        Assert.Equal(sizeof(AddonAlliance48), sizeof(AtkUnitBase) + 5 * sizeof(AddonAlliance48.Alliance48Struct));
         Assert.Equal(8, alliance->Alliances[4].Members.Length);
 
         var gathering = Game.OpenWindow<AddonGathering>("Gathering");
@@ -75,8 +75,7 @@ public unsafe class AddonTests
         Assert.Equal("ab", addon->NameString);
 
         var before = addon->AtkUnitBase.Name.ToArray();
-        var at = (nint)addon;
-        Assert.Throws<ArgumentException>(() => ((AddonTeleport*)at)->NameString = new string('é', 16));
+        Assert.Throws<ArgumentException>(() => addon->NameString = new string('é', 16));
         Assert.Equal(before, addon->AtkUnitBase.Name.ToArray());
     }
 
@@ -125,8 +124,7 @@ public unsafe class AddonTests
     [Fact]
     public void AClassesStaticVirtualTableIsTheImagesTableAndItsSlotsReachTheGame()
     {
-        var name = "BRAVOMEXClientStructs.BRAVOMEX.Client.UI.AddonCharacterClass.StaticVirtualTable";
-        Assert.Equal(ResolutionTests.Follow(Game.Placed[name], 3), (nint)AddonCharacterClass.StaticVirtualTablePointer);
+        Assert.Equal(ResolutionTests.Follow(ResolutionTests.Placed(AddonCharacterClass.Addresses.StaticVirtualTable), 3), (nint)AddonCharacterClass.StaticVirtualTablePointer);
 
         var addon = Game.OpenWindow<AddonCharacterClass>("CharacterClass");
         Game.Window(addon).Scale = 1.5f;

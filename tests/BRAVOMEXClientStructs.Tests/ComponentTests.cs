@@ -1,6 +1,7 @@
 using System.Text;
 using BRAVOMEXClientStructs.BRAVOMEX.Component.GUI;
 using GameStandIn;
+using static BRAVOMEXClientStructs.Tests.ResolutionTests;
 
 namespace BRAVOMEXClientStructs.Tests;
 
@@ -50,21 +51,14 @@ public unsafe class ComponentTests
     [Fact]
     public void TheScrollBarsFunctionsAndTableAreFoundWhereTheImageHoldsThem()
     {
-        const string name = "BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkComponentScrollBar.";
-        var placed = StandIn.Game.Placed;
         var setScrollPosition = AtkComponentScrollBar.Addresses.SetScrollPosition.Value;
-        Assert.Equal(Followed(placed[name + "SetScrollPosition"], 1), setScrollPosition);
+        Assert.Equal(Follow(Placed(AtkComponentScrollBar.Addresses.SetScrollPosition), 1), setScrollPosition);
         Assert.Equal(0xC3, *(byte*)setScrollPosition); // the function spot the call leads to
-        Assert.Equal(Followed(placed[name + "SetContentNode"], 1), AtkComponentScrollBar.Addresses.SetContentNode.Value);
-        Assert.Equal(placed[name + "Ctor"], AtkComponentScrollBar.Addresses.Ctor.Value);
+        Assert.Equal(Follow(Placed(AtkComponentScrollBar.Addresses.SetContentNode), 1), AtkComponentScrollBar.Addresses.SetContentNode.Value);
+        Assert.Equal(Placed(AtkComponentScrollBar.Addresses.Ctor), AtkComponentScrollBar.Addresses.Ctor.Value);
         // The constructor's code loads the table too; the table's own place is the one found.
         var table = (nint)AtkComponentScrollBar.StaticVirtualTablePointer;
-        Assert.Equal(Followed(placed[name + "StaticVirtualTable"], 3), table);
+        Assert.Equal(Follow(Placed(AtkComponentScrollBar.Addresses.StaticVirtualTable), 3), table);
         Assert.True(table >= (nint)StandIn.Game.Image.Base + GameImage.CodeSize);
     }
-
-    /// <summary>
-    /// Where the relative offset at <paramref name="k"/> of the code at <paramref name="at"/> leads.
-    /// </summary>
-    private static nint Followed(nint at, int k) => at + k + 4 + *(int*)(at + k);
 }

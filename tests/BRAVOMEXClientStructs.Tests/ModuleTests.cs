@@ -19,7 +19,7 @@ public unsafe class ModuleTests
 
         Assert.True(module == Game.UI->FieldMarkerModule);
         Assert.Equal(30, module->Presets.Length);
-        Assert.True(Unsafe.AsPointer(ref module->Presets[0]) == (byte*)module + 0x40);
+        Assert.True(Unsafe.AsPointer(ref module->Presets[0]) == (byte*)module + sizeof(UserFileEvent));
     }
 
     [Fact]
@@ -72,7 +72,7 @@ public unsafe class ModuleTests
     public void GetAgentByInternalId_GivesNullForAnEmptySlot_AndThrowsPastTheEnd()
     {
         Assert.True(AgentSubmersibleExploration.Instance() == null);
-        Assert.Throws<IndexOutOfRangeException>(() => AgentModule.Instance()->GetAgentByInternalId((AgentId)8));
+        Assert.Throws<IndexOutOfRangeException>(() => AgentModule.Instance()->GetAgentByInternalId((AgentId)AgentModule.Instance()->AgentsSpan.Length));
     }
 
     [Fact]
@@ -128,7 +128,7 @@ public unsafe class ModuleTests
     }
 
     [Fact]
-    public void JoinedExcelModuleInterface_KeepsItsSize()
+    public void ExcelModuleInterface_HasItsDeclaredSize()
     {
         Assert.Equal(0x8, sizeof(ExcelModuleInterface));
     }

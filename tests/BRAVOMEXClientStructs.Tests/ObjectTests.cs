@@ -20,12 +20,12 @@ public unsafe class ObjectTests
     [Fact]
     public void ATreasureNameTakesAtMost63Utf8Bytes()
     {
-        var treasure = (nint)StandIn.Game.NewGameObject<Treasure>();
-        ((Treasure*)treasure)->NameString = new string('a', 63);
-        Assert.Equal(new string('a', 63), ((Treasure*)treasure)->NameString);
+        var treasure = StandIn.Game.NewGameObject<Treasure>();
+        treasure->NameString = new string('a', 63);
+        Assert.Equal(new string('a', 63), treasure->NameString);
         // 32 two-byte letters: 64 bytes, refused before anything is written.
-        Assert.Throws<ArgumentException>(() => ((Treasure*)treasure)->NameString = new string('é', 32));
-        Assert.Equal(new string('a', 63), ((Treasure*)treasure)->NameString);
+        Assert.Throws<ArgumentException>(() => treasure->NameString = new string('é', 32));
+        Assert.Equal(new string('a', 63), treasure->NameString);
     }
 
     [Fact]
@@ -78,7 +78,7 @@ public unsafe class ObjectTests
     }
 
     [Fact]
-    public void JoinedAndMendedStructsHaveTheirDeclaredSize()
+    public void StructsHaveTheirDeclaredSize()
     {
         Assert.Equal(0x310, sizeof(Camera3));
         Assert.Equal(0x380, sizeof(Camera4));

@@ -14,7 +14,7 @@ public unsafe class ResolutionTests
     /// </summary>
     internal static nint Follow(nint at, int offset) => at + offset + 4 + *(int*)(at + offset);
 
-    private static nint Placed(Address address) => StandIn.Game.Placed[address.Name];
+    internal static nint Placed(Address address) => StandIn.Game.Placed[address.Name];
 
     [Fact]
     public void AnAddressIsWhereTheImageHoldsItsPatternFollowedToTheTargetItEncodes()

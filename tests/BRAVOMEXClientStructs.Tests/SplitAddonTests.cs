@@ -6,7 +6,7 @@ namespace BRAVOMEXClientStructs.Tests;
 /// <summary>
 /// The addons that stand in several files (X.cs and its partial pieces), used as the one struct each is.
 /// </summary>
-public unsafe class JoinedAddonTests
+public unsafe class SplitAddonTests
 {
     [Fact]
     public void RenamingTalkToAShorterNameLeavesNoTailOfTheLongerOne()
@@ -43,7 +43,7 @@ public unsafe class JoinedAddonTests
     }
 
     [Fact]
-    public void JoinedAddonsHaveTheSizeChosenForThem()
+    public void SplitAddonsHaveTheSizeChosenForThem()
     {
         Assert.Equal(6584, sizeof(AddonActionMenu));
         Assert.Equal(0x478, sizeof(AddonAllianceListX));
