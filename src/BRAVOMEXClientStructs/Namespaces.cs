@@ -5,4 +5,3 @@ namespace BRAVOMEXClientStructs.BRAVOMEX.Client.LayoutEngine { }
 namespace BRAVOMEXClientStructs.BRAVOMEX.Client.System.Framework { }
 namespace BRAVOMEXClientStructs.BRAVOMEX.Client.System.Resource { }
 namespace BRAVOMEXClientStructs.BRAVOMEX.Client.Game.UI { }
-namespace BRAVOMEXClientStructs.BRAVOMEX.Client.System.Resource.Handle { }

@@ -152,9 +152,9 @@ public partial struct AtkComponentListItemRenderer : ICreatable
     public static class Addresses
     {
         /// <summary>Address for the <see cref="AtkComponentListItemRenderer.Ctor"/>.</summary>
-        public static Address Ctor { get; } = new("BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkComponentListItemRenderer.Ctor", "40 53 48 83 EC 20 48 8B D9 E8 ?? ?? ?? ?? 33 C9 48 C7 83 ?? ?? ?? ?? ?? ?? ?? ?? 48 8D 05 ?? ?? ?? ?? ?? ?? ?? ?? ?? ??", [], [0x8B4820EC83485340u, 0xC93300000000E8D9u, 0x000000000083C748u, 0x0000058D48000000u, 0], [0xFFFFFFFFFFFFFFFFu, 0xFFFF00000000FFFFu, 0x0000000000FFFFFFu, 0x0000FFFFFF000000u, 0], (nint)0);
+        public static Address Ctor { get; } = new("BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkComponentListItemRenderer.Ctor", "40 53 48 83 EC 20 48 8B D9 E8 ?? ?? ?? ?? 33 C9 48 C7 83 ?? ?? ?? ?? ?? ?? ?? ?? 48 8D 05 ?? ?? ?? ?? ?? ?? ?? ?? ?? ??", [], [0x8B4820EC83485340u, 0xC93300000000E8D9u, 0x000000000083C748u, 0x0000058D48000000u, 0], [0xFFFFFFFFFFFFFFFFu, 0xFFFF00000000FFFFu, 0x0000000000FFFFFFu, 0x0000FFFFFF000000u, 0], 0);
 
         /// <summary>Address for the <see cref="StartDragDrop"/>.</summary>
-        public static Address StartDragDrop { get; } = new("BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkComponentListItemRenderer.StartDragDrop", "E8 ?? ?? ?? ?? 83 FE 04 75 12 ?? ?? ?? ?? ?? ??", [1], [0x04FE8300000000E8u, 0x0000000000001275u], [0xFFFFFF00000000FFu, 0x000000000000FFFFu], (nint)0);
+        public static Address StartDragDrop { get; } = new("BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkComponentListItemRenderer.StartDragDrop", "E8 ?? ?? ?? ?? 83 FE 04 75 12 ?? ?? ?? ?? ?? ??", [1], [0x04FE8300000000E8u, 0x0000000000001275u], [0xFFFFFF00000000FFu, 0x000000000000FFFFu], 0);
     }
 }

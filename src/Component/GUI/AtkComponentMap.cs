@@ -97,15 +97,15 @@ public partial struct AtkComponentMap : ICreatable
     public static class Addresses
     {
         /// <summary>Address for the <see cref="AtkComponentMap.Ctor"/>.</summary>
-        public static Address Ctor { get; } = new("BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkComponentMap.Ctor", "48 89 5C 24 ?? 57 48 83 EC 20 33 FF C7 81 ?? ?? ?? ?? ?? ?? ?? ?? 48 8D 05 ?? ?? ?? ?? ?? ?? ??", [], [0x83485700245C8948u, 0x000081C7FF3320ECu, 0x8D48000000000000u, 0x0000000000000005u], [0xFFFFFF00FFFFFFFFu, 0x0000FFFFFFFFFFFFu, 0xFFFF000000000000u, 0x00000000000000FFu], (nint)0);
+        public static Address Ctor { get; } = new("BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkComponentMap.Ctor", "48 89 5C 24 ?? 57 48 83 EC 20 33 FF C7 81 ?? ?? ?? ?? ?? ?? ?? ?? 48 8D 05 ?? ?? ?? ?? ?? ?? ??", [], [0x83485700245C8948u, 0x000081C7FF3320ECu, 0x8D48000000000000u, 0x0000000000000005u], [0xFFFFFF00FFFFFFFFu, 0x0000FFFFFFFFFFFFu, 0xFFFF000000000000u, 0x00000000000000FFu], 0);
 
         /// <summary>Address for the <see cref="SetMapScale"/>.</summary>
-        public static Address SetMapScale { get; } = new("BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkComponentMap.SetMapScale", "E8 ?? ?? ?? ?? 48 8B 4F ?? 0F 57 D2 ?? ?? ?? ??", [1], [0x4F8B4800000000E8u, 0x00000000D2570F00u], [0xFFFFFF00000000FFu, 0x00000000FFFFFF00u], (nint)0);
+        public static Address SetMapScale { get; } = new("BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkComponentMap.SetMapScale", "E8 ?? ?? ?? ?? 48 8B 4F ?? 0F 57 D2 ?? ?? ?? ??", [1], [0x4F8B4800000000E8u, 0x00000000D2570F00u], [0xFFFFFF00000000FFu, 0x00000000FFFFFF00u], 0);
 
         /// <summary>Address for the <see cref="SetMapOffset"/>.</summary>
-        public static Address SetMapOffset { get; } = new("BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkComponentMap.SetMapOffset", "E8 ?? ?? ?? ?? 48 8B 4F ?? 33 D2 48 8B 89 ?? ??", [1], [0x4F8B4800000000E8u, 0x0000898B48D23300u], [0xFFFFFF00000000FFu, 0x0000FFFFFFFFFF00u], (nint)0);
+        public static Address SetMapOffset { get; } = new("BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkComponentMap.SetMapOffset", "E8 ?? ?? ?? ?? 48 8B 4F ?? 33 D2 48 8B 89 ?? ??", [1], [0x4F8B4800000000E8u, 0x0000898B48D23300u], [0xFFFFFF00000000FFu, 0x0000FFFFFFFFFF00u], 0);
 
         /// <summary>Address for the <see cref="SetMapSize"/>.</summary>
-        public static Address SetMapSize { get; } = new("BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkComponentMap.SetMapSize", "E8 ?? ?? ?? ?? F3 41 0F 10 8E ?? ?? ?? ?? 48 8B CF ?? ?? ?? ?? ?? ?? ??", [1], [0x0F41F300000000E8u, 0x8B48000000008E10u, 0x00000000000000CFu], [0xFFFFFF00000000FFu, 0xFFFF00000000FFFFu, 0x00000000000000FFu], (nint)0);
+        public static Address SetMapSize { get; } = new("BRAVOMEXClientStructs.BRAVOMEX.Component.GUI.AtkComponentMap.SetMapSize", "E8 ?? ?? ?? ?? F3 41 0F 10 8E ?? ?? ?? ?? 48 8B CF ?? ?? ?? ?? ?? ?? ??", [1], [0x0F41F300000000E8u, 0x8B48000000008E10u, 0x00000000000000CFu], [0xFFFFFF00000000FFu, 0xFFFF00000000FFFFu, 0x00000000000000FFu], 0);
     }
 }

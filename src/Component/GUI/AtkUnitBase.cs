@@ -41,7 +41,7 @@ public unsafe partial struct AtkUnitBase
         set
         {
             if (Encoding.UTF8.GetByteCount(value) >= Name.Length)
-                ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
+                ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), Name.Length);
             _name[Encoding.UTF8.GetBytes(value, _name)] = 0;
         }
     }
