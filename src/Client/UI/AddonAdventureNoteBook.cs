@@ -124,21 +124,21 @@ public partial struct AddonAdventureNoteBook
     /// </summary>
     public unsafe bool LoadUldByName(string name, byte a3 = 0, uint a4 = 6)
     {
-        var maxByteCount = Encoding.UTF8.GetByteCount(name);
+        var byteCount = Encoding.UTF8.GetByteCount(name);
         // Names up to 511 UTF-8 bytes go in a 512-byte stack buffer, which leaves one byte for the
         // terminator. Longer names get a heap array of count + 1. A 20-byte name uses the stack
         // buffer with its terminator at index 20, and a 600-byte name gets a 601-byte array with
         // the zero at index 600.
-        Span<byte> seStringBytes = maxByteCount <= 511 ? stackalloc byte[512] : new byte[maxByteCount + 1];
+        Span<byte> buffer = byteCount <= 511 ? stackalloc byte[512] : new byte[byteCount + 1];
 
-        Encoding.UTF8.GetBytes(name.AsSpan(), seStringBytes);
+        Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
         // The terminator goes right after the encoded bytes, so the native side stops reading at
         // the end of the name and not at whatever the buffer holds after it.
-        seStringBytes[maxByteCount] = 0;
+        buffer[byteCount] = 0;
 
         // Pinning keeps a heap-allocated buffer from being moved while native code reads it. The
         // pointer is only valid inside this block.
-        fixed (byte* namePtr = seStringBytes)
+        fixed (byte* namePtr = buffer)
         {
             return LoadUldByName((CStringPointer)namePtr, a3, a4);
         }
@@ -160,13 +160,13 @@ public partial struct AddonAdventureNoteBook
     /// </summary>
     public unsafe bool LoadAddonConfig(short* outWidth, short* outHeight, string name, bool isInitialLoad)
     {
-        var maxByteCount = Encoding.UTF8.GetByteCount(name);
-        Span<byte> seStringBytes = maxByteCount <= 511 ? stackalloc byte[512] : new byte[maxByteCount + 1];
+        var byteCount = Encoding.UTF8.GetByteCount(name);
+        Span<byte> buffer = byteCount <= 511 ? stackalloc byte[512] : new byte[byteCount + 1];
 
-        Encoding.UTF8.GetBytes(name.AsSpan(), seStringBytes);
-        seStringBytes[maxByteCount] = 0;
+        Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
+        buffer[byteCount] = 0;
 
-        fixed (byte* namePtr = seStringBytes)
+        fixed (byte* namePtr = buffer)
         {
             return LoadAddonConfig(outWidth, outHeight, (CStringPointer)namePtr, isInitialLoad);
         }
@@ -189,13 +189,13 @@ public partial struct AddonAdventureNoteBook
     /// </summary>
     public unsafe void SaveAddonConfig(string name, bool a2, bool a3)
     {
-        var maxByteCount = Encoding.UTF8.GetByteCount(name);
-        Span<byte> seStringBytes = maxByteCount <= 511 ? stackalloc byte[512] : new byte[maxByteCount + 1];
+        var byteCount = Encoding.UTF8.GetByteCount(name);
+        Span<byte> buffer = byteCount <= 511 ? stackalloc byte[512] : new byte[byteCount + 1];
 
-        Encoding.UTF8.GetBytes(name.AsSpan(), seStringBytes);
-        seStringBytes[maxByteCount] = 0;
+        Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
+        buffer[byteCount] = 0;
 
-        fixed (byte* namePtr = seStringBytes)
+        fixed (byte* namePtr = buffer)
         {
             SaveAddonConfig((CStringPointer)namePtr, a2, a3);
         }

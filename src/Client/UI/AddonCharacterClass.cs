@@ -140,8 +140,8 @@ public unsafe partial struct AddonCharacterClass
     /// </summary>
     public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6)
     {
-        fixed (byte* n = &name.GetPinnableReference())
-            return LoadUldByName(n, a3, a4);
+        fixed (byte* namePtr = &name.GetPinnableReference())
+            return LoadUldByName(namePtr, a3, a4);
     }
 
     [global::System.Diagnostics.CodeAnalysis.UnscopedRef]

@@ -125,9 +125,9 @@ public unsafe partial struct AddonChatLog
     /// </summary>
     public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6)
     {
-        fixed (byte* n = name)
+        fixed (byte* namePtr = name)
         {
-            return this.LoadUldByName(n, a3, a4);
+            return this.LoadUldByName(namePtr, a3, a4);
         }
     }
 

@@ -296,18 +296,18 @@ public partial struct AddonDtr
     /// <returns>True if the loading succeeded.</returns>
     public unsafe bool LoadUldByName(string name, byte a3 = 0, uint a4 = 6)
     {
-        var bytes = Encoding.UTF8.GetByteCount(name);
+        var byteCount = Encoding.UTF8.GetByteCount(name);
         // A 512-byte stack buffer holds any name of up to 511 UTF-8 bytes plus the closing zero.
-        // Longer names get a heap array of exactly bytes + 1. A 600-byte name, for example, gets a
+        // Longer names get a heap array of exactly byteCount + 1. A 600-byte name, for example, gets a
         // 601-byte array, and index 600 takes the terminator.
-        var charSpan = bytes > 511 ? new Span<byte>(new byte[bytes + 1]) : stackalloc byte[512];
-        Encoding.UTF8.GetBytes(name.AsSpan(), charSpan);
+        var buffer = byteCount > 511 ? new Span<byte>(new byte[byteCount + 1]) : stackalloc byte[512];
+        Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
         // The native side reads the name up to the first zero byte, so the terminator goes right
         // after the encoded bytes. Whatever lies past it in the buffer is never read.
-        charSpan[bytes] = 0;
+        buffer[byteCount] = 0;
         // Pinning keeps a heap-allocated buffer from moving while the native call runs. The
         // pointer is valid only inside this fixed block.
-        fixed (byte* namePtr = &charSpan.GetPinnableReference())
+        fixed (byte* namePtr = &buffer.GetPinnableReference())
         {
             // The call completes before the buffer goes out of scope, so the receiver must not
             // keep this pointer.
@@ -341,14 +341,14 @@ public partial struct AddonDtr
     /// </summary>
     public unsafe bool LoadAddonConfig(short* outWidth, short* outHeight, string name, bool isInitialLoad)
     {
-        var bytes = Encoding.UTF8.GetByteCount(name);
+        var byteCount = Encoding.UTF8.GetByteCount(name);
         // Same sizing as in LoadUldByName: up to 511 bytes stay on the stack, and longer names get
-        // bytes + 1 on the heap.
-        var charSpan = bytes > 511 ? new Span<byte>(new byte[bytes + 1]) : stackalloc byte[512];
-        Encoding.UTF8.GetBytes(name.AsSpan(), charSpan);
+        // byteCount + 1 on the heap.
+        var buffer = byteCount > 511 ? new Span<byte>(new byte[byteCount + 1]) : stackalloc byte[512];
+        Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
         // Without this zero the loader would read past the name into the rest of the buffer.
-        charSpan[bytes] = 0;
-        fixed (byte* namePtr = &charSpan.GetPinnableReference())
+        buffer[byteCount] = 0;
+        fixed (byte* namePtr = &buffer.GetPinnableReference())
         {
             return LoadAddonConfig(outWidth, outHeight, namePtr, isInitialLoad);
         }
@@ -371,13 +371,13 @@ public partial struct AddonDtr
     /// </summary>
     public unsafe void SaveAddonConfig(string name, bool a2, bool a3)
     {
-        var bytes = Encoding.UTF8.GetByteCount(name);
+        var byteCount = Encoding.UTF8.GetByteCount(name);
         // Same buffer rule as above: 511 bytes plus the terminator fit on the stack, otherwise a
         // heap array of bytes + 1 is used.
-        var charSpan = bytes > 511 ? new Span<byte>(new byte[bytes + 1]) : stackalloc byte[512];
-        Encoding.UTF8.GetBytes(name.AsSpan(), charSpan);
-        charSpan[bytes] = 0;
-        fixed (byte* namePtr = &charSpan.GetPinnableReference())
+        var buffer = byteCount > 511 ? new Span<byte>(new byte[byteCount + 1]) : stackalloc byte[512];
+        Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
+        buffer[byteCount] = 0;
+        fixed (byte* namePtr = &buffer.GetPinnableReference())
         {
             SaveAddonConfig(namePtr, a2, a3);
         }

@@ -218,8 +218,8 @@ public unsafe partial struct AddonFlyText
 	/// </summary>
 	public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = (byte)0, uint a4 = 6U)
 	{
-		fixed (byte* a = &name.GetPinnableReference())
-			return LoadUldByName(a, a3, a4);
+		fixed (byte* namePtr = &name.GetPinnableReference())
+			return LoadUldByName(namePtr, a3, a4);
 	}
 
 	/// <summary>

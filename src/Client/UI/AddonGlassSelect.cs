@@ -484,17 +484,17 @@ public unsafe partial struct AddonGlassSelect
     /// </summary>
     public bool LoadUldByName(string name, byte a3 = 0, uint a4 = 6)
     {
-        var charCount = global::System.Text.Encoding.UTF8.GetByteCount(name);
-        Span<byte> buffer = charCount > 511 ? new byte[charCount + 1] : stackalloc byte[512];
+        var byteCount = global::System.Text.Encoding.UTF8.GetByteCount(name);
+        Span<byte> buffer = byteCount > 511 ? new byte[byteCount + 1] : stackalloc byte[512];
         global::System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
         // The terminator goes right after the encoded bytes. The stack buffer is not cleared, so
         // without this line the native reader would run into leftover stack contents.
-        buffer[charCount] = 0;
+        buffer[byteCount] = 0;
         // The buffer is pinned so the heap-array case cannot move while native code holds the
         // pointer.
-        fixed (byte* val = &buffer.GetPinnableReference())
+        fixed (byte* namePtr = &buffer.GetPinnableReference())
         {
-            return LoadUldByName((CStringPointer)val, a3, a4);
+            return LoadUldByName((CStringPointer)namePtr, a3, a4);
         }
     }
 
@@ -516,13 +516,13 @@ public unsafe partial struct AddonGlassSelect
     /// </summary>
     public bool LoadAddonConfig(short* outWidth, short* outHeight, string name, bool isInitialLoad)
     {
-        var charCount = global::System.Text.Encoding.UTF8.GetByteCount(name);
-        Span<byte> buffer = charCount > 511 ? new byte[charCount + 1] : stackalloc byte[512];
+        var byteCount = global::System.Text.Encoding.UTF8.GetByteCount(name);
+        Span<byte> buffer = byteCount > 511 ? new byte[byteCount + 1] : stackalloc byte[512];
         global::System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
-        buffer[charCount] = 0;
-        fixed (byte* val = &buffer.GetPinnableReference())
+        buffer[byteCount] = 0;
+        fixed (byte* namePtr = &buffer.GetPinnableReference())
         {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)val, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)namePtr, isInitialLoad);
         }
     }
 
@@ -542,13 +542,13 @@ public unsafe partial struct AddonGlassSelect
     /// </summary>
     public void SaveAddonConfig(string name, bool a2, bool a3)
     {
-        var charCount = global::System.Text.Encoding.UTF8.GetByteCount(name);
-        Span<byte> buffer = charCount > 511 ? new byte[charCount + 1] : stackalloc byte[512];
+        var byteCount = global::System.Text.Encoding.UTF8.GetByteCount(name);
+        Span<byte> buffer = byteCount > 511 ? new byte[byteCount + 1] : stackalloc byte[512];
         global::System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
-        buffer[charCount] = 0;
-        fixed (byte* val = &buffer.GetPinnableReference())
+        buffer[byteCount] = 0;
+        fixed (byte* namePtr = &buffer.GetPinnableReference())
         {
-            SaveAddonConfig((CStringPointer)val, a2, a3);
+            SaveAddonConfig((CStringPointer)namePtr, a2, a3);
         }
     }
 

@@ -47,7 +47,7 @@ public unsafe partial struct AddonJobHudGFF0 {
     /// <inheritdoc cref="AtkUnitBase.LoadUldByName"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)] public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6) => AddonJobHud.AtkUnitBase.LoadUldByName(name, a3, a4);
     /// <inheritdoc cref="AtkUnitBase.LoadUldByName"/>
-    [MethodImpl(MethodImplOptions.AggressiveInlining)] public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6) { fixed (byte* _ = &name.GetPinnableReference()) return LoadUldByName((byte*) _, a3, a4); }
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6) { fixed (byte* namePtr = &name.GetPinnableReference()) return LoadUldByName(namePtr, a3, a4); }
     /// <inheritdoc cref="AtkUnitBase.SetOpenTransition"/>
     [MethodImpl(MethodImplOptions.AggressiveInlining)] public void SetOpenTransition(float duration, short offsetX, short offsetY, float scale) => AddonJobHud.AtkUnitBase.SetOpenTransition(duration, offsetX, offsetY, scale);
     /// <inheritdoc cref="AtkUnitBase.SetCloseTransition"/>

@@ -358,15 +358,15 @@ public unsafe partial struct AddonJobHudRDB1
 
     public bool LoadUldByName(string name, byte a3 = 0, uint a4 = 6)
     {
-        var max = Encoding.UTF8.GetByteCount(name);
+        var byteCount = Encoding.UTF8.GetByteCount(name);
         // Names up to 511 UTF-8 bytes go into a 512-byte stack buffer, which leaves room for the
-        // terminator. Longer ones get a heap array of exactly max + 1 bytes. For example, a
+        // terminator. Longer ones get a heap array of exactly byteCount + 1 bytes. For example, a
         // 10-byte name uses the stack and a 600-byte name gets a 601-byte array.
-        Span<byte> nameBytes = max <= 512 - 1 ? stackalloc byte[512] : new byte[max + 1];
+        Span<byte> nameBytes = byteCount <= 512 - 1 ? stackalloc byte[512] : new byte[byteCount + 1];
         Encoding.UTF8.GetBytes(name.AsSpan(), nameBytes);
-        // The zero is written explicitly at index max so the native side sees the end of the name
+        // The zero is written explicitly at index byteCount so the native side sees the end of the name
         // whatever the buffer held before.
-        nameBytes[max] = 0;
+        nameBytes[byteCount] = 0;
 
         // The pointer stays valid only inside this block. Pinning is needed for the heap-array
         // case, and the buffer is dropped once the call returns.
@@ -393,12 +393,12 @@ public unsafe partial struct AddonJobHudRDB1
 
     public bool LoadAddonConfig(short* outWidth, short* outHeight, string name, bool isInitialLoad)
     {
-        var max = Encoding.UTF8.GetByteCount(name);
+        var byteCount = Encoding.UTF8.GetByteCount(name);
         // Uses the same 511-byte stack limit and explicit terminator as the string overload of
         // LoadUldByName.
-        Span<byte> nameBytes = max <= 512 - 1 ? stackalloc byte[512] : new byte[max + 1];
+        Span<byte> nameBytes = byteCount <= 512 - 1 ? stackalloc byte[512] : new byte[byteCount + 1];
         Encoding.UTF8.GetBytes(name.AsSpan(), nameBytes);
-        nameBytes[max] = 0;
+        nameBytes[byteCount] = 0;
 
         fixed (byte* nameBytesPtr = &nameBytes.GetPinnableReference())
         {
@@ -416,11 +416,11 @@ public unsafe partial struct AddonJobHudRDB1
 
     public void SaveAddonConfig(string name, bool a2, bool a3)
     {
-        var max = Encoding.UTF8.GetByteCount(name);
+        var byteCount = Encoding.UTF8.GetByteCount(name);
         // Uses the same buffer sizing and terminator rule as the other string overloads.
-        Span<byte> nameBytes = max <= 512 - 1 ? stackalloc byte[512] : new byte[max + 1];
+        Span<byte> nameBytes = byteCount <= 512 - 1 ? stackalloc byte[512] : new byte[byteCount + 1];
         Encoding.UTF8.GetBytes(name.AsSpan(), nameBytes);
-        nameBytes[max] = 0;
+        nameBytes[byteCount] = 0;
 
         fixed (byte* nameBytesPtr = &nameBytes.GetPinnableReference())
         {

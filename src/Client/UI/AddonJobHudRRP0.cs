@@ -8,7 +8,6 @@ using System.Text;
 using BRAVOMEXClientStructs.Interop;
 using InteropGenerator.Runtime;
 using InteropGenerator.Runtime.Attributes;
-using CSUnsafe = System.Runtime.CompilerServices.Unsafe;
 
 namespace BRAVOMEXClientStructs.BRAVOMEX.Client.UI;
 
@@ -341,7 +340,7 @@ public unsafe partial struct AddonJobHudRRP0 {
 
     public string NameString {
         // Decoding stops at the first zero byte, so any bytes stored after it are ignored.
-        get => Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)CSUnsafe.AsPointer(ref AddonJobHud.AtkUnitBase._name[0])));
+        get => Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AddonJobHud.AtkUnitBase._name[0])));
         set {
             // The name buffer is 32 bytes and the last one is reserved for the terminator, so at
             // most 31 UTF-8 bytes are accepted. The limit counts bytes, not characters: 16

@@ -255,8 +255,8 @@ public unsafe partial struct AddonJobHudRRP1
     {
         // Only a pointer is passed on, with no length, so the bytes must already end in a zero
         // byte; none is appended here. An empty span pins to a null pointer.
-        fixed (byte* pple = &name.GetPinnableReference()) 
-            return LoadUldByName((CStringPointer)pple, a3, a4);
+        fixed (byte* namePtr = &name.GetPinnableReference()) 
+            return LoadUldByName((CStringPointer)namePtr, a3, a4);
     }
 
     public bool LoadAddonConfig(short* outWidth, short* outHeight, string name, bool isInitialLoad)
@@ -275,8 +275,8 @@ public unsafe partial struct AddonJobHudRRP1
 
     public bool LoadAddonConfig(short* outWidth, short* outHeight, ReadOnlySpan<byte> name, bool isInitialLoad) {
         // As with LoadUldByName, the span must carry its own terminating zero byte.
-        fixed (byte* pple = &name.GetPinnableReference())
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)pple, isInitialLoad);
+        fixed (byte* namePtr = &name.GetPinnableReference())
+            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)namePtr, isInitialLoad);
     }
 
     public void SaveAddonConfig(string name, bool a2, bool a3)
@@ -296,8 +296,8 @@ public unsafe partial struct AddonJobHudRRP1
     public void SaveAddonConfig(ReadOnlySpan<byte> name, bool a2, bool a3)
     {
         // As with LoadUldByName, the span must carry its own terminating zero byte.
-        fixed (byte* pple = &name.GetPinnableReference())
-            SaveAddonConfig((CStringPointer)pple, a2, a3);
+        fixed (byte* namePtr = &name.GetPinnableReference())
+            SaveAddonConfig((CStringPointer)namePtr, a2, a3);
     }
 
     /// <summary>

@@ -193,9 +193,9 @@ public unsafe partial struct AddonMaterializeDialog
 
         // Pinning keeps a heap-allocated buffer from being moved by the GC while the native call
         // holds its address.
-        fixed (byte* nameBytes = utf8Bytes)
+        fixed (byte* namePtr = utf8Bytes)
         {
-            return LoadUldByName((CStringPointer)nameBytes, a3, a4);
+            return LoadUldByName((CStringPointer)namePtr, a3, a4);
         }
     }
 
@@ -207,9 +207,9 @@ public unsafe partial struct AddonMaterializeDialog
     /// </summary>
     public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6)
     {
-        fixed (byte* nameBytes = name)
+        fixed (byte* namePtr = name)
         {
-            return LoadUldByName((CStringPointer)nameBytes, a3, a4);
+            return LoadUldByName((CStringPointer)namePtr, a3, a4);
         }
     }
 
@@ -232,9 +232,9 @@ public unsafe partial struct AddonMaterializeDialog
         Encoding.UTF8.GetBytes(name.AsSpan(), utf8Bytes);
         utf8Bytes[utf8Length] = 0;
 
-        fixed (byte* nameBytes = utf8Bytes)
+        fixed (byte* namePtr = utf8Bytes)
         {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)nameBytes, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)namePtr, isInitialLoad);
         }
     }
 
@@ -243,9 +243,9 @@ public unsafe partial struct AddonMaterializeDialog
     /// </summary>
     public bool LoadAddonConfig(short* outWidth, short* outHeight, ReadOnlySpan<byte> name, bool isInitialLoad)
     {
-        fixed (byte* nameBytes = name)
+        fixed (byte* namePtr = name)
         {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)nameBytes, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)namePtr, isInitialLoad);
         }
     }
 
@@ -267,9 +267,9 @@ public unsafe partial struct AddonMaterializeDialog
         Encoding.UTF8.GetBytes(name.AsSpan(), utf8Bytes);
         utf8Bytes[utf8Length] = 0;
 
-        fixed (byte* nameBytes = utf8Bytes)
+        fixed (byte* namePtr = utf8Bytes)
         {
-            SaveAddonConfig((CStringPointer)nameBytes, a2, a3);
+            SaveAddonConfig((CStringPointer)namePtr, a2, a3);
         }
     }
 
@@ -278,9 +278,9 @@ public unsafe partial struct AddonMaterializeDialog
     /// </summary>
     public void SaveAddonConfig(ReadOnlySpan<byte> name, bool a2, bool a3)
     {
-        fixed (byte* nameBytes = name)
+        fixed (byte* namePtr = name)
         {
-            SaveAddonConfig((CStringPointer)nameBytes, a2, a3);
+            SaveAddonConfig((CStringPointer)namePtr, a2, a3);
         }
     }
 
@@ -306,9 +306,9 @@ public unsafe partial struct AddonMaterializeDialog
         get
         {
             // Reads up to the first zero byte in the name buffer.
-            fixed (byte* nameBytes = Name)
+            fixed (byte* namePtr = Name)
             {
-                return Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated(nameBytes));
+                return Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated(namePtr));
             }
         }
 

@@ -217,11 +217,11 @@ public unsafe partial struct AddonMiragePrismPrismBox
         scoped Span<byte> buffer;
         // This is the UTF-8 byte count without the terminator, so the buffer needs one byte more
         // than this.
-        var bufferLength = Encoding.UTF8.GetByteCount(name);
+        var byteCount = Encoding.UTF8.GetByteCount(name);
         // Up to 511 bytes leaves room for the zero terminator in the 512-byte stack buffer. For
         // example, a 511-byte name ends with its terminator at index 511, while a 512-byte name
         // goes to a 513-byte heap array.
-        if (bufferLength <= 511)
+        if (byteCount <= 511)
         {
             // stackalloc is faster than allocation
             Span<byte> stackBuffer = stackalloc byte[512];
@@ -232,14 +232,14 @@ public unsafe partial struct AddonMiragePrismPrismBox
         else
         {
             // Buffer is too big, fallback to allocation
-            buffer = new byte[bufferLength + 1];
+            buffer = new byte[byteCount + 1];
         }
-        // Only the first bufferLength bytes are written here. The return value is dropped because
+        // Only the first byteCount bytes are written here. The return value is dropped because
         // it equals the count already known.
         _ = Encoding.UTF8.GetBytes(name, buffer);
         // The native side reads up to the first zero byte, so this terminator bounds the name. A
         // string containing a NUL character is cut short at that point.
-        buffer[bufferLength] = 0;
+        buffer[byteCount] = 0;
         // Pinning stops the garbage collector from moving a heap buffer during the native call.
         // For stack memory it has no effect.
         fixed (byte* pName = &MemoryMarshal.GetReference(buffer))
@@ -264,8 +264,8 @@ public unsafe partial struct AddonMiragePrismPrismBox
         // Same buffer rule as the string overload of LoadUldByName: names up to 511 UTF-8 bytes
         // use the stack, and longer ones use a heap array one byte longer.
         scoped Span<byte> buffer;
-        var bufferLength = Encoding.UTF8.GetByteCount(name);
-        if (bufferLength <= 511)
+        var byteCount = Encoding.UTF8.GetByteCount(name);
+        if (byteCount <= 511)
         {
             // stackalloc is faster than allocation
             Span<byte> stackBuffer = stackalloc byte[512];
@@ -274,12 +274,12 @@ public unsafe partial struct AddonMiragePrismPrismBox
         else
         {
             // Buffer is too big, fallback to allocation
-            buffer = new byte[bufferLength + 1];
+            buffer = new byte[byteCount + 1];
         }
-        // Writes exactly bufferLength bytes, leaving the next index for the terminator.
+        // Writes exactly byteCount bytes, leaving the next index for the terminator.
         _ = Encoding.UTF8.GetBytes(name, buffer);
         // The native config lookup reads the name up to this zero byte.
-        buffer[bufferLength] = 0;
+        buffer[byteCount] = 0;
         // Pins a heap buffer while the pointer is in native hands.
         fixed (byte* pName = &MemoryMarshal.GetReference(buffer))
             return LoadAddonConfig(outWidth, outHeight, (CStringPointer)pName, isInitialLoad);
@@ -302,8 +302,8 @@ public unsafe partial struct AddonMiragePrismPrismBox
         // Same buffer rule as the other string overloads: names up to 511 UTF-8 bytes use the
         // stack, and longer ones use a heap array one byte longer.
         scoped Span<byte> buffer;
-        var bufferLength = Encoding.UTF8.GetByteCount(name);
-        if (bufferLength <= 511)
+        var byteCount = Encoding.UTF8.GetByteCount(name);
+        if (byteCount <= 511)
         {
             // stackalloc is faster than allocation
             Span<byte> stackBuffer = stackalloc byte[512];
@@ -312,12 +312,12 @@ public unsafe partial struct AddonMiragePrismPrismBox
         else
         {
             // Buffer is too big, fallback to allocation
-            buffer = new byte[bufferLength + 1];
+            buffer = new byte[byteCount + 1];
         }
-        // Writes exactly bufferLength bytes, leaving the next index for the terminator.
+        // Writes exactly byteCount bytes, leaving the next index for the terminator.
         _ = Encoding.UTF8.GetBytes(name, buffer);
         // The native save reads the name up to this zero byte.
-        buffer[bufferLength] = 0;
+        buffer[byteCount] = 0;
         // Pins a heap buffer while the pointer is in native hands.
         fixed (byte* pName = &MemoryMarshal.GetReference(buffer))
             SaveAddonConfig((CStringPointer)pName, a2, a3);

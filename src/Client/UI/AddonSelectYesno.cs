@@ -477,23 +477,23 @@ public unsafe partial struct AddonSelectYesno
         // GetByteCount throws ArgumentNullException for a null string, so a null name never
         // reaches the native call. The count is taken first because it decides both the kind of
         // buffer and where the terminator goes.
-        var name_byteCount = Encoding.UTF8.GetByteCount(name);
+        var byteCount = Encoding.UTF8.GetByteCount(name);
         // Names under 512 UTF-8 bytes use a fixed 512-byte stack buffer, so even the largest such
         // name (511 bytes) leaves index 511 free for the terminator. Longer names get a heap array
         // one byte longer than the name: a 600-byte name gets a 601-byte array with the terminator
         // at index 600.
-        Span<byte> name_stackSpan = (uint)name_byteCount < 512 ? stackalloc byte[512] : new byte[name_byteCount + 1];
+        Span<byte> buffer = (uint)byteCount < 512 ? stackalloc byte[512] : new byte[byteCount + 1];
         // Pinning stops the heap array from moving while its address is in use by the native call.
         // For the stack buffer it only yields the pointer.
-        fixed (byte* name_ptr = name_stackSpan)
+        fixed (byte* namePtr = buffer)
         {
-            _ = Encoding.UTF8.GetBytes(name.AsSpan(), name_stackSpan);
+            _ = Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
             // GetBytes adds no terminator, so a zero is written right after the encoded bytes
             // because the native side reads the name as a C string. For "ab" the bytes land at
             // indexes 0 and 1 and the zero at index 2.
-            name_stackSpan[name_byteCount] = 0;
+            buffer[byteCount] = 0;
             // The pointer is valid only inside the fixed block, so the call has to stay in here.
-            return LoadUldByName((CStringPointer)name_ptr, a3, a4);
+            return LoadUldByName((CStringPointer)namePtr, a3, a4);
         }
     }
 
@@ -513,17 +513,17 @@ public unsafe partial struct AddonSelectYesno
     {
         // This uses the same buffer rule as the string overload of LoadUldByName. Names under 512
         // bytes go in the 512-byte stack buffer, and longer ones in a heap array of byteCount + 1.
-        var name_byteCount = Encoding.UTF8.GetByteCount(name);
-        Span<byte> name_stackSpan = (uint)name_byteCount < 512 ? stackalloc byte[512] : new byte[name_byteCount + 1];
-        fixed (byte* name_ptr = name_stackSpan)
+        var byteCount = Encoding.UTF8.GetByteCount(name);
+        Span<byte> buffer = (uint)byteCount < 512 ? stackalloc byte[512] : new byte[byteCount + 1];
+        fixed (byte* namePtr = buffer)
         {
-            _ = Encoding.UTF8.GetBytes(name.AsSpan(), name_stackSpan);
+            _ = Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
             // GetBytes never appends a terminator, so the native side relies on this zero to find
             // the end of the name.
-            name_stackSpan[name_byteCount] = 0;
+            buffer[byteCount] = 0;
             // outWidth and outHeight are passed through untouched. This overload only converts the
             // name.
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)name_ptr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)namePtr, isInitialLoad);
         }
     }
 
@@ -543,16 +543,16 @@ public unsafe partial struct AddonSelectYesno
     {
         // This uses the same buffer rule as the other string overloads: a 512-byte stack buffer
         // below 512 bytes, otherwise a heap array one byte longer than the name.
-        var name_byteCount = Encoding.UTF8.GetByteCount(name);
-        Span<byte> name_stackSpan = (uint)name_byteCount < 512 ? stackalloc byte[512] : new byte[name_byteCount + 1];
-        fixed (byte* name_ptr = name_stackSpan)
+        var byteCount = Encoding.UTF8.GetByteCount(name);
+        Span<byte> buffer = (uint)byteCount < 512 ? stackalloc byte[512] : new byte[byteCount + 1];
+        fixed (byte* namePtr = buffer)
         {
-            _ = Encoding.UTF8.GetBytes(name.AsSpan(), name_stackSpan);
+            _ = Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
             // The terminator is written explicitly because the encoded bytes do not include one.
-            name_stackSpan[name_byteCount] = 0;
+            buffer[byteCount] = 0;
             // The call stays inside the fixed block so the heap buffer, if one was allocated,
             // cannot move while it is in use.
-            SaveAddonConfig((CStringPointer)name_ptr, a2, a3);
+            SaveAddonConfig((CStringPointer)namePtr, a2, a3);
         }
     }
 

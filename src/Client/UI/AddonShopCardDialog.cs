@@ -249,31 +249,30 @@ public unsafe partial struct AddonShopCardDialog
 
     public bool LoadUldByName(string name, byte a3 = 0, uint a4 = 6)
     {
-        Span<byte> arg_0;
-        int num = Encoding.UTF8.GetByteCount(name);
+        Span<byte> buffer;
+        int byteCount = Encoding.UTF8.GetByteCount(name);
         // The 511 limit leaves one byte of the 512-byte stack buffer for the terminator. Longer
-        // names get a heap array of exactly num + 1 bytes, so a 600-byte name uses 601.
-        if (num <= 511)
+        // names get a heap array of exactly byteCount + 1 bytes, so a 600-byte name uses 601.
+        if (byteCount <= 511)
         {
-            Span<byte> span = stackalloc byte[512];
-            arg_0 = span;
+            Span<byte> stackBuffer = stackalloc byte[512];
+            buffer = stackBuffer;
         }
         else
         {
-            arg_0 = new byte[num + 1];
+            buffer = new byte[byteCount + 1];
         }
 
-        Span<byte> span2 = arg_0;
-        Encoding.UTF8.GetBytes(name.AsSpan(), span2);
-        // Index num is the first byte after the encoded text, so a 5-byte name ends with a zero at
+        Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
+        // Index byteCount is the first byte after the encoded text, so a 5-byte name ends with a zero at
         // index 5. The terminator is written here rather than relying on the buffer's prior
         // contents.
-        span2[num] = 0;
-        fixed (byte* value = &span2.GetPinnableReference())
+        buffer[byteCount] = 0;
+        fixed (byte* namePtr = &buffer.GetPinnableReference())
         {
             // The pointer is valid only inside this fixed block, so the native call has to stay
             // within it.
-            return LoadUldByName((CStringPointer)value, a3, a4);
+            return LoadUldByName((CStringPointer)namePtr, a3, a4);
         }
     }
 
@@ -287,69 +286,67 @@ public unsafe partial struct AddonShopCardDialog
         // Pins the span so its address cannot move while the pointer overload runs. An empty span
         // yields a null pointer. No terminator is appended here; the bytes go through exactly as
         // given.
-        fixed (byte* value = &name.GetPinnableReference())
+        fixed (byte* namePtr = &name.GetPinnableReference())
         {
-            return LoadUldByName((CStringPointer)value, a3, a4);
+            return LoadUldByName((CStringPointer)namePtr, a3, a4);
         }
     }
 
     public bool LoadAddonConfig(short* outWidth, short* outHeight, string name, bool isInitialLoad)
     {
-        Span<byte> arg_0;
-        int num = Encoding.UTF8.GetByteCount(name);
+        Span<byte> buffer;
+        int byteCount = Encoding.UTF8.GetByteCount(name);
         // Same 511/512 split as LoadUldByName, with the spare byte reserved for the terminator
         // written below.
-        if (num <= 511)
+        if (byteCount <= 511)
         {
-            Span<byte> span = stackalloc byte[512];
-            arg_0 = span;
+            Span<byte> stackBuffer = stackalloc byte[512];
+            buffer = stackBuffer;
         }
         else
         {
-            arg_0 = new byte[num + 1];
+            buffer = new byte[byteCount + 1];
         }
 
-        Span<byte> span2 = arg_0;
-        Encoding.UTF8.GetBytes(name.AsSpan(), span2);
+        Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
         // Terminates right after the encoded bytes, so a 5-byte name gets its zero at index 5.
-        span2[num] = 0;
-        fixed (byte* value = &span2.GetPinnableReference())
+        buffer[byteCount] = 0;
+        fixed (byte* namePtr = &buffer.GetPinnableReference())
         {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)value, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)namePtr, isInitialLoad);
         }
     }
 
     public bool LoadAddonConfig(short* outWidth, short* outHeight, ReadOnlySpan<byte> name, bool isInitialLoad)
     {
         // The caller must supply the terminating zero. An empty span becomes a null pointer.
-        fixed (byte* value = &name.GetPinnableReference())
+        fixed (byte* namePtr = &name.GetPinnableReference())
         {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)value, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)namePtr, isInitialLoad);
         }
     }
 
     public void SaveAddonConfig(string name, bool a2, bool a3)
     {
-        Span<byte> arg_0;
-        int num = Encoding.UTF8.GetByteCount(name);
+        Span<byte> buffer;
+        int byteCount = Encoding.UTF8.GetByteCount(name);
         // Same 511/512 split, with room kept for the terminator.
-        if (num <= 511)
+        if (byteCount <= 511)
         {
-            Span<byte> span = stackalloc byte[512];
-            arg_0 = span;
+            Span<byte> stackBuffer = stackalloc byte[512];
+            buffer = stackBuffer;
         }
         else
         {
-            arg_0 = new byte[num + 1];
+            buffer = new byte[byteCount + 1];
         }
 
-        Span<byte> span2 = arg_0;
-        Encoding.UTF8.GetBytes(name.AsSpan(), span2);
+        Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
         // Terminates right after the encoded bytes, whichever buffer was chosen.
-        span2[num] = 0;
-        fixed (byte* value = &span2.GetPinnableReference())
+        buffer[byteCount] = 0;
+        fixed (byte* namePtr = &buffer.GetPinnableReference())
         {
-            SaveAddonConfig((CStringPointer)value, a2, a3);
+            SaveAddonConfig((CStringPointer)namePtr, a2, a3);
         }
     }
 
@@ -357,9 +354,9 @@ public unsafe partial struct AddonShopCardDialog
     {
         // Passed as is, so the bytes must already be null-terminated. An empty span becomes a null
         // pointer.
-        fixed (byte* value = &name.GetPinnableReference())
+        fixed (byte* namePtr = &name.GetPinnableReference())
         {
-            SaveAddonConfig((CStringPointer)value, a2, a3);
+            SaveAddonConfig((CStringPointer)namePtr, a2, a3);
         }
     }
 

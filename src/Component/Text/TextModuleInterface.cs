@@ -23,19 +23,19 @@ public unsafe partial struct TextModuleInterface {
     /// </summary>
     public unsafe int EncodeMacro(string input, Utf8String* output) {
         // The native API expects a null terminated string, so we need to ensure that the input ends with a null character
-        var maxByteCount = Encoding.UTF8.GetByteCount(input);
+        var byteCount = Encoding.UTF8.GetByteCount(input);
         // Up to 511 bytes fit the 512-byte stack buffer with room for the terminator. For example,
         // 511 bytes put the null at index 511. Longer input gets a heap array one byte larger than
         // the encoded text.
-        Span<byte> serString = maxByteCount <= 511 ? stackalloc byte[512] : new byte[maxByteCount + 1];
-        // This writes exactly maxByteCount bytes, so the terminator index below is the first byte
+        Span<byte> buffer = byteCount <= 511 ? stackalloc byte[512] : new byte[byteCount + 1];
+        // This writes exactly byteCount bytes, so the terminator index below is the first byte
         // after the text.
-        Encoding.UTF8.GetBytes(input.AsSpan(), serString);
-        serString[maxByteCount] = (byte)'\0'; // Ensure null termination
+        Encoding.UTF8.GetBytes(input.AsSpan(), buffer);
+        buffer[byteCount] = (byte)'\0'; // Ensure null termination
         // The heap array must stay pinned while native code reads it. The pointer is valid only
         // inside this statement.
-        fixed (byte* serStringPtr = &serString.GetPinnableReference())
-            return EncodeMacro(serStringPtr, output);
+        fixed (byte* inputPtr = &buffer.GetPinnableReference())
+            return EncodeMacro(inputPtr, output);
     }
 
     /// <summary>
@@ -44,8 +44,8 @@ public unsafe partial struct TextModuleInterface {
     public unsafe int EncodeMacro(ReadOnlySpan<byte> input, Utf8String* output) {
         // Nothing is appended here, so the caller's bytes must already end with a null byte. An
         // empty span pins as a null pointer.
-        fixed (byte* serStringPtr = &input.GetPinnableReference())
-            return EncodeMacro(serStringPtr, output);
+        fixed (byte* inputPtr = &input.GetPinnableReference())
+            return EncodeMacro(inputPtr, output);
     }
 
     [MemberFunction("E8 ?? ?? ?? ?? F6 87 ?? ?? ?? ?? ?? 0F 84 ?? ?? ?? ?? 48 8B 40 08")]
@@ -58,12 +58,12 @@ public unsafe partial struct TextModuleInterface {
     /// </summary>
     public unsafe Utf8String* ProcessMacroCode(Utf8String* output, string input) {
         // The native API expects a null terminated string, so we need to ensure that the input ends with a null character
-        var maxByteCount = Encoding.UTF8.GetByteCount(input);
-        Span<byte> serString = maxByteCount <= 511 ? stackalloc byte[512] : new byte[maxByteCount + 1];
-        Encoding.UTF8.GetBytes(input.AsSpan(), serString);
-        serString[maxByteCount] = (byte)'\0'; // Ensure null termination
-        fixed (byte* serStringPtr = &serString.GetPinnableReference())
-            return ProcessMacroCode(output, serStringPtr);
+        var byteCount = Encoding.UTF8.GetByteCount(input);
+        Span<byte> buffer = byteCount <= 511 ? stackalloc byte[512] : new byte[byteCount + 1];
+        Encoding.UTF8.GetBytes(input.AsSpan(), buffer);
+        buffer[byteCount] = (byte)'\0'; // Ensure null termination
+        fixed (byte* inputPtr = &buffer.GetPinnableReference())
+            return ProcessMacroCode(output, inputPtr);
     }
 
     /// <summary>
@@ -72,8 +72,8 @@ public unsafe partial struct TextModuleInterface {
     public unsafe Utf8String* ProcessMacroCode(Utf8String* output, ReadOnlySpan<byte> input) {
         // As with EncodeMacro, the span must already be null-terminated. An empty span passes a
         // null pointer.
-        fixed (byte* serStringPtr = &input.GetPinnableReference())
-            return ProcessMacroCode(output, serStringPtr);
+        fixed (byte* inputPtr = &input.GetPinnableReference())
+            return ProcessMacroCode(output, inputPtr);
     }
 
     public static class Addresses {
