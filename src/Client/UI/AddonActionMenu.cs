@@ -201,7 +201,7 @@ public unsafe partial struct AddonActionMenu
         // this block, so the callee must not keep it after returning.
         fixed (byte* ptr = &MemoryMarshal.GetReference(span))
         {
-            return this.LoadUldByName((CStringPointer)ptr, a3, a4);
+            return this.LoadUldByName(ptr, a3, a4);
         }
     }
 
@@ -213,7 +213,7 @@ public unsafe partial struct AddonActionMenu
     {
         fixed (byte* ptr = &MemoryMarshal.GetReference(name))
         {
-            return this.LoadUldByName((CStringPointer)ptr, a3, a4);
+            return this.LoadUldByName(ptr, a3, a4);
         }
     }
 
@@ -229,7 +229,7 @@ public unsafe partial struct AddonActionMenu
         span[byteCount] = 0;
         fixed (byte* ptr = &MemoryMarshal.GetReference(span))
         {
-            return this.LoadAddonConfig(outWidth, outHeight, (CStringPointer)ptr, isInitialLoad);
+            return this.LoadAddonConfig(outWidth, outHeight, ptr, isInitialLoad);
         }
     }
 
@@ -241,7 +241,7 @@ public unsafe partial struct AddonActionMenu
     {
         fixed (byte* ptr = &MemoryMarshal.GetReference(name))
         {
-            return this.LoadAddonConfig(outWidth, outHeight, (CStringPointer)ptr, isInitialLoad);
+            return this.LoadAddonConfig(outWidth, outHeight, ptr, isInitialLoad);
         }
     }
 
@@ -257,7 +257,7 @@ public unsafe partial struct AddonActionMenu
         span[byteCount] = 0;
         fixed (byte* ptr = &MemoryMarshal.GetReference(span))
         {
-            this.SaveAddonConfig((CStringPointer)ptr, a2, a3);
+            this.SaveAddonConfig(ptr, a2, a3);
         }
     }
 
@@ -268,7 +268,7 @@ public unsafe partial struct AddonActionMenu
     {
         fixed (byte* ptr = &MemoryMarshal.GetReference(name))
         {
-            this.SaveAddonConfig((CStringPointer)ptr, a2, a3);
+            this.SaveAddonConfig(ptr, a2, a3);
         }
     }
 

@@ -140,7 +140,7 @@ public partial struct AddonAdventureNoteBook
         // pointer is only valid inside this block.
         fixed (byte* namePtr = buffer)
         {
-            return LoadUldByName((CStringPointer)namePtr, a3, a4);
+            return LoadUldByName(namePtr, a3, a4);
         }
     }
 
@@ -150,7 +150,7 @@ public partial struct AddonAdventureNoteBook
         // empty span pins to a null pointer, and that pointer is passed on unchanged.
         fixed (byte* namePtr = name)
         {
-            return LoadUldByName((CStringPointer)namePtr, a3, a4);
+            return LoadUldByName(namePtr, a3, a4);
         }
     }
 
@@ -168,7 +168,7 @@ public partial struct AddonAdventureNoteBook
 
         fixed (byte* namePtr = buffer)
         {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)namePtr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, namePtr, isInitialLoad);
         }
     }
 
@@ -179,7 +179,7 @@ public partial struct AddonAdventureNoteBook
     {
         fixed (byte* namePtr = name)
         {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)namePtr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, namePtr, isInitialLoad);
         }
     }
 
@@ -197,7 +197,7 @@ public partial struct AddonAdventureNoteBook
 
         fixed (byte* namePtr = buffer)
         {
-            SaveAddonConfig((CStringPointer)namePtr, a2, a3);
+            SaveAddonConfig(namePtr, a2, a3);
         }
     }
 
@@ -208,7 +208,7 @@ public partial struct AddonAdventureNoteBook
     {
         fixed (byte* namePtr = name)
         {
-            SaveAddonConfig((CStringPointer)namePtr, a2, a3);
+            SaveAddonConfig(namePtr, a2, a3);
         }
     }
 
@@ -219,7 +219,7 @@ public partial struct AddonAdventureNoteBook
     /// anything over 31 bytes. The limit counts UTF-8 bytes, not characters: 11 three-byte
     /// characters make 33 bytes and throw. The getter reads up to the first zero byte.
     /// </summary>
-    public unsafe string NameString { get => Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0]))); set { var maxLength = Encoding.UTF8.GetByteCount(value); if (maxLength > 31) ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32); AtkUnitBase._name[Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name)] = 0; } }
+    public unsafe string NameString { get => Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0]))); set { if (Encoding.UTF8.GetByteCount(value) > 31) ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32); AtkUnitBase._name[Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name)] = 0; } }
     /// <summary>
     /// This is a view over the base window's fixed pointer array. Empty slots read as null
     /// pointers.

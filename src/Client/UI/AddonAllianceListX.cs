@@ -420,7 +420,7 @@ public unsafe partial struct AddonAllianceListX
         // pointer is only valid inside this block.
         fixed (byte* bufferPtr = &buffer.GetPinnableReference())
         {
-            return LoadUldByName((CStringPointer)bufferPtr, a3, a4);
+            return LoadUldByName(bufferPtr, a3, a4);
         }
     }
 
@@ -430,7 +430,7 @@ public unsafe partial struct AddonAllianceListX
         // with a zero byte. An empty span pins as a null pointer.
         fixed (byte* namePtr = &name.GetPinnableReference())
         {
-            return LoadUldByName((CStringPointer)namePtr, a3, a4);
+            return LoadUldByName(namePtr, a3, a4);
         }
     }
 
@@ -450,7 +450,7 @@ public unsafe partial struct AddonAllianceListX
         buffer[byteCount] = 0;
         fixed (byte* bufferPtr = &buffer.GetPinnableReference())
         {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)bufferPtr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, bufferPtr, isInitialLoad);
         }
     }
 
@@ -460,7 +460,7 @@ public unsafe partial struct AddonAllianceListX
         // own zero terminator.
         fixed (byte* namePtr = &name.GetPinnableReference())
         {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)namePtr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, namePtr, isInitialLoad);
         }
     }
 
@@ -480,7 +480,7 @@ public unsafe partial struct AddonAllianceListX
         buffer[byteCount] = 0;
         fixed (byte* bufferPtr = &buffer.GetPinnableReference())
         {
-            SaveAddonConfig((CStringPointer)bufferPtr, a2, a3);
+            SaveAddonConfig(bufferPtr, a2, a3);
         }
     }
 
@@ -490,7 +490,7 @@ public unsafe partial struct AddonAllianceListX
         // zero-terminated.
         fixed (byte* namePtr = &name.GetPinnableReference())
         {
-            SaveAddonConfig((CStringPointer)namePtr, a2, a3);
+            SaveAddonConfig(namePtr, a2, a3);
         }
     }
 

@@ -277,10 +277,9 @@ public unsafe partial struct AddonChatLogPanel {
         // terminator.
         get => Encoding.UTF8.GetString(MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)Unsafe.AsPointer(ref AtkUnitBase._name[0])));
         set {
-            var count = Encoding.UTF8.GetByteCount(value);
             // The limit is 31 bytes so that index 31 stays free for the terminator. A 31-byte name
             // fits exactly; a 32-byte one throws before any byte is written.
-            if (count > 31)
+            if (Encoding.UTF8.GetByteCount(value) > 31)
                 ThrowHelper.ThrowStringSizeTooLarge("NameString", 32);
 
             AtkUnitBase._name[Encoding.UTF8.GetBytes(value.AsSpan(), AtkUnitBase._name)] = 0;

@@ -264,7 +264,7 @@ public unsafe partial struct AddonFishGuide2
         // Pins the buffer so a heap-allocated array cannot move while the native call holds its
         // address.
         fixed (byte* ptr = buffer)
-            return LoadUldByName((CStringPointer)ptr, a3, a4);
+            return LoadUldByName(ptr, a3, a4);
     }
 
     /// <summary>
@@ -275,7 +275,7 @@ public unsafe partial struct AddonFishGuide2
     {
         // No terminator is added here, so the bytes must already include a trailing zero.
         fixed (byte* ptr = name)
-            return LoadUldByName((CStringPointer)ptr, a3, a4);
+            return LoadUldByName(ptr, a3, a4);
     }
 
     public bool LoadAddonConfig(short* outWidth, short* outHeight, string name, bool isInitialLoad)
@@ -287,7 +287,7 @@ public unsafe partial struct AddonFishGuide2
         Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
         buffer[byteCount] = 0;
         fixed (byte* ptr = buffer)
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)ptr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, ptr, isInitialLoad);
     }
 
     public bool LoadAddonConfig(short* outWidth, short* outHeight, ReadOnlySpan<byte> name, bool isInitialLoad)
@@ -295,7 +295,7 @@ public unsafe partial struct AddonFishGuide2
         // As with the span overload of LoadUldByName, the bytes must already include a trailing
         // zero.
         fixed (byte* ptr = name)
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)ptr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, ptr, isInitialLoad);
     }
 
     public void SaveAddonConfig(string name, bool a2, bool a3)
@@ -307,7 +307,7 @@ public unsafe partial struct AddonFishGuide2
         Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
         buffer[byteCount] = 0;
         fixed (byte* ptr = buffer)
-            SaveAddonConfig((CStringPointer)ptr, a2, a3);
+            SaveAddonConfig(ptr, a2, a3);
     }
 
     public void SaveAddonConfig(ReadOnlySpan<byte> name, bool a2, bool a3)
@@ -315,7 +315,7 @@ public unsafe partial struct AddonFishGuide2
         // As with the span overload of LoadUldByName, the bytes must already include a trailing
         // zero.
         fixed (byte* ptr = name)
-            SaveAddonConfig((CStringPointer)ptr, a2, a3);
+            SaveAddonConfig(ptr, a2, a3);
     }
 
     /// <summary>

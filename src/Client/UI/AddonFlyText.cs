@@ -30,13 +30,13 @@ public unsafe partial struct AddonFlyText
 		{
 			// The pattern opens with the E8 call opcode, so a match lands on a call site that
 			// refers to the function, not on the function's first byte.
-			AddFlyText = new InteropGenerator.Runtime.Address("BRAVOMEXClientStructs.BRAVOMEX.Client.UI.AddonFlyText.AddFlyText", "E8 ?? ?? ?? ?? FF C7 41 D1 C7 ?? ?? ?? ?? ?? ??", new ushort[]{1}, new ulong[]{4740037508295819496, 51153}, new ulong[]{18446742974197924095, 65535}, (nint)0);
+			AddFlyText = new InteropGenerator.Runtime.Address("BRAVOMEXClientStructs.BRAVOMEX.Client.UI.AddonFlyText.AddFlyText", "E8 ?? ?? ?? ?? FF C7 41 D1 C7 ?? ?? ?? ?? ?? ??", new ushort[]{1}, new ulong[]{4740037508295819496, 51153}, new ulong[]{18446742974197924095, 65535}, 0);
 			// This also opens on a call. The bytes after it test the returned pointer and read
 			// through it, which narrows the match to one call site.
-			CreateFlyText = new InteropGenerator.Runtime.Address("BRAVOMEXClientStructs.BRAVOMEX.Client.UI.AddonFlyText.CreateFlyText", "E8 ?? ?? ?? ?? 48 8B F8 48 85 C0 0F 84 ?? ?? ?? ?? 48 8B 18 ?? ?? ?? ??", new ushort[]{1}, new ulong[]{17909487508006109416, 567199958344, 411781120}, new ulong[]{18446742974197924095, 1099511627775, 4294967040}, (nint)0);
+			CreateFlyText = new InteropGenerator.Runtime.Address("BRAVOMEXClientStructs.BRAVOMEX.Client.UI.AddonFlyText.CreateFlyText", "E8 ?? ?? ?? ?? 48 8B F8 48 85 C0 0F 84 ?? ?? ?? ?? 48 8B 18 ?? ?? ?? ??", new ushort[]{1}, new ulong[]{17909487508006109416, 567199958344, 411781120}, new ulong[]{18446742974197924095, 1099511627775, 4294967040}, 0);
 			// This is the VirtualTable attribute's pattern on the struct plus four trailing
 			// wildcards, with the same 3. Keep the two in step when either is edited.
-			StaticVirtualTable = new InteropGenerator.Runtime.Address("BRAVOMEXClientStructs.BRAVOMEX.Client.UI.AddonFlyText.StaticVirtualTable", "48 8D 05 ?? ?? ?? ?? 48 8D 8F ?? ?? ?? ?? 48 89 07 48 89 AF ?? ?? ?? ??", new ushort[]{3}, new ulong[]{5188146770731175240, 9892156581519331213, 2945009671}, new ulong[]{18374686479688400895, 18446462598732906495, 4294967295}, (nint)0);
+			StaticVirtualTable = new InteropGenerator.Runtime.Address("BRAVOMEXClientStructs.BRAVOMEX.Client.UI.AddonFlyText.StaticVirtualTable", "48 8D 05 ?? ?? ?? ?? 48 8D 8F ?? ?? ?? ?? 48 89 07 48 89 AF ?? ?? ?? ??", new ushort[]{3}, new ulong[]{5188146770731175240, 9892156581519331213, 2945009671}, new ulong[]{18374686479688400895, 18446462598732906495, 4294967295}, 0);
 		}
 	}
 
@@ -153,7 +153,7 @@ public unsafe partial struct AddonFlyText
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
-	public bool LoadUldByName(byte* name, byte a3 = (byte)0, uint a4 = 6U)
+	public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6U)
 	{
 		return AtkUnitBase.LoadUldByName(name, a3, a4);
 	}
@@ -216,7 +216,7 @@ public unsafe partial struct AddonFlyText
 	/// Pins the span only for the duration of the native call. An empty span pins to a null
 	/// pointer, which is passed on as is.
 	/// </summary>
-	public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = (byte)0, uint a4 = 6U)
+	public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6U)
 	{
 		fixed (byte* namePtr = &name.GetPinnableReference())
 			return LoadUldByName(namePtr, a3, a4);

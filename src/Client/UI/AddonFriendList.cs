@@ -125,7 +125,7 @@ public unsafe partial struct AddonFriendList
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
-	public bool LoadUldByName(byte* name, byte a3 = (byte)0, uint a4 = 6U)
+	public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6U)
 	{
 		return AtkUnitBase.LoadUldByName(name, a3, a4);
 	}
@@ -187,7 +187,7 @@ public unsafe partial struct AddonFriendList
 	/// <summary>
 	/// The span stays pinned only while the native call runs. An empty span becomes a null pointer.
 	/// </summary>
-	public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = (byte)0, uint a4 = 6U)
+	public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6U)
 	{
 		fixed (byte* namePtr = &name.GetPinnableReference())
 			return LoadUldByName(namePtr, a3, a4);

@@ -100,7 +100,7 @@ public unsafe partial struct AddonGearSetList
         // it. A heap-allocated buffer could otherwise move under the collector.
         fixed (byte* nameBytesPtr = &nameBytes.GetPinnableReference())
         {
-            return LoadUldByName((CStringPointer)nameBytesPtr, a3, a4);
+            return LoadUldByName(nameBytesPtr, a3, a4);
         }
     }
     /// <summary>
@@ -113,7 +113,7 @@ public unsafe partial struct AddonGearSetList
         // pins to a null reference and passes a null pointer.
         fixed (byte* namePtr = &name.GetPinnableReference())
         {
-            return LoadUldByName((CStringPointer)namePtr, a3, a4);
+            return LoadUldByName(namePtr, a3, a4);
         }
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -149,7 +149,7 @@ public unsafe partial struct AddonGearSetList
         // native side reads it.
         fixed (byte* nameBytesPtr = &nameBytes.GetPinnableReference())
         {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)nameBytesPtr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, nameBytesPtr, isInitialLoad);
         }
     }
     public bool LoadAddonConfig(short* outWidth, short* outHeight, ReadOnlySpan<byte> name, bool isInitialLoad)
@@ -158,7 +158,7 @@ public unsafe partial struct AddonGearSetList
         // becomes a null pointer.
         fixed (byte* namePtr = &name.GetPinnableReference())
         {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)namePtr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, namePtr, isInitialLoad);
         }
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -173,7 +173,7 @@ public unsafe partial struct AddonGearSetList
         nameBytes[nameByteCount] = 0;
         fixed (byte* nameBytesPtr = &nameBytes.GetPinnableReference())
         {
-            SaveAddonConfig((CStringPointer)nameBytesPtr, a2, a3);
+            SaveAddonConfig(nameBytesPtr, a2, a3);
         }
     }
     public void SaveAddonConfig(ReadOnlySpan<byte> name, bool a2, bool a3)
@@ -181,7 +181,7 @@ public unsafe partial struct AddonGearSetList
         // The caller supplies the terminating zero byte; an empty span becomes a null pointer.
         fixed (byte* namePtr = &name.GetPinnableReference())
         {
-            SaveAddonConfig((CStringPointer)namePtr, a2, a3);
+            SaveAddonConfig(namePtr, a2, a3);
         }
     }
     /// <summary>

@@ -494,7 +494,7 @@ public unsafe partial struct AddonGlassSelect
         // pointer.
         fixed (byte* namePtr = &buffer.GetPinnableReference())
         {
-            return LoadUldByName((CStringPointer)namePtr, a3, a4);
+            return LoadUldByName(namePtr, a3, a4);
         }
     }
 
@@ -506,7 +506,7 @@ public unsafe partial struct AddonGlassSelect
     {
         fixed (byte* namePtr = &name.GetPinnableReference())
         {
-            return LoadUldByName((CStringPointer)namePtr, a3, a4);
+            return LoadUldByName(namePtr, a3, a4);
         }
     }
 
@@ -522,7 +522,7 @@ public unsafe partial struct AddonGlassSelect
         buffer[byteCount] = 0;
         fixed (byte* namePtr = &buffer.GetPinnableReference())
         {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)namePtr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, namePtr, isInitialLoad);
         }
     }
 
@@ -533,7 +533,7 @@ public unsafe partial struct AddonGlassSelect
     {
         fixed (byte* namePtr = &name.GetPinnableReference())
         {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)namePtr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, namePtr, isInitialLoad);
         }
     }
 
@@ -548,7 +548,7 @@ public unsafe partial struct AddonGlassSelect
         buffer[byteCount] = 0;
         fixed (byte* namePtr = &buffer.GetPinnableReference())
         {
-            SaveAddonConfig((CStringPointer)namePtr, a2, a3);
+            SaveAddonConfig(namePtr, a2, a3);
         }
     }
 
@@ -559,7 +559,7 @@ public unsafe partial struct AddonGlassSelect
     {
         fixed (byte* namePtr = &name.GetPinnableReference())
         {
-            SaveAddonConfig((CStringPointer)namePtr, a2, a3);
+            SaveAddonConfig(namePtr, a2, a3);
         }
     }
 

@@ -252,7 +252,7 @@ public unsafe partial struct AddonGuildLeve {
         // case, the bytes past it are never read as part of the name.
         span[byteCount] = 0;
         fixed (byte* ptr = span) {
-            return LoadUldByName((CStringPointer)ptr, a3, a4);
+            return LoadUldByName(ptr, a3, a4);
         }
     }
 
@@ -262,7 +262,7 @@ public unsafe partial struct AddonGuildLeve {
     /// </summary>
     public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6) {
         fixed (byte* ptr = name) {
-            return LoadUldByName((CStringPointer)ptr, a3, a4);
+            return LoadUldByName(ptr, a3, a4);
         }
     }
 
@@ -276,7 +276,7 @@ public unsafe partial struct AddonGuildLeve {
         Encoding.UTF8.GetBytes(name.AsSpan(), span);
         span[byteCount] = 0;
         fixed (byte* ptr = span) {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)ptr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, ptr, isInitialLoad);
         }
     }
 
@@ -285,7 +285,7 @@ public unsafe partial struct AddonGuildLeve {
     /// </summary>
     public bool LoadAddonConfig(short* outWidth, short* outHeight, ReadOnlySpan<byte> name, bool isInitialLoad) {
         fixed (byte* ptr = name) {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)ptr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, ptr, isInitialLoad);
         }
     }
 
@@ -298,7 +298,7 @@ public unsafe partial struct AddonGuildLeve {
         Encoding.UTF8.GetBytes(name.AsSpan(), span);
         span[byteCount] = 0;
         fixed (byte* ptr = span) {
-            SaveAddonConfig((CStringPointer)ptr, a2, a3);
+            SaveAddonConfig(ptr, a2, a3);
         }
     }
 
@@ -307,7 +307,7 @@ public unsafe partial struct AddonGuildLeve {
     /// </summary>
     public void SaveAddonConfig(ReadOnlySpan<byte> name, bool a2, bool a3) {
         fixed (byte* ptr = name) {
-            SaveAddonConfig((CStringPointer)ptr, a2, a3);
+            SaveAddonConfig(ptr, a2, a3);
         }
     }
 

@@ -177,7 +177,7 @@ public unsafe partial struct AddonHudLayoutScreen
         // The pointer is pinned only for this call, so the native code must not keep it after
         // returning.
         fixed (byte* ptr = buffer)
-            return LoadUldByName((CStringPointer)ptr, a3, a4);
+            return LoadUldByName(ptr, a3, a4);
     }
 
     public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6)
@@ -185,7 +185,7 @@ public unsafe partial struct AddonHudLayoutScreen
         // No copy or terminator is added. The span must already end in a zero byte. An empty span
         // pins to a null pointer.
         fixed (byte* ptr = name)
-            return LoadUldByName((CStringPointer)ptr, a3, a4);
+            return LoadUldByName(ptr, a3, a4);
     }
 
     public bool LoadAddonConfig(short* outWidth, short* outHeight, string name, bool isInitialLoad)
@@ -197,14 +197,14 @@ public unsafe partial struct AddonHudLayoutScreen
         Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
         buffer[byteCount] = 0;
         fixed (byte* ptr = buffer)
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)ptr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, ptr, isInitialLoad);
     }
 
     public bool LoadAddonConfig(short* outWidth, short* outHeight, ReadOnlySpan<byte> name, bool isInitialLoad)
     {
         // The caller supplies the terminating zero. The span is passed through unchanged.
         fixed (byte* ptr = name)
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)ptr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, ptr, isInitialLoad);
     }
 
     public void SaveAddonConfig(string name, bool a2, bool a3)
@@ -216,14 +216,14 @@ public unsafe partial struct AddonHudLayoutScreen
         Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
         buffer[byteCount] = 0;
         fixed (byte* ptr = buffer)
-            SaveAddonConfig((CStringPointer)ptr, a2, a3);
+            SaveAddonConfig(ptr, a2, a3);
     }
 
     public void SaveAddonConfig(ReadOnlySpan<byte> name, bool a2, bool a3)
     {
         // The span must include its terminating zero, since it is handed over as-is.
         fixed (byte* ptr = name)
-            SaveAddonConfig((CStringPointer)ptr, a2, a3);
+            SaveAddonConfig(ptr, a2, a3);
     }
 
     /// <summary>

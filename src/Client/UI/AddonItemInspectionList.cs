@@ -202,7 +202,7 @@ public unsafe partial struct AddonItemInspectionList
         // Pinning keeps a heap-allocated buffer from being moved while the native call holds the
         // pointer. Stack memory never moves, so pinning changes nothing in that case.
         fixed (byte* ptr = &span.GetPinnableReference())
-            return LoadUldByName((CStringPointer)ptr, a3, a4);
+            return LoadUldByName(ptr, a3, a4);
     }
 
     /// <summary>
@@ -214,7 +214,7 @@ public unsafe partial struct AddonItemInspectionList
         // No terminator is added here, so the bytes must be followed by a zero, either inside the
         // span or just past its end. An empty span pins to a null pointer.
         fixed (byte* ptr = &name.GetPinnableReference())
-            return LoadUldByName((CStringPointer)ptr, a3, a4);
+            return LoadUldByName(ptr, a3, a4);
     }
 
     public bool LoadAddonConfig(short* outWidth, short* outHeight, string name, bool isInitialLoad)
@@ -229,7 +229,7 @@ public unsafe partial struct AddonItemInspectionList
         global::System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), span);
         span[byteCount] = 0;
         fixed (byte* ptr = &span.GetPinnableReference())
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)ptr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, ptr, isInitialLoad);
     }
 
     public bool LoadAddonConfig(short* outWidth, short* outHeight, ReadOnlySpan<byte> name, bool isInitialLoad)
@@ -237,7 +237,7 @@ public unsafe partial struct AddonItemInspectionList
         // The name is passed as-is, so the caller must supply zero-terminated bytes. An empty span
         // yields a null pointer.
         fixed (byte* ptr = &name.GetPinnableReference())
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)ptr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, ptr, isInitialLoad);
     }
 
     public void SaveAddonConfig(string name, bool a2, bool a3)
@@ -252,14 +252,14 @@ public unsafe partial struct AddonItemInspectionList
         global::System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), span);
         span[byteCount] = 0;
         fixed (byte* ptr = &span.GetPinnableReference())
-            SaveAddonConfig((CStringPointer)ptr, a2, a3);
+            SaveAddonConfig(ptr, a2, a3);
     }
 
     public void SaveAddonConfig(ReadOnlySpan<byte> name, bool a2, bool a3)
     {
         // No terminator is appended, so the span must already be followed by a zero byte.
         fixed (byte* ptr = &name.GetPinnableReference())
-            SaveAddonConfig((CStringPointer)ptr, a2, a3);
+            SaveAddonConfig(ptr, a2, a3);
     }
 
     /// <summary>

@@ -179,7 +179,7 @@ public unsafe partial struct AddonJobHudGFF1
         // pointer is valid only inside this block.
         fixed (byte* nameBytes = &sBuffer.GetPinnableReference())
         {
-            return LoadUldByName((CStringPointer)nameBytes, a3, a4);
+            return LoadUldByName(nameBytes, a3, a4);
         }
     }
 
@@ -189,7 +189,7 @@ public unsafe partial struct AddonJobHudGFF1
         // pins to a null pointer.
         fixed (byte* namePtr = &name.GetPinnableReference())
         {
-            return LoadUldByName((CStringPointer)namePtr, a3, a4);
+            return LoadUldByName(namePtr, a3, a4);
         }
     }
 
@@ -206,7 +206,7 @@ public unsafe partial struct AddonJobHudGFF1
 
         fixed (byte* nameBytes = &sBuffer.GetPinnableReference())
         {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)nameBytes, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, nameBytes, isInitialLoad);
         }
     }
 
@@ -215,7 +215,7 @@ public unsafe partial struct AddonJobHudGFF1
         // As with LoadUldByName, the span is passed as is and must carry its own zero terminator.
         fixed (byte* namePtr = &name.GetPinnableReference())
         {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)namePtr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, namePtr, isInitialLoad);
         }
     }
 
@@ -231,7 +231,7 @@ public unsafe partial struct AddonJobHudGFF1
 
         fixed (byte* nameBytes = &sBuffer.GetPinnableReference())
         {
-            SaveAddonConfig((CStringPointer)nameBytes, a2, a3);
+            SaveAddonConfig(nameBytes, a2, a3);
         }
     }
 
@@ -240,7 +240,7 @@ public unsafe partial struct AddonJobHudGFF1
         // The span is passed unchanged, so it must already end in a zero byte.
         fixed (byte* namePtr = &name.GetPinnableReference())
         {
-            SaveAddonConfig((CStringPointer)namePtr, a2, a3);
+            SaveAddonConfig(namePtr, a2, a3);
         }
     }
 

@@ -443,7 +443,7 @@ public unsafe partial struct AddonJobHudMCH0
         // pointer is only valid for the duration of this call and must not be kept by the callee's
         // caller.
         fixed (byte* ptr = &span.GetPinnableReference())
-            return LoadUldByName((CStringPointer)ptr, a3, a4);
+            return LoadUldByName(ptr, a3, a4);
     }
 
     /// <param name="name">The name of the UI element to load assets for.</param>
@@ -457,7 +457,7 @@ public unsafe partial struct AddonJobHudMCH0
         // inside the memory the pointer reaches. For an empty span, GetPinnableReference yields a
         // null reference, so a null pointer is passed on.
         fixed (byte* ptr = &name.GetPinnableReference())
-            return LoadUldByName((CStringPointer)ptr, a3, a4);
+            return LoadUldByName(ptr, a3, a4);
     }
 
     /// <summary>
@@ -477,7 +477,7 @@ public unsafe partial struct AddonJobHudMCH0
         Encoding.UTF8.GetBytes(name, span);
         span[byteCount] = 0;
         fixed (byte* ptr = &span.GetPinnableReference())
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)ptr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, ptr, isInitialLoad);
     }
 
     /// <summary>
@@ -492,7 +492,7 @@ public unsafe partial struct AddonJobHudMCH0
         // Same rule as the other byte-span overloads: the bytes go through unchanged, so they must
         // already be zero-terminated, and an empty span passes a null pointer.
         fixed (byte* ptr = &name.GetPinnableReference())
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)ptr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, ptr, isInitialLoad);
     }
 
     /// <summary>
@@ -509,7 +509,7 @@ public unsafe partial struct AddonJobHudMCH0
         Encoding.UTF8.GetBytes(name, span);
         span[byteCount] = 0;
         fixed (byte* ptr = &span.GetPinnableReference())
-            SaveAddonConfig((CStringPointer)ptr, a2, a3);
+            SaveAddonConfig(ptr, a2, a3);
     }
 
     /// <summary>
@@ -522,7 +522,7 @@ public unsafe partial struct AddonJobHudMCH0
         // The bytes are passed through unchanged, so the caller supplies the terminating zero, and
         // an empty span becomes a null pointer.
         fixed (byte* ptr = &name.GetPinnableReference())
-            SaveAddonConfig((CStringPointer)ptr, a2, a3);
+            SaveAddonConfig(ptr, a2, a3);
     }
 
     /// <summary>
@@ -546,7 +546,7 @@ public unsafe partial struct AddonJobHudMCH0
             // anything is written, so an oversized value leaves the current name intact.
             if (Encoding.UTF8.GetByteCount(value) > 31)
                 ThrowHelper.ThrowStringSizeTooLarge("NameString", 32);
-            var written = Encoding.UTF8.GetBytes(value, (Span<byte>)AddonJobHud.AtkUnitBase._name);
+            var written = Encoding.UTF8.GetBytes(value, AddonJobHud.AtkUnitBase._name);
             // Only one terminator is written, right after the new bytes. Any bytes from a longer
             // previous name stay in the buffer past it but are not read. For example, a 9-byte
             // name puts bytes at 0..8 and the zero at index 8 + 1 = 9.

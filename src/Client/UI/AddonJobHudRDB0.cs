@@ -58,7 +58,7 @@ public unsafe partial struct AddonJobHudRDB0
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void FireCallback(uint valueCount, AtkValue* values, bool close = false)
     {
-        AddonJobHud.AtkUnitBase.FireCallback((uint)valueCount, values, close);
+        AddonJobHud.AtkUnitBase.FireCallback(valueCount, values, close);
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void UpdateCollisionNodeList(bool clearFocus)
@@ -72,7 +72,7 @@ public unsafe partial struct AddonJobHudRDB0
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public bool SetFocusNode(AtkResNode* node, bool a3 = false, uint a4 = 0)
     {
-        return AddonJobHud.AtkUnitBase.SetFocusNode((AtkResNode*)node, a3, (uint)a4);
+        return AddonJobHud.AtkUnitBase.SetFocusNode(node, a3, a4);
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SubscribeAtkArrayData(byte arrayType, byte arrayIndex)
@@ -91,17 +91,17 @@ public unsafe partial struct AddonJobHudRDB0
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public bool LoadUldByName(byte* name, byte a3 = 0, uint a4 = 6)
     {
-        return AddonJobHud.AtkUnitBase.LoadUldByName(name, (byte)a3, (uint)a4);
+        return AddonJobHud.AtkUnitBase.LoadUldByName(name, a3, a4);
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SetOpenTransition(float duration, short offsetX, short offsetY, float scale)
     {
-        AddonJobHud.AtkUnitBase.SetOpenTransition((float)duration, (short)offsetX, (short)offsetY, (float)scale);
+        AddonJobHud.AtkUnitBase.SetOpenTransition(duration, offsetX, offsetY, scale);
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SetCloseTransition(float duration, short offsetX, short offsetY, float scale)
     {
-        AddonJobHud.AtkUnitBase.SetCloseTransition((float)duration, (short)offsetX, (short)offsetY, (float)scale);
+        AddonJobHud.AtkUnitBase.SetCloseTransition(duration, offsetX, offsetY, scale);
     }
     /// <summary>
     /// valueCount should not exceed the number of AtkValue entries that values points to, because
@@ -110,7 +110,7 @@ public unsafe partial struct AddonJobHudRDB0
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public bool SetAtkValues(uint valueCount, AtkValue* values)
     {
-        return AddonJobHud.AtkUnitBase.SetAtkValues((uint)valueCount, (AtkValue*)values);
+        return AddonJobHud.AtkUnitBase.SetAtkValues(valueCount, values);
     }
     /// <summary>
     /// Both deltas are passed by pointer, so the base call may read and write the caller's shorts.
@@ -118,17 +118,17 @@ public unsafe partial struct AddonJobHudRDB0
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public bool MoveDelta(short* xDelta, short* yDelta)
     {
-        return AddonJobHud.AtkUnitBase.MoveDelta((short*)xDelta, (short*)yDelta);
+        return AddonJobHud.AtkUnitBase.MoveDelta(xDelta, yDelta);
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public bool ContainsNode(AtkResNode* node)
     {
-        return AddonJobHud.AtkUnitBase.ContainsNode((AtkResNode*)node);
+        return AddonJobHud.AtkUnitBase.ContainsNode(node);
     }
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public AtkComponentNode* GetComponentNodeById(uint nodeId)
     {
-        return AddonJobHud.AtkUnitBase.GetComponentNodeById((uint)nodeId);
+        return AddonJobHud.AtkUnitBase.GetComponentNodeById(nodeId);
     }
     /// <summary>
     /// DepthLayer is read fresh on every access, and nothing is cached in this struct.

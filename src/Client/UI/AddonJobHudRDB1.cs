@@ -372,7 +372,7 @@ public unsafe partial struct AddonJobHudRDB1
         // case, and the buffer is dropped once the call returns.
         fixed (byte* nameBytesPtr = &nameBytes.GetPinnableReference())
         {
-            return LoadUldByName((CStringPointer)nameBytesPtr, a3, a4);
+            return LoadUldByName(nameBytesPtr, a3, a4);
         }
     }
 
@@ -387,7 +387,7 @@ public unsafe partial struct AddonJobHudRDB1
         fixed (byte* namePtr = &name.GetPinnableReference())
         {
             // This calls the pointer overload, so the defaults and behaviour match it.
-            return LoadUldByName((CStringPointer)namePtr, a3, a4);
+            return LoadUldByName(namePtr, a3, a4);
         }
     }
 
@@ -402,7 +402,7 @@ public unsafe partial struct AddonJobHudRDB1
 
         fixed (byte* nameBytesPtr = &nameBytes.GetPinnableReference())
         {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)nameBytesPtr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, nameBytesPtr, isInitialLoad);
         }
     }
 
@@ -410,7 +410,7 @@ public unsafe partial struct AddonJobHudRDB1
     {
         fixed (byte* namePtr = &name.GetPinnableReference())
         {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)namePtr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, namePtr, isInitialLoad);
         }
     }
 
@@ -424,7 +424,7 @@ public unsafe partial struct AddonJobHudRDB1
 
         fixed (byte* nameBytesPtr = &nameBytes.GetPinnableReference())
         {
-            SaveAddonConfig((CStringPointer)nameBytesPtr, a2, a3);
+            SaveAddonConfig(nameBytesPtr, a2, a3);
         }
     }
 
@@ -432,7 +432,7 @@ public unsafe partial struct AddonJobHudRDB1
     {
         fixed (byte* namePtr = &name.GetPinnableReference())
         {
-            SaveAddonConfig((CStringPointer)namePtr, a2, a3);
+            SaveAddonConfig(namePtr, a2, a3);
         }
     }
 

@@ -287,7 +287,7 @@ public unsafe partial struct AddonJobHudRRP0 {
         // Pinning keeps the heap array from moving while the native side reads through the
         // pointer. The stack buffer cannot move anyway.
         fixed (byte* ptr = &span.GetPinnableReference()) {
-            return LoadUldByName((CStringPointer)ptr, a3, a4);
+            return LoadUldByName(ptr, a3, a4);
         }
     }
 
@@ -295,7 +295,7 @@ public unsafe partial struct AddonJobHudRRP0 {
         // Only a pointer is passed on, so the span must already end with a zero byte; no
         // terminator is added here. An empty span pins to a null pointer.
         fixed (byte* ptr = &name.GetPinnableReference()) {
-            return LoadUldByName((CStringPointer)ptr, a3, a4);
+            return LoadUldByName(ptr, a3, a4);
         }
     }
 
@@ -306,14 +306,14 @@ public unsafe partial struct AddonJobHudRRP0 {
         Encoding.UTF8.GetBytes(name, span);
         span[count] = 0;
         fixed (byte* ptr = &span.GetPinnableReference()) {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)ptr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, ptr, isInitialLoad);
         }
     }
 
     public bool LoadAddonConfig(short* outWidth, short* outHeight, ReadOnlySpan<byte> name, bool isInitialLoad) {
         // As with LoadUldByName, the bytes must already carry their own zero terminator.
         fixed (byte* ptr = &name.GetPinnableReference()) {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)ptr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, ptr, isInitialLoad);
         }
     }
 
@@ -324,14 +324,14 @@ public unsafe partial struct AddonJobHudRRP0 {
         Encoding.UTF8.GetBytes(name, span);
         span[count] = 0;
         fixed (byte* ptr = &span.GetPinnableReference()) {
-            SaveAddonConfig((CStringPointer)ptr, a2, a3);
+            SaveAddonConfig(ptr, a2, a3);
         }
     }
 
     public void SaveAddonConfig(ReadOnlySpan<byte> name, bool a2, bool a3) {
         // As with LoadUldByName, the bytes must already carry their own zero terminator.
         fixed (byte* ptr = &name.GetPinnableReference()) {
-            SaveAddonConfig((CStringPointer)ptr, a2, a3);
+            SaveAddonConfig(ptr, a2, a3);
         }
     }
 
@@ -346,7 +346,7 @@ public unsafe partial struct AddonJobHudRRP0 {
             // most 31 UTF-8 bytes are accepted. The limit counts bytes, not characters: 16
             // two-byte characters make 32 bytes and throw.
             if (Encoding.UTF8.GetByteCount(value) > (32 - 1)) ThrowHelper.ThrowStringSizeTooLarge("NameString", 32);
-            AddonJobHud.AtkUnitBase._name[Encoding.UTF8.GetBytes(value, (Span<byte>)AddonJobHud.AtkUnitBase._name)] = 0;
+            AddonJobHud.AtkUnitBase._name[Encoding.UTF8.GetBytes(value, AddonJobHud.AtkUnitBase._name)] = 0;
         }
     }
 

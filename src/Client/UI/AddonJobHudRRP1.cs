@@ -248,7 +248,7 @@ public unsafe partial struct AddonJobHudRRP1
         // Pinning covers the heap-array case; the stack buffer needs no pinning, but going through
         // the span keeps one path for both.
         fixed (byte* pBytes = &bytes.GetPinnableReference())
-            return LoadUldByName((CStringPointer)pBytes, a3, a4);
+            return LoadUldByName(pBytes, a3, a4);
     }
 
     public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6)
@@ -256,7 +256,7 @@ public unsafe partial struct AddonJobHudRRP1
         // Only a pointer is passed on, with no length, so the bytes must already end in a zero
         // byte; none is appended here. An empty span pins to a null pointer.
         fixed (byte* namePtr = &name.GetPinnableReference()) 
-            return LoadUldByName((CStringPointer)namePtr, a3, a4);
+            return LoadUldByName(namePtr, a3, a4);
     }
 
     public bool LoadAddonConfig(short* outWidth, short* outHeight, string name, bool isInitialLoad)
@@ -270,13 +270,13 @@ public unsafe partial struct AddonJobHudRRP1
         bytes[byteCount] = 0; // null terminate
 
         fixed (byte* pBytes = &bytes.GetPinnableReference()) 
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)pBytes, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, pBytes, isInitialLoad);
     }
 
     public bool LoadAddonConfig(short* outWidth, short* outHeight, ReadOnlySpan<byte> name, bool isInitialLoad) {
         // As with LoadUldByName, the span must carry its own terminating zero byte.
         fixed (byte* namePtr = &name.GetPinnableReference())
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)namePtr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, namePtr, isInitialLoad);
     }
 
     public void SaveAddonConfig(string name, bool a2, bool a3)
@@ -290,14 +290,14 @@ public unsafe partial struct AddonJobHudRRP1
         bytes[byteCount] = 0; // null terminate
 
         fixed (byte* pBytes = &bytes.GetPinnableReference()) 
-            SaveAddonConfig((CStringPointer)pBytes, a2, a3);
+            SaveAddonConfig(pBytes, a2, a3);
     }
 
     public void SaveAddonConfig(ReadOnlySpan<byte> name, bool a2, bool a3)
     {
         // As with LoadUldByName, the span must carry its own terminating zero byte.
         fixed (byte* namePtr = &name.GetPinnableReference())
-            SaveAddonConfig((CStringPointer)namePtr, a2, a3);
+            SaveAddonConfig(namePtr, a2, a3);
     }
 
     /// <summary>

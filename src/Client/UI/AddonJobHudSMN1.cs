@@ -232,7 +232,7 @@ public unsafe partial struct AddonJobHudSMN1 {
         // Pinning stops a heap array from moving while the native call reads it. The pointer is
         // only valid inside this block.
         fixed (byte* raw = &span.GetPinnableReference()) {
-            return LoadUldByName((CStringPointer)raw, a3, a4);
+            return LoadUldByName(raw, a3, a4);
         }
     }
 
@@ -242,7 +242,7 @@ public unsafe partial struct AddonJobHudSMN1 {
     /// </summary>
     public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0x0, uint a4 = 0x6) {
         fixed (byte* raw = &name.GetPinnableReference()) {
-            return LoadUldByName((CStringPointer)raw, a3, a4);
+            return LoadUldByName(raw, a3, a4);
         }
     }
 
@@ -256,7 +256,7 @@ public unsafe partial struct AddonJobHudSMN1 {
         Encoding.UTF8.GetBytes(name.AsSpan(), span);
         span[byteLength] = 0;
         fixed (byte* raw = &span.GetPinnableReference()) {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)raw, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, raw, isInitialLoad);
         }
     }
 
@@ -266,7 +266,7 @@ public unsafe partial struct AddonJobHudSMN1 {
     /// </summary>
     public bool LoadAddonConfig(short* outWidth, short* outHeight, ReadOnlySpan<byte> name, bool isInitialLoad) {
         fixed (byte* raw = &name.GetPinnableReference()) {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)raw, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, raw, isInitialLoad);
         }
     }
 
@@ -280,7 +280,7 @@ public unsafe partial struct AddonJobHudSMN1 {
         Encoding.UTF8.GetBytes(name.AsSpan(), span);
         span[byteLength] = 0;
         fixed (byte* raw = &span.GetPinnableReference()) {
-            SaveAddonConfig((CStringPointer)raw, a2, a3);
+            SaveAddonConfig(raw, a2, a3);
         }
     }
 
@@ -290,7 +290,7 @@ public unsafe partial struct AddonJobHudSMN1 {
     /// </summary>
     public void SaveAddonConfig(ReadOnlySpan<byte> name, bool a2, bool a3) {
         fixed (byte* raw = &name.GetPinnableReference()) {
-            SaveAddonConfig((CStringPointer)raw, a2, a3);
+            SaveAddonConfig(raw, a2, a3);
         }
     }
 

@@ -66,7 +66,7 @@ public unsafe partial struct AddonJournalDetail {
         // The pointer is valid only inside this block, because the buffer is pinned for the call
         // alone.
         fixed (byte* pName = &MemoryMarshal.GetReference(span)) {
-            return LoadUldByName((CStringPointer)pName, a3, a4);
+            return LoadUldByName(pName, a3, a4);
         }
     }
 
@@ -78,7 +78,7 @@ public unsafe partial struct AddonJournalDetail {
         // The span is pinned only for this call, so the callee must not keep the pointer. An empty
         // span pins as a null pointer.
         fixed (byte* pName = name) {
-            return LoadUldByName((CStringPointer)pName, a3, a4);
+            return LoadUldByName(pName, a3, a4);
         }
     }
 
@@ -93,7 +93,7 @@ public unsafe partial struct AddonJournalDetail {
         span[byteLength] = 0;
 
         fixed (byte* pName = &MemoryMarshal.GetReference(span)) {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)pName, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, pName, isInitialLoad);
         }
     }
 
@@ -102,7 +102,7 @@ public unsafe partial struct AddonJournalDetail {
     /// </summary>
     public bool LoadAddonConfig(short* outWidth, short* outHeight, ReadOnlySpan<byte> name, bool isInitialLoad) {
         fixed (byte* pName = name) {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)pName, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, pName, isInitialLoad);
         }
     }
 
@@ -116,7 +116,7 @@ public unsafe partial struct AddonJournalDetail {
         span[byteLength] = 0;
 
         fixed (byte* pName = &MemoryMarshal.GetReference(span)) {
-            SaveAddonConfig((CStringPointer)pName, a2, a3);
+            SaveAddonConfig(pName, a2, a3);
         }
     }
 
@@ -125,7 +125,7 @@ public unsafe partial struct AddonJournalDetail {
     /// </summary>
     public void SaveAddonConfig(ReadOnlySpan<byte> name, bool a2, bool a3) {
         fixed (byte* pName = name) {
-            SaveAddonConfig((CStringPointer)pName, a2, a3);
+            SaveAddonConfig(pName, a2, a3);
         }
     }
 

@@ -169,7 +169,7 @@ public unsafe partial struct AddonMacro {
         // The buffer always has at least one byte, so the pinned pointer is never null, even for
         // an empty name.
         fixed (byte* namePtr = &MemoryMarshal.GetReference(nameBytes)) {
-            return LoadUldByName((CStringPointer)namePtr, a3, a4);
+            return LoadUldByName(namePtr, a3, a4);
         }
     }
     
@@ -182,7 +182,7 @@ public unsafe partial struct AddonMacro {
         // No terminator is added here, so the span must already end with a zero byte. An empty
         // span pins to a null pointer.
         fixed (byte* pName = name) {
-            return LoadUldByName((CStringPointer)pName, a3, a4);
+            return LoadUldByName(pName, a3, a4);
         }
     }
     
@@ -333,7 +333,7 @@ public unsafe partial struct AddonMacro {
         Encoding.UTF8.GetBytes(name, nameBytes);
         nameBytes[byteCount] = 0;
         fixed (byte* namePtr = &MemoryMarshal.GetReference(nameBytes)) {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)namePtr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, namePtr, isInitialLoad);
         }
     }
     
@@ -342,7 +342,7 @@ public unsafe partial struct AddonMacro {
     /// </summary>
     public unsafe Boolean LoadAddonConfig(Int16* outWidth, Int16* outHeight, ReadOnlySpan<byte> name, Boolean isInitialLoad) {
         fixed (byte* pName = name) {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)pName, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, pName, isInitialLoad);
         }
     }
     
@@ -361,7 +361,7 @@ public unsafe partial struct AddonMacro {
         Encoding.UTF8.GetBytes(name, nameBytes);
         nameBytes[byteCount] = 0;
         fixed (byte* namePtr = &MemoryMarshal.GetReference(nameBytes)) {
-            SaveAddonConfig((CStringPointer)namePtr, a2, a3);
+            SaveAddonConfig(namePtr, a2, a3);
         }
     }
     
@@ -371,7 +371,7 @@ public unsafe partial struct AddonMacro {
     /// </summary>
     public unsafe void SaveAddonConfig(ReadOnlySpan<byte> name, Boolean a2, Boolean a3) {
         fixed (byte* pName = name) {
-            SaveAddonConfig((CStringPointer)pName, a2, a3);
+            SaveAddonConfig(pName, a2, a3);
         }
     }
     

@@ -176,8 +176,7 @@ public unsafe partial struct AddonMaterializeDialog
         // 511 bytes puts the zero at index 511, the last slot.
         if (utf8Length <= 511)
         {
-            Span<byte> stackSpan = stackalloc byte[512];
-            utf8Bytes = stackSpan;
+            utf8Bytes = stackalloc byte[512];
         }
         else
         {
@@ -195,7 +194,7 @@ public unsafe partial struct AddonMaterializeDialog
         // holds its address.
         fixed (byte* namePtr = utf8Bytes)
         {
-            return LoadUldByName((CStringPointer)namePtr, a3, a4);
+            return LoadUldByName(namePtr, a3, a4);
         }
     }
 
@@ -209,7 +208,7 @@ public unsafe partial struct AddonMaterializeDialog
     {
         fixed (byte* namePtr = name)
         {
-            return LoadUldByName((CStringPointer)namePtr, a3, a4);
+            return LoadUldByName(namePtr, a3, a4);
         }
     }
 
@@ -221,8 +220,7 @@ public unsafe partial struct AddonMaterializeDialog
         scoped Span<byte> utf8Bytes;
         if (utf8Length <= 511)
         {
-            Span<byte> stackSpan = stackalloc byte[512];
-            utf8Bytes = stackSpan;
+            utf8Bytes = stackalloc byte[512];
         }
         else
         {
@@ -234,7 +232,7 @@ public unsafe partial struct AddonMaterializeDialog
 
         fixed (byte* namePtr = utf8Bytes)
         {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)namePtr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, namePtr, isInitialLoad);
         }
     }
 
@@ -245,7 +243,7 @@ public unsafe partial struct AddonMaterializeDialog
     {
         fixed (byte* namePtr = name)
         {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)namePtr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, namePtr, isInitialLoad);
         }
     }
 
@@ -256,8 +254,7 @@ public unsafe partial struct AddonMaterializeDialog
         scoped Span<byte> utf8Bytes;
         if (utf8Length <= 511)
         {
-            Span<byte> stackSpan = stackalloc byte[512];
-            utf8Bytes = stackSpan;
+            utf8Bytes = stackalloc byte[512];
         }
         else
         {
@@ -269,7 +266,7 @@ public unsafe partial struct AddonMaterializeDialog
 
         fixed (byte* namePtr = utf8Bytes)
         {
-            SaveAddonConfig((CStringPointer)namePtr, a2, a3);
+            SaveAddonConfig(namePtr, a2, a3);
         }
     }
 
@@ -280,7 +277,7 @@ public unsafe partial struct AddonMaterializeDialog
     {
         fixed (byte* namePtr = name)
         {
-            SaveAddonConfig((CStringPointer)namePtr, a2, a3);
+            SaveAddonConfig(namePtr, a2, a3);
         }
     }
 

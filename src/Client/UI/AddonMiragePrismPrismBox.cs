@@ -224,10 +224,9 @@ public unsafe partial struct AddonMiragePrismPrismBox
         if (byteCount <= 511)
         {
             // stackalloc is faster than allocation
-            Span<byte> stackBuffer = stackalloc byte[512];
             // Stack memory from stackalloc lasts until the method returns, not until the end of
             // this block, so the buffer stays valid for the native call below.
-            buffer = stackBuffer;
+            buffer = stackalloc byte[512];
         }
         else
         {
@@ -243,7 +242,7 @@ public unsafe partial struct AddonMiragePrismPrismBox
         // Pinning stops the garbage collector from moving a heap buffer during the native call.
         // For stack memory it has no effect.
         fixed (byte* pName = &MemoryMarshal.GetReference(buffer))
-            return LoadUldByName((CStringPointer)pName, a3, a4);
+            return LoadUldByName(pName, a3, a4);
     }
 
     /// <inheritdoc cref="LoadUldByName(InteropGenerator.Runtime.CStringPointer, byte, uint)"/>
@@ -254,7 +253,7 @@ public unsafe partial struct AddonMiragePrismPrismBox
         // byte in memory. A u8 literal qualifies, because the compiler places a zero byte after
         // its data without counting it in the length.
         fixed (byte* pName = &MemoryMarshal.GetReference(name))
-            return LoadUldByName((CStringPointer)pName, a3, a4);
+            return LoadUldByName(pName, a3, a4);
     }
 
     /// <inheritdoc cref="LoadAddonConfig(short*, short*, InteropGenerator.Runtime.CStringPointer, bool)"/>
@@ -268,8 +267,7 @@ public unsafe partial struct AddonMiragePrismPrismBox
         if (byteCount <= 511)
         {
             // stackalloc is faster than allocation
-            Span<byte> stackBuffer = stackalloc byte[512];
-            buffer = stackBuffer;
+            buffer = stackalloc byte[512];
         }
         else
         {
@@ -282,7 +280,7 @@ public unsafe partial struct AddonMiragePrismPrismBox
         buffer[byteCount] = 0;
         // Pins a heap buffer while the pointer is in native hands.
         fixed (byte* pName = &MemoryMarshal.GetReference(buffer))
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)pName, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, pName, isInitialLoad);
     }
 
     /// <inheritdoc cref="LoadAddonConfig(short*, short*, InteropGenerator.Runtime.CStringPointer, bool)"/>
@@ -292,7 +290,7 @@ public unsafe partial struct AddonMiragePrismPrismBox
         // The span is passed through as is, so it must be followed by a zero byte in memory, as a
         // u8 literal is.
         fixed (byte* pName = &MemoryMarshal.GetReference(name))
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)pName, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, pName, isInitialLoad);
     }
 
     /// <inheritdoc cref="SaveAddonConfig(InteropGenerator.Runtime.CStringPointer, bool, bool)"/>
@@ -306,8 +304,7 @@ public unsafe partial struct AddonMiragePrismPrismBox
         if (byteCount <= 511)
         {
             // stackalloc is faster than allocation
-            Span<byte> stackBuffer = stackalloc byte[512];
-            buffer = stackBuffer;
+            buffer = stackalloc byte[512];
         }
         else
         {
@@ -320,7 +317,7 @@ public unsafe partial struct AddonMiragePrismPrismBox
         buffer[byteCount] = 0;
         // Pins a heap buffer while the pointer is in native hands.
         fixed (byte* pName = &MemoryMarshal.GetReference(buffer))
-            SaveAddonConfig((CStringPointer)pName, a2, a3);
+            SaveAddonConfig(pName, a2, a3);
     }
 
     /// <inheritdoc cref="SaveAddonConfig(InteropGenerator.Runtime.CStringPointer, bool, bool)"/>
@@ -329,7 +326,7 @@ public unsafe partial struct AddonMiragePrismPrismBox
     {
         // The span is passed through as is, so it must be followed by a zero byte in memory.
         fixed (byte* pName = &MemoryMarshal.GetReference(name))
-            SaveAddonConfig((CStringPointer)pName, a2, a3);
+            SaveAddonConfig(pName, a2, a3);
     }
 
     /// <summary>

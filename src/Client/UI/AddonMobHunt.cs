@@ -323,7 +323,7 @@ public unsafe partial struct AddonMobHunt {
         // Pinning keeps a heap-allocated buffer from being moved by the GC while the native call
         // reads it; stack memory is unaffected.
         fixed (byte* namePtr = &bytes.GetPinnableReference()) {
-            return LoadUldByName((CStringPointer) namePtr, a3, a4);
+            return LoadUldByName(namePtr, a3, a4);
         }
     }
 
@@ -336,7 +336,7 @@ public unsafe partial struct AddonMobHunt {
         fixed (byte* namePtr = &name.GetPinnableReference()) {
             // The pointer is valid only inside this block. An empty span gives a null pointer. No
             // length is passed on, so the bytes must mark their own end.
-            return LoadUldByName((CStringPointer) namePtr, a3, a4);
+            return LoadUldByName(namePtr, a3, a4);
         }
     }
 
@@ -351,7 +351,7 @@ public unsafe partial struct AddonMobHunt {
         Encoding.UTF8.GetBytes(name.AsSpan(), bytes);
         bytes[byteCount] = 0;
         fixed (byte* namePtr = &bytes.GetPinnableReference()) {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer) namePtr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, namePtr, isInitialLoad);
         }
     }
 
@@ -361,7 +361,7 @@ public unsafe partial struct AddonMobHunt {
     /// </summary>
     public bool LoadAddonConfig(short* outWidth, short* outHeight, ReadOnlySpan<byte> name, bool isInitialLoad) {
         fixed (byte* namePtr = &name.GetPinnableReference()) {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer) namePtr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, namePtr, isInitialLoad);
         }
     }
 
@@ -376,7 +376,7 @@ public unsafe partial struct AddonMobHunt {
         Encoding.UTF8.GetBytes(name.AsSpan(), bytes);
         bytes[byteCount] = 0;
         fixed (byte* namePtr = &bytes.GetPinnableReference()) {
-            SaveAddonConfig((CStringPointer) namePtr, a2, a3);
+            SaveAddonConfig(namePtr, a2, a3);
         }
     }
 
@@ -386,7 +386,7 @@ public unsafe partial struct AddonMobHunt {
     /// </summary>
     public void SaveAddonConfig(ReadOnlySpan<byte> name, bool a2, bool a3) {
         fixed (byte* namePtr = &name.GetPinnableReference()) {
-            SaveAddonConfig((CStringPointer) namePtr, a2, a3);
+            SaveAddonConfig(namePtr, a2, a3);
         }
     }
 

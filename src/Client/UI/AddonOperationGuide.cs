@@ -259,7 +259,7 @@ public unsafe partial struct AddonOperationGuide
         // Pins the buffer so a heap array cannot move during the call; the pointer is valid only
         // for the duration of that call.
         fixed (byte* ptr = &span.GetPinnableReference())
-            return LoadUldByName((CStringPointer)ptr, a3, a4);
+            return LoadUldByName(ptr, a3, a4);
     }
 
     /// <summary>
@@ -273,7 +273,7 @@ public unsafe partial struct AddonOperationGuide
         // is only valid inside this block.
         fixed (byte* namePtr = &name.GetPinnableReference())
         {
-            return LoadUldByName((CStringPointer)namePtr, a3, a4);
+            return LoadUldByName(namePtr, a3, a4);
         }
     }
 
@@ -287,7 +287,7 @@ public unsafe partial struct AddonOperationGuide
         global::System.Text.Encoding.UTF8.GetBytes(name, span);
         span[count] = 0;
         fixed (byte* ptr = &span.GetPinnableReference())
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)ptr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, ptr, isInitialLoad);
     }
 
     /// <summary>
@@ -297,7 +297,7 @@ public unsafe partial struct AddonOperationGuide
     {
         fixed (byte* namePtr = &name.GetPinnableReference())
         {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)namePtr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, namePtr, isInitialLoad);
         }
     }
 
@@ -310,7 +310,7 @@ public unsafe partial struct AddonOperationGuide
         global::System.Text.Encoding.UTF8.GetBytes(name, span);
         span[count] = 0;
         fixed (byte* ptr = &span.GetPinnableReference())
-            SaveAddonConfig((CStringPointer)ptr, a2, a3);
+            SaveAddonConfig(ptr, a2, a3);
     }
 
     /// <summary>
@@ -320,7 +320,7 @@ public unsafe partial struct AddonOperationGuide
     {
         fixed (byte* namePtr = &name.GetPinnableReference())
         {
-            SaveAddonConfig((CStringPointer)namePtr, a2, a3);
+            SaveAddonConfig(namePtr, a2, a3);
         }
     }
 
@@ -343,13 +343,12 @@ public unsafe partial struct AddonOperationGuide
         {
             // The limit is in UTF-8 bytes, so a name of 16 two-byte characters (32 bytes) is
             // rejected even though it has only 16 characters.
-            var size = global::System.Text.Encoding.UTF8.GetByteCount(value);
             // Allows at most 31 bytes so that index 31 of the 32-byte buffer can hold the
             // terminator.
             // The limit counts UTF-8 bytes, not characters, and stops at 31 so byte 31 can hold
             // the terminator. A 16-character name made of two-byte characters is 32 bytes and
             // throws.
-            if (size > 31)
+            if (global::System.Text.Encoding.UTF8.GetByteCount(value) > 31)
                 ThrowHelper.ThrowStringSizeTooLarge(nameof(NameString), 32);
 
             var length = global::System.Text.Encoding.UTF8.GetBytes(value, Name);

@@ -254,7 +254,7 @@ public unsafe partial struct AddonParameterWidget
         fixed (byte* p = &buffer.GetPinnableReference())
         {
             // Hands off to the CStringPointer overload, which forwards to the shared window base.
-            return LoadUldByName((CStringPointer)p, a3, a4);
+            return LoadUldByName(p, a3, a4);
         }
     }
 
@@ -269,7 +269,7 @@ public unsafe partial struct AddonParameterWidget
         fixed (byte* p = &name.GetPinnableReference())
         {
             // Hands off to the CStringPointer overload, which forwards to the shared window base.
-            return LoadUldByName((CStringPointer)p, a3, a4);
+            return LoadUldByName(p, a3, a4);
         }
     }
 
@@ -291,7 +291,7 @@ public unsafe partial struct AddonParameterWidget
         fixed (byte* p = &buffer.GetPinnableReference())
         {
             // Hands off to the CStringPointer overload. The out pointers go through unchanged.
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)p, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, p, isInitialLoad);
         }
     }
 
@@ -305,7 +305,7 @@ public unsafe partial struct AddonParameterWidget
         fixed (byte* p = &name.GetPinnableReference())
         {
             // Hands off to the CStringPointer overload.
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)p, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, p, isInitialLoad);
         }
     }
 
@@ -327,7 +327,7 @@ public unsafe partial struct AddonParameterWidget
         fixed (byte* p = &buffer.GetPinnableReference())
         {
             // Hands off to the CStringPointer overload.
-            SaveAddonConfig((CStringPointer)p, a2, a3);
+            SaveAddonConfig(p, a2, a3);
         }
     }
 
@@ -341,7 +341,7 @@ public unsafe partial struct AddonParameterWidget
         fixed (byte* p = &name.GetPinnableReference())
         {
             // Hands off to the CStringPointer overload.
-            SaveAddonConfig((CStringPointer)p, a2, a3);
+            SaveAddonConfig(p, a2, a3);
         }
     }
 

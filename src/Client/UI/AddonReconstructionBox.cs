@@ -247,7 +247,7 @@ public unsafe partial struct AddonReconstructionBox
         // returns.
         fixed (byte* p = &buffer.GetPinnableReference())
         {
-            return LoadUldByName((CStringPointer)p, a3, a4);
+            return LoadUldByName(p, a3, a4);
         }
     }
 
@@ -259,7 +259,7 @@ public unsafe partial struct AddonReconstructionBox
         // a null pointer, and that null is what gets passed on.
         fixed (byte* p = &name.GetPinnableReference())
         {
-            return LoadUldByName((CStringPointer)p, a3, a4);
+            return LoadUldByName(p, a3, a4);
         }
     }
 
@@ -367,7 +367,7 @@ public unsafe partial struct AddonReconstructionBox
         // for the call.
         fixed (byte* p = &buffer.GetPinnableReference())
         {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)p, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, p, isInitialLoad);
         }
     }
 
@@ -378,7 +378,7 @@ public unsafe partial struct AddonReconstructionBox
         // turns into a null name pointer.
         fixed (byte* p = &name.GetPinnableReference())
         {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)p, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, p, isInitialLoad);
         }
     }
 
@@ -412,7 +412,7 @@ public unsafe partial struct AddonReconstructionBox
         // The save call must happen inside the fixed block while the buffer is pinned.
         fixed (byte* p = &buffer.GetPinnableReference())
         {
-            SaveAddonConfig((CStringPointer)p, a2, a3);
+            SaveAddonConfig(p, a2, a3);
         }
     }
 
@@ -422,7 +422,7 @@ public unsafe partial struct AddonReconstructionBox
         // The caller's span must carry its own zero terminator, because none is added here.
         fixed (byte* p = &name.GetPinnableReference())
         {
-            SaveAddonConfig((CStringPointer)p, a2, a3);
+            SaveAddonConfig(p, a2, a3);
         }
     }
 

@@ -24,7 +24,7 @@ public unsafe partial struct AddonSatisfactionSupply {
         buffer[length] = 0;
         // The buffer is pinned only for the duration of the call. The callee must not keep the
         // pointer.
-        fixed (byte* pStr = buffer) return LoadUldByName((CStringPointer)pStr, a3, a4);
+        fixed (byte* pStr = buffer) return LoadUldByName(pStr, a3, a4);
     }
 
     /// <summary>
@@ -33,7 +33,7 @@ public unsafe partial struct AddonSatisfactionSupply {
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public bool LoadUldByName(ReadOnlySpan<byte> name, byte a3 = 0, uint a4 = 6)
     {
-        fixed (byte* pStr = name) return LoadUldByName((CStringPointer)pStr, a3, a4);
+        fixed (byte* pStr = name) return LoadUldByName(pStr, a3, a4);
     }
 
     /// <summary>
@@ -47,13 +47,13 @@ public unsafe partial struct AddonSatisfactionSupply {
         Span<byte> buffer = length > 511 ? new byte[length + 1] : stackalloc byte[512];
         global::System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
         buffer[length] = 0;
-        fixed (byte* pStr = buffer) return LoadAddonConfig(outWidth, outHeight, (CStringPointer)pStr, isInitialLoad);
+        fixed (byte* pStr = buffer) return LoadAddonConfig(outWidth, outHeight, pStr, isInitialLoad);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public bool LoadAddonConfig(short* outWidth, short* outHeight, ReadOnlySpan<byte> name, bool isInitialLoad)
     {
-        fixed (byte* pStr = name) return LoadAddonConfig(outWidth, outHeight, (CStringPointer)pStr, isInitialLoad);
+        fixed (byte* pStr = name) return LoadAddonConfig(outWidth, outHeight, pStr, isInitialLoad);
     }
 
     /// <summary>
@@ -67,13 +67,13 @@ public unsafe partial struct AddonSatisfactionSupply {
         Span<byte> buffer = length > 511 ? new byte[length + 1] : stackalloc byte[512];
         global::System.Text.Encoding.UTF8.GetBytes(name.AsSpan(), buffer);
         buffer[length] = 0;
-        fixed (byte* pStr = buffer) SaveAddonConfig((CStringPointer)pStr, a2, a3);
+        fixed (byte* pStr = buffer) SaveAddonConfig(pStr, a2, a3);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public void SaveAddonConfig(ReadOnlySpan<byte> name, bool a2, bool a3)
     {
-        fixed (byte* pStr = name) SaveAddonConfig((CStringPointer)pStr, a2, a3);
+        fixed (byte* pStr = name) SaveAddonConfig(pStr, a2, a3);
     }
 
     /// <summary>

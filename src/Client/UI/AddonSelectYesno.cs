@@ -493,7 +493,7 @@ public unsafe partial struct AddonSelectYesno
             // indexes 0 and 1 and the zero at index 2.
             buffer[byteCount] = 0;
             // The pointer is valid only inside the fixed block, so the call has to stay in here.
-            return LoadUldByName((CStringPointer)namePtr, a3, a4);
+            return LoadUldByName(namePtr, a3, a4);
         }
     }
 
@@ -504,7 +504,7 @@ public unsafe partial struct AddonSelectYesno
         // just past their end, as u8 literals are. An empty span pins to a null pointer.
         fixed (byte* namePtr = name)
         {
-            return LoadUldByName((CStringPointer)namePtr, a3, a4);
+            return LoadUldByName(namePtr, a3, a4);
         }
     }
 
@@ -523,7 +523,7 @@ public unsafe partial struct AddonSelectYesno
             buffer[byteCount] = 0;
             // outWidth and outHeight are passed through untouched. This overload only converts the
             // name.
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)namePtr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, namePtr, isInitialLoad);
         }
     }
 
@@ -534,7 +534,7 @@ public unsafe partial struct AddonSelectYesno
         // terminator. An empty span gives a null pointer.
         fixed (byte* namePtr = name)
         {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)namePtr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, namePtr, isInitialLoad);
         }
     }
 
@@ -552,7 +552,7 @@ public unsafe partial struct AddonSelectYesno
             buffer[byteCount] = 0;
             // The call stays inside the fixed block so the heap buffer, if one was allocated,
             // cannot move while it is in use.
-            SaveAddonConfig((CStringPointer)namePtr, a2, a3);
+            SaveAddonConfig(namePtr, a2, a3);
         }
     }
 
@@ -563,7 +563,7 @@ public unsafe partial struct AddonSelectYesno
         // empty span pins to a null pointer.
         fixed (byte* namePtr = name)
         {
-            SaveAddonConfig((CStringPointer)namePtr, a2, a3);
+            SaveAddonConfig(namePtr, a2, a3);
         }
     }
 

@@ -272,7 +272,7 @@ public unsafe partial struct AddonShopCardDialog
         {
             // The pointer is valid only inside this fixed block, so the native call has to stay
             // within it.
-            return LoadUldByName((CStringPointer)namePtr, a3, a4);
+            return LoadUldByName(namePtr, a3, a4);
         }
     }
 
@@ -288,7 +288,7 @@ public unsafe partial struct AddonShopCardDialog
         // given.
         fixed (byte* namePtr = &name.GetPinnableReference())
         {
-            return LoadUldByName((CStringPointer)namePtr, a3, a4);
+            return LoadUldByName(namePtr, a3, a4);
         }
     }
 
@@ -313,7 +313,7 @@ public unsafe partial struct AddonShopCardDialog
         buffer[byteCount] = 0;
         fixed (byte* namePtr = &buffer.GetPinnableReference())
         {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)namePtr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, namePtr, isInitialLoad);
         }
     }
 
@@ -322,7 +322,7 @@ public unsafe partial struct AddonShopCardDialog
         // The caller must supply the terminating zero. An empty span becomes a null pointer.
         fixed (byte* namePtr = &name.GetPinnableReference())
         {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)namePtr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, namePtr, isInitialLoad);
         }
     }
 
@@ -346,7 +346,7 @@ public unsafe partial struct AddonShopCardDialog
         buffer[byteCount] = 0;
         fixed (byte* namePtr = &buffer.GetPinnableReference())
         {
-            SaveAddonConfig((CStringPointer)namePtr, a2, a3);
+            SaveAddonConfig(namePtr, a2, a3);
         }
     }
 
@@ -356,7 +356,7 @@ public unsafe partial struct AddonShopCardDialog
         // pointer.
         fixed (byte* namePtr = &name.GetPinnableReference())
         {
-            SaveAddonConfig((CStringPointer)namePtr, a2, a3);
+            SaveAddonConfig(namePtr, a2, a3);
         }
     }
 

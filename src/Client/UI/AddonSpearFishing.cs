@@ -252,7 +252,7 @@ public unsafe partial struct AddonSpearFishing
         // block, so it must not be stored by the callee.
         fixed (byte* nameBytes = &nameSpan.GetPinnableReference())
         {
-            return LoadUldByName((CStringPointer)nameBytes, a3, a4);
+            return LoadUldByName(nameBytes, a3, a4);
         }
     }
 
@@ -262,7 +262,7 @@ public unsafe partial struct AddonSpearFishing
         // empty span pins to a null reference, which passes a null pointer.
         fixed (byte* nameBytes = &name.GetPinnableReference())
         {
-            return LoadUldByName((CStringPointer)nameBytes, a3, a4);
+            return LoadUldByName(nameBytes, a3, a4);
         }
     }
 
@@ -278,7 +278,7 @@ public unsafe partial struct AddonSpearFishing
         nameSpan[nameByteCount] = 0;
         fixed (byte* nameBytes = &nameSpan.GetPinnableReference())
         {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)nameBytes, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, nameBytes, isInitialLoad);
         }
     }
 
@@ -290,7 +290,7 @@ public unsafe partial struct AddonSpearFishing
     {
         fixed (byte* nameBytes = &name.GetPinnableReference())
         {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)nameBytes, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, nameBytes, isInitialLoad);
         }
     }
 
@@ -306,7 +306,7 @@ public unsafe partial struct AddonSpearFishing
         nameSpan[nameByteCount] = 0;
         fixed (byte* nameBytes = &nameSpan.GetPinnableReference())
         {
-            SaveAddonConfig((CStringPointer)nameBytes, a2, a3);
+            SaveAddonConfig(nameBytes, a2, a3);
         }
     }
 
@@ -318,7 +318,7 @@ public unsafe partial struct AddonSpearFishing
     {
         fixed (byte* nameBytes = &name.GetPinnableReference())
         {
-            SaveAddonConfig((CStringPointer)nameBytes, a2, a3);
+            SaveAddonConfig(nameBytes, a2, a3);
         }
     }
 

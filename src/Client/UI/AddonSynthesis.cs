@@ -97,7 +97,7 @@ public unsafe partial struct AddonSynthesis {
         // The buffer is pinned only for this call, so the pointer must not be kept after it
         // returns.
         fixed (byte* namePtr = nameBytes) {
-            return LoadUldByName((CStringPointer)namePtr, a3, a4);
+            return LoadUldByName(namePtr, a3, a4);
         }
     }
 
@@ -109,7 +109,7 @@ public unsafe partial struct AddonSynthesis {
         // Only a pointer is passed on, so the callee never sees the span's length and the end of
         // the name must be marked in the bytes themselves. An empty span pins to a null pointer.
         fixed (byte* namePtr = name) {
-            return LoadUldByName((CStringPointer)namePtr, a3, a4);
+            return LoadUldByName(namePtr, a3, a4);
         }
     }
 
@@ -148,7 +148,7 @@ public unsafe partial struct AddonSynthesis {
         Encoding.UTF8.GetBytes(name.AsSpan(), nameBytes);
         nameBytes[nameByteCount] = 0x00; // null-terminate
         fixed (byte* namePtr = nameBytes) {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)namePtr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, namePtr, isInitialLoad);
         }
     }
 
@@ -158,7 +158,7 @@ public unsafe partial struct AddonSynthesis {
     /// </summary>
     public bool LoadAddonConfig(short* outWidth, short* outHeight, ReadOnlySpan<byte> name, bool isInitialLoad) {
         fixed (byte* namePtr = name) {
-            return LoadAddonConfig(outWidth, outHeight, (CStringPointer)namePtr, isInitialLoad);
+            return LoadAddonConfig(outWidth, outHeight, namePtr, isInitialLoad);
         }
     }
 
@@ -173,7 +173,7 @@ public unsafe partial struct AddonSynthesis {
         Encoding.UTF8.GetBytes(name.AsSpan(), nameBytes);
         nameBytes[nameByteCount] = 0x00; // null-terminate
         fixed (byte* namePtr = nameBytes) {
-            SaveAddonConfig((CStringPointer)namePtr, a2, a3);
+            SaveAddonConfig(namePtr, a2, a3);
         }
     }
 
@@ -183,7 +183,7 @@ public unsafe partial struct AddonSynthesis {
     /// </summary>
     public void SaveAddonConfig(ReadOnlySpan<byte> name, bool a2, bool a3) {
         fixed (byte* namePtr = name) {
-            SaveAddonConfig((CStringPointer)namePtr, a2, a3);
+            SaveAddonConfig(namePtr, a2, a3);
         }
     }
 

@@ -39,7 +39,7 @@ public partial struct InfoProxyInvitedList {
         // ends.
         inviterNameSpan[inviterNameBytes] = 0;
         fixed (byte* p = &inviterNameSpan.GetPinnableReference()) {
-            return RespondToInvitation((CStringPointer)p, accept);
+            return RespondToInvitation(p, accept);
         }
     }
 
@@ -52,7 +52,7 @@ public partial struct InfoProxyInvitedList {
     public unsafe bool RespondToInvitation(ReadOnlySpan<byte> inviterName, bool accept) {
         // The span is pinned and passed as-is, and no terminator is appended here.
         fixed (byte* p = &inviterName.GetPinnableReference())
-            return RespondToInvitation((CStringPointer)p, accept);
+            return RespondToInvitation(p, accept);
     }
 }
 

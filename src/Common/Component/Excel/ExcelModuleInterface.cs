@@ -50,7 +50,7 @@ public unsafe partial struct ExcelModuleInterface {
         // name must be zero.
         buffer[byteCount] = 0;
         fixed (byte* ptr = &buffer.GetPinnableReference()) {
-            return this.GetSheetByName((CStringPointer)ptr);
+            return this.GetSheetByName(ptr);
         }
     }
 
@@ -63,7 +63,7 @@ public unsafe partial struct ExcelModuleInterface {
         // No terminator is appended here, so the span must already end with a zero byte or the
         // native side reads past it.
         fixed (byte* ptr = &sheetName.GetPinnableReference()) {
-            return this.GetSheetByName((CStringPointer)ptr);
+            return this.GetSheetByName(ptr);
         }
     }
 
@@ -81,7 +81,7 @@ public unsafe partial struct ExcelModuleInterface {
         _ = Encoding.UTF8.GetBytes(sheetName, buffer);
         buffer[byteCount] = 0;
         fixed (byte* ptr = &buffer.GetPinnableReference()) {
-            this.LoadSheet((CStringPointer)ptr, a3, a4);
+            this.LoadSheet(ptr, a3, a4);
         }
     }
 
@@ -95,7 +95,7 @@ public unsafe partial struct ExcelModuleInterface {
         // As with the lookup overload, the caller's span must already carry its own terminating
         // zero.
         fixed (byte* ptr = &sheetName.GetPinnableReference()) {
-            this.LoadSheet((CStringPointer)ptr, a3, a4);
+            this.LoadSheet(ptr, a3, a4);
         }
     }
 }
