@@ -127,8 +127,8 @@ public unsafe struct AddonJobHudAST0 {
         AddonJobHud.AtkUnitBase.UpdateCollisionNodeList(clearFocus);
 
     /// <summary>
-    /// The meaning of setCursorFocusNode and focusParam comes only from the base method, and the
-    /// defaults here pass false and 0 to it.
+    /// The meaning of a3 and a4 comes only from the base method, and the defaults here pass false
+    /// and 0 to it.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     public bool SetFocusNode(AtkResNode* node, bool a3 = false, uint a4 = 0U) => 

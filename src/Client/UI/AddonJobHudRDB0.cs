@@ -66,7 +66,7 @@ public unsafe partial struct AddonJobHudRDB0
         AddonJobHud.AtkUnitBase.UpdateCollisionNodeList(clearFocus);
     }
     /// <summary>
-    /// The defaults for setCursorFocusNode and focusParam are passed through unchanged. Callers that omit them get exactly
+    /// The defaults for a3 and a4 are passed through unchanged. Callers that omit them get exactly
     /// the base call with false and 0.
     /// </summary>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
